@@ -1,0 +1,18 @@
+using global::VL.Core;
+using global::VL.Core.Import;
+using global::VL.AppServices.CompilerServices;
+using global::VL.Lib.Mathematics;
+using System;
+
+namespace _CoreLibBasics_.Math.Ranges
+{
+    [AdaptiveInterface]
+    public interface IAdaptiveQuadRange<T>
+    {
+        [Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "BTfuPirYkaAPrTmBOztZRj")]
+        [Category("Math.Ranges")]
+        [Name("QuadRange")]
+        [Smell((SymbolSmell)512)]
+        static abstract void QuadRange([Pin(Name = "Range")] out Range<T> Range_Out);
+    }
+}
