@@ -13,7 +13,6 @@ using Stride.Core.Serialization;
 using System.Text.Json.Serialization;
 using Stride.Core.Mathematics;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 using VL.Lib.Animation;

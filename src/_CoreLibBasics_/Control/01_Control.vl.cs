@@ -268,7 +268,7 @@ namespace _CoreLibBasics_.Control
         [ShowCategory(true)]
         [Smell(SymbolSmell.Data)]
         [return: Pin(IsState = true)]
-        public MultiFlipFlop_P Update(VL.Lib.Collections.Spread<bool> Set_In, [Pin(Name = "Index")] out int Index_Out)
+        public MultiFlipFlop_P Update(global::VL.Lib.Collections.Spread<bool> Set_In, [Pin(Name = "Index")] out int Index_Out)
         {
             var __this__ = this;
             // If no element is true, and also for an empty spread, the previous Index is output

@@ -219,7 +219,7 @@ namespace _CoreLibBasics_.Control
         /// Any key absent from values keeps the current field value, so a partial dictionary
         /// changes only the named fields.
         /// </summary>
-        protected override IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string,object> values)
+        protected override IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string,object> values)
         {
             return __WITH__(CompilationHelper.GetValueOrExisting(values, nameof(LastValue), ref LastValue), 
                             CompilationHelper.GetValueOrExisting(values, nameof(__p_PIjXo3YMIWSNJXoTbzrAVq), ref __p_PIjXo3YMIWSNJXoTbzrAVq), 
@@ -473,7 +473,7 @@ namespace _CoreLibBasics_.Control
         }
         #endregion CONSTRUCTORS
         #region LOCAL CREATE WITH OPERATOR
-        protected override IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string,object> values)
+        protected override IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string,object> values)
         {
             // An absent key keeps the current slot value.
             return __WITH__(CompilationHelper.GetValueOrExisting(values, nameof(__slot_F5xlN0HhA8ZNHCGvioeiX1), ref __slot_F5xlN0HhA8ZNHCGvioeiX1));

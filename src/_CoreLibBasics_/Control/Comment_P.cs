@@ -9,11 +9,11 @@ using _VL_Core_ = VL.Core;
 
 namespace _CoreLibBasics_.Control
 {
-    [System.SerializableAttribute()]
+    [global::System.SerializableAttribute()]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "T6SuIn5lnJ9SuXgS1O6J7L")]
     [global::VL.Core.CompilerServices.NameAttribute("Comment")]
     [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)(8))]
-    public sealed partial class Comment_P : global::VL.Core.PatchedObject<Comment_P>, System.IDisposable
+    public sealed partial class Comment_P : global::VL.Core.PatchedObject<Comment_P>, global::System.IDisposable
     {
         /// <summary>
         /// Set only while CreateDefault is building an instance on this thread, so a nested
@@ -148,7 +148,7 @@ namespace _CoreLibBasics_.Control
             }
         }
         
-        void System.IDisposable.Dispose()
+        void global::System.IDisposable.Dispose()
         {
             // Makes this node's app host current for the duration of Dispose when no host is
             // current, so child disposal runs against the right host.
@@ -176,7 +176,7 @@ namespace _CoreLibBasics_.Control
             this.@__p_OzJqhkIXGwJOLoREuTXPI5 = other.@__p_OzJqhkIXGwJOLoREuTXPI5;
         }
         
-        protected override global::VL.Core.IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
             // Keys missing from values keep the existing field, so a partial dictionary changes
             // only the fields it names.

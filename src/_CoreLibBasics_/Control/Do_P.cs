@@ -10,11 +10,11 @@ using _VL_Core_ = VL.Core;
 
 namespace _CoreLibBasics_.Control
 {
-    [System.SerializableAttribute()]
+    [global::System.SerializableAttribute()]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "U1h45vWfEpPObGuWQe8NRX")]
     [global::VL.Core.CompilerServices.NameAttribute("Do")]
     [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)(8))]
-    public sealed partial class Do_P : global::VL.Core.PatchedObject<Do_P>, System.IDisposable
+    public sealed partial class Do_P : global::VL.Core.PatchedObject<Do_P>, global::System.IDisposable
     {
         /// <summary>
         /// Recursion guard for CreateDefault, per thread; see the finally block that resets it.
@@ -147,7 +147,7 @@ namespace _CoreLibBasics_.Control
             }
         }
         
-        void System.IDisposable.Dispose()
+        void global::System.IDisposable.Dispose()
         {
             // Ensures an app host is current while disposing, without replacing one that already
             // is.
@@ -175,7 +175,7 @@ namespace _CoreLibBasics_.Control
             this.@__p_AiL8ajFprvWOeLUxK0MdMY = other.@__p_AiL8ajFprvWOeLUxK0MdMY;
         }
         
-        protected override global::VL.Core.IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
             // Fields absent from values keep their current value.
             return @__WITH__(global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::_CoreLibBasics_.VL.CustomRegionPatch_P>(values, "__p_AiK2ljHwyrSRtGLyE1QkMM", ref this.@__p_AiL8ajFprvWOeLUxK0MdMY));

@@ -154,7 +154,7 @@ namespace _CoreLibBasics_.Control{
             this.Initial = other.Initial;
         }
         
-        protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values) => __WITH__(
+        protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values) => __WITH__(
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<bool>(values, "Initial", ref this.Initial)
        ) as OnOpen_P;
         

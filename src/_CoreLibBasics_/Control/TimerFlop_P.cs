@@ -17,7 +17,7 @@ namespace _CoreLibBasics_.Control
     [Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "FdH9A8Sg4AmLBXUZLamT5Y")]
     [Name("TimerFlop")]
     [Smell(SymbolSmell.Internal)]
-    public sealed class TimerFlop_P : PatchedObject<TimerFlop_P>, System.IDisposable
+    public sealed class TimerFlop_P : PatchedObject<TimerFlop_P>, global::System.IDisposable
     {
         [ThreadStatic]
         static TimerFlop_P __instanceBeingConstructed__;
@@ -158,7 +158,7 @@ namespace _CoreLibBasics_.Control
             
             return self;
         }
-        void System.IDisposable.Dispose()
+        void global::System.IDisposable.Dispose()
         {
             using (var appHostFrame = __GetAppHost__().MakeCurrentIfNone())
             {
@@ -192,7 +192,7 @@ namespace _CoreLibBasics_.Control
             __p_F2D75xjdnDGPro4DO8HFXr = other.__p_F2D75xjdnDGPro4DO8HFXr;
         }
 
-        protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
             return __WITH__(global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_F2Z17lmfaFOHje6OB2XHVt", ref __p_F2D75xjdnDGPro4DO8HFXr));
         }

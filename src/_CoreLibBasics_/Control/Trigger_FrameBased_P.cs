@@ -243,7 +243,7 @@ namespace _CoreLibBasics_.Control{
             this.__p_IlEuZwqsDHELQWsPuoAJsY = other.__p_IlEuZwqsDHELQWsPuoAJsY;
         }
         
-        protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values) => __WITH__(
+        protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values) => __WITH__(
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<int>(values, "Counter", ref this.Counter),
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<double>(values, "Current_Interval", ref this.Current_Interval),
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<TogEdge_P>(values, "__p_IlEuZwqsDHELQWsPuoAJsY", ref this.__p_IlEuZwqsDHELQWsPuoAJsY)

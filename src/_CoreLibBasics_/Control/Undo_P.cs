@@ -21,7 +21,7 @@ namespace _CoreLibBasics_.Control{
         /// Values kept for undo, with Pointer indexing into it.
         /// </summary>
         [global::VL.AppServices.CompilerServices.ElementAttribute (DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "BUAqYNGlaqcOo2kGVTwfWb")]
-        public VL.Lib.Collections.Spread<T> Stack;
+        public global::VL.Lib.Collections.Spread<T> Stack;
         [global::VL.AppServices.CompilerServices.ElementAttribute (DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "H5ooxgn6LZsPuOGypLm3ik")]
         public int Pointer;
         
@@ -121,7 +121,7 @@ namespace _CoreLibBasics_.Control{
             this.__p_V3oY8kxePF4NLmqpOMeIsW = other.__p_V3oY8kxePF4NLmqpOMeIsW;
         }
         
-        protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values) => __WITH__(
+        protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values) => __WITH__(
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<T>>(values, "Stack", ref this.Stack),
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<int>(values, "Pointer", ref this.Pointer),
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::_CoreLibBasics_.Animation.FrameBased.CounterClamp_Generic_P<int>>(values, "__p_V3oY8kxePF4NLmqpOMeIsW", ref this.__p_V3oY8kxePF4NLmqpOMeIsW)

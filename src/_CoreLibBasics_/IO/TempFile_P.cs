@@ -12,7 +12,7 @@ namespace _CoreLibBasics_.IO
 #pragma warning disable CS1591 
 [Serializable, ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "UuHLcX1ydjISRRS0Zi7Yce"), Name("TempFile")]
 [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
-public sealed class TempFile_P : PatchedObject<TempFile_P> , System.IDisposable/* UuOFoZ5aawZQWYM1Je8Jpg: (Node Context, State) */
+public sealed class TempFile_P : PatchedObject<TempFile_P> , global::System.IDisposable/* UuOFoZ5aawZQWYM1Je8Jpg: (Node Context, State) */
 {
 
     [ThreadStatic]
@@ -27,7 +27,7 @@ public sealed class TempFile_P : PatchedObject<TempFile_P> , System.IDisposable/
     [ShowCategory(true)]
     [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
     [return: Pin(IsState = true)]
-    public static TempFile_P Create([Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]VL.Core.NodeContext Node_Context) 
+    public static TempFile_P Create([Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
     {
       Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "UuHLcX1ydjISRRS0Zi7Yce");
       var instance = new TempFile_P(Node_Context, NewIdentity());
@@ -76,7 +76,7 @@ public sealed class TempFile_P : PatchedObject<TempFile_P> , System.IDisposable/
     
     [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]/* TempFile */
     [return: Pin(IsState = true)]
-    public TempFile_P __Create__([Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]VL.Core.NodeContext Node_Context) 
+    public TempFile_P __Create__([Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
     {
       RuntimeHelpers.EnsureSufficientExecutionStack();
       var _this = this;
@@ -120,7 +120,7 @@ public sealed class TempFile_P : PatchedObject<TempFile_P> , System.IDisposable/
     {
     }
 
-    public TempFile_P(VL.Core.NodeContext context, uint identity) : base(context, identity)
+    public TempFile_P(global::VL.Core.NodeContext context, uint identity) : base(context, identity)
     {
     }
 
@@ -129,7 +129,7 @@ public sealed class TempFile_P : PatchedObject<TempFile_P> , System.IDisposable/
       File = other.File;
     }
 
-    protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+    protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         => __WITH__(values.GetValueOrExisting("File", ref File)); 
 
     internal TempFile_P __WITH__(string File)

@@ -12,7 +12,7 @@ namespace _CoreLibBasics_.Primitive
     [global::System.Serializable]
     [global::VL.AppServices.CompilerServices.ElementAttribute(TracingId = 74469u, DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "CSK6ER2QaAeMsaOxOtI2cY", Name = "S (ObjectChannel)")]
     [global::VL.Core.CompilerServices.NameAttribute("S (ObjectChannel)")]
-    [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)8)]
+    [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
     public sealed class S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY : global::VL.Core.PatchedObject, global::System.IDisposable
     {
         [global::VL.AppServices.CompilerServices.ElementAttribute(TracingId = 74473u, DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "MqqAaDTbbilL6yaS6q0rhq", Name = "__slot_MqqAaDTbbilL6yaS6q0rhq")]
@@ -24,9 +24,9 @@ namespace _CoreLibBasics_.Primitive
 
         [global::VL.Core.CompilerServices.CreateNewAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "CJ2K5jRqtk4MhyzshMFh0a", Name = "Create")]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)8)]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
-        public static global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY Create([global::VL.Core.CompilerServices.PinAttribute("Node Context", (global::VL.Model.PinVisibility)2, false, (global::VL.Model.PinGroupKind)0, 0)] global::VL.Core.NodeContext Node_Context_In)
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
+        [return: global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
+        public static global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY Create([global::VL.Core.Import.PinAttribute("Node Context", (global::VL.Model.PinVisibility)2, false, (global::VL.Model.PinGroupKind)0, 0)] global::VL.Core.NodeContext Node_Context_In)
         {
             // A new identity is taken for every instance. Copies made through the copy constructor
             // keep the identity of their source instead.
@@ -36,8 +36,8 @@ namespace _CoreLibBasics_.Primitive
 
         [global::VL.Core.CompilerServices.CreateDefaultAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(Name = "CreateDefault")]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)8)]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
+        [return: global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
         public static global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY CreateDefault()
         {
             // Uses NodeContext.Default because no caller context exists here. The fields are
@@ -47,8 +47,8 @@ namespace _CoreLibBasics_.Primitive
         }
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "RzrMr5auahXNQ6Z9UAhANo", Name = "Update")]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)8)]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
+        [return: global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
         public global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY Update(object Value_In, object Channel_In, out bool Active_Out)
         {
             // Captured outside the lambdas so that Invoke restores its state against the context
@@ -178,9 +178,9 @@ namespace _CoreLibBasics_.Primitive
             return Update_Output_Out;
         }
 
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)8)]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
-        public global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY __Create__([global::VL.Core.CompilerServices.PinAttribute("Node Context", (global::VL.Model.PinVisibility)2, false, (global::VL.Model.PinGroupKind)0, 0)] global::VL.Core.NodeContext Node_Context_In)
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
+        [return: global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
+        public global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY __Create__([global::VL.Core.Import.PinAttribute("Node Context", (global::VL.Model.PinVisibility)2, false, (global::VL.Model.PinGroupKind)0, 0)] global::VL.Core.NodeContext Node_Context_In)
         {
             // Guards against stack overflow when deeply nested node creation recurses.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
@@ -209,8 +209,8 @@ namespace _CoreLibBasics_.Primitive
             return __result__;
         }
 
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)8)]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
+        [return: global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)]
         public global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY __CreateDefault__()
         {
             var Create_SuperContext_TbI = global::VL.Core.NodeContext.Default;
@@ -244,7 +244,7 @@ namespace _CoreLibBasics_.Primitive
             }
         }
 
-        void System.IDisposable.Dispose()
+        void global::System.IDisposable.Dispose()
         {
             // Makes this object's service registry current if none is, so disposal of the sender
             // runs with a registry available.
@@ -315,7 +315,7 @@ namespace _CoreLibBasics_.Primitive
             return __instance__;
         }
         [global::System.Serializable]
-        private sealed class SenderState : System.IDisposable
+        private sealed class SenderState : global::System.IDisposable
         {
             [global::VL.AppServices.CompilerServices.ElementAttribute(TracingId = 74484u, DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "IpWZAuYnLxuQZ1ZI4otW53", Name = "Sender", IsManaged = true, IsAutoGenerated = true)]
             public global::VL.Lib.Experimental.Sender<object, object> Sender;

@@ -3,7 +3,6 @@ using System.Reactive.Disposables;
 using System.Collections.Generic;
 using VL.Lib.IO;
 using VL.Lib.Basics.Resources;
-using VL.Lib.Basics.Video;
 using VL.Lib.Collections;
 
 using VL.Core;

@@ -19,7 +19,7 @@ namespace _VL_Animation_.Animation
 [Serializable]
 [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 13515u, DocumentId = "U2O4IiXgnrTMwv9Zd92a14", PersistentId = "DNl6ggbTMUuQd9VdE3AEIB", Name = "Damper (Generic)")]
 [VL.Core.CompilerServices.NameAttribute("Damper (Generic)")]
-[VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
+[VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
 public sealed class Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> : VL.Core.PatchedObject, System.IDisposable where T3 : VL.Lib.Animation.IClock
 {
     /// <summary>
@@ -39,9 +39,9 @@ public sealed class Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> : VL.Core.Patche
     /// <summary>Constructor</summary>
     [VL.Core.CompilerServices.CreateNewAttribute]
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "U2O4IiXgnrTMwv9Zd92a14", PersistentId = "NaUMcYh1HHXLeX6xwTbeby", Name = "Create")]
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)12)]
-    [return: VL.Core.CompilerServices.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
-    public static Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> Create<AdM>([VL.Core.CompilerServices.PinAttribute("Node Context", (VL.Model.PinVisibility)2, false, (VL.Model.PinGroupKind)0, 0)] NodeContext Node_Context, T3 Clock_In) where AdM : struct, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveCos<float>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<float>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat64<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat32<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus_Negate<T>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<T>, _CoreLibBasics_.Math.IAdaptiveSin<float>
+    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)12)]
+    [return: VL.Core.Import.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
+    public static Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> Create<AdM>([VL.Core.Import.PinAttribute("Node Context", (VL.Model.PinVisibility)2, false, (VL.Model.PinGroupKind)0, 0)] NodeContext Node_Context, T3 Clock_In) where AdM : struct, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveCos<float>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<float>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat64<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat32<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus_Negate<T>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<T>, _CoreLibBasics_.Math.IAdaptiveSin<float>
     {
         var __result__ = new Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3>(Node_Context, VL.Core.PatchedObject.NewIdentity());
         return __result__.__Create__<AdM>(Node_Context, Clock_In);
@@ -50,8 +50,8 @@ public sealed class Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> : VL.Core.Patche
     /// <summary>Constructor</summary>
     [VL.Core.CompilerServices.CreateDefaultAttribute]
     [VL.AppServices.CompilerServices.ElementAttribute(Name = "CreateDefault")]
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)12)]
-    [return: VL.Core.CompilerServices.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
+    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)12)]
+    [return: VL.Core.Import.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
     public static Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> CreateDefault<AdM>() where AdM : struct, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveCos<float>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<float>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat64<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat32<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus_Negate<T>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<T>, _CoreLibBasics_.Math.IAdaptiveSin<float>
     {
         // The default path has no caller context, so the shared default context is used.
@@ -62,8 +62,8 @@ public sealed class Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> : VL.Core.Patche
     
     /// <summary>Sets to the target value</summary>
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "U2O4IiXgnrTMwv9Zd92a14", PersistentId = "UfJPBP6ZyLkO0MnU8zQDaj", Name = "Update")]
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)12)]
-    [return: VL.Core.CompilerServices.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
+    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)12)]
+    [return: VL.Core.Import.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
     public Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> Update<AdM>(T Goto_Position_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1", false)] float Filter_Time_In, bool Cyclic_In, bool Jump_In, bool Force_New_Func_In, out T Position_Out, out T Velocity_Out, out T Acceleration_Out, out _VL_Animation_.Animation.Functions.OscillatorFunction_C<T> Function_Out, out bool Has_Changed_Out) where AdM : struct, _CoreLibBasics_.Math.IAdaptiveRound_Float<T>, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveCos<float>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveAvoidNaN<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<float>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat64<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveIsNaN<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat32<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus_Negate<T>, _CoreLibBasics_.Math.IAdaptiveZero<T>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<T>, _CoreLibBasics_.Math.IAdaptiveSin<float>
     {
         var _selfRef = this;
@@ -114,8 +114,8 @@ public sealed class Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> : VL.Core.Patche
     
     /// <summary>Sets the clock used to progress the internal functions.</summary>
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "U2O4IiXgnrTMwv9Zd92a14", PersistentId = "Pi931EY1XgYOlkgEhhCzwS", Name = "SetClock")]
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)12)]
-    [return: VL.Core.CompilerServices.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
+    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)12)]
+    [return: VL.Core.Import.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
     public Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> SetClock<T2, AdM>(T2 New_Clock_In) where T2 : VL.Lib.Animation.IClock where AdM : struct, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveCos<float>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<float>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat64<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat32<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus_Negate<T>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<T>, _CoreLibBasics_.Math.IAdaptiveSin<float>
     {
         var _selfRef = this;
@@ -152,9 +152,9 @@ public sealed class Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> : VL.Core.Patche
         return _1;
     }
     
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)12)]
-    [return: VL.Core.CompilerServices.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
-    public Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> __Create__<AdM>([VL.Core.CompilerServices.PinAttribute("Node Context", (VL.Model.PinVisibility)2, false, (VL.Model.PinGroupKind)0, 0)] NodeContext Node_Context, T3 Clock_In) where AdM : struct, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveCos<float>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<float>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat64<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat32<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus_Negate<T>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<T>, _CoreLibBasics_.Math.IAdaptiveSin<float>
+    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)12)]
+    [return: VL.Core.Import.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
+    public Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> __Create__<AdM>([VL.Core.Import.PinAttribute("Node Context", (VL.Model.PinVisibility)2, false, (VL.Model.PinGroupKind)0, 0)] NodeContext Node_Context, T3 Clock_In) where AdM : struct, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveCos<float>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<float>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat64<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat32<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus_Negate<T>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<T>, _CoreLibBasics_.Math.IAdaptiveSin<float>
     {
         // This throws InsufficientExecutionStackException when nesting is too deep, instead of
         // letting the process fail with a stack overflow.
@@ -179,8 +179,8 @@ public sealed class Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> : VL.Core.Patche
         return this;
     }
     
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)12)]
-    [return: VL.Core.CompilerServices.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
+    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)12)]
+    [return: VL.Core.Import.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
     public Damper_Generic_DNl6ggbTMUuQd9VdE3AEIB<T,T3> __CreateDefault__<AdM>() where AdM : struct, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveCos<float>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<float>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat64<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.System.Conversion.IAdaptiveToFloat32<float>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus_Negate<T>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<T>, _CoreLibBasics_.Math.IAdaptiveSin<float>
     {
         // Initialize 'Clock_In'

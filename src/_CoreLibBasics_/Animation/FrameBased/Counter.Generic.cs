@@ -175,7 +175,7 @@ namespace _CoreLibBasics_.Animation.FrameBased
         /// Keys missing from the dictionary keep the current value. The argument order must match
         /// the __WITH__ parameters: Value, then increment, then default.
         /// </summary>
-        protected override IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        protected override IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
           return 
             __WITH__(CompilationHelper.GetValueOrExisting(values, "Value", ref Value), 

@@ -174,7 +174,7 @@ namespace _CoreLibBasics_.Animation.FrameBased
         /// Missing keys keep existing values. Argument order must match __WITH__ exactly. Both flag
         /// arguments are bool, so a swap of overflow and underflow would still compile.
         /// </summary>
-        protected override IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        protected override IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
           return 
             __WITH__(CompilationHelper.GetValueOrExisting(values, "__slot_ThNQNMYEozoNrTIWPVwFI3", ref __slot_ThNQNMYEozoNrTIWPVwFI3), 

@@ -75,7 +75,7 @@ namespace _CoreLibBasics_.Animation.FrameBased
             return result.__Create__<AdM>(Node_Context);
         }
 
-        [VL.Core.CompilerServices.CreateDefault]
+        [global::VL.Core.CompilerServices.CreateDefault]
         [Element]
         [ShowCategory(true)]
         [Smell((SymbolSmell)12)]

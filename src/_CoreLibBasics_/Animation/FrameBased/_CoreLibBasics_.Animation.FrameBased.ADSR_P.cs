@@ -287,7 +287,7 @@ namespace _CoreLibBasics_.Animation.FrameBased
         /// The explicit interface Dispose makes the app host current when none is before running
         /// the public Dispose.
         /// </summary>
-        void System.IDisposable.Dispose()
+        void global::System.IDisposable.Dispose()
         {
             using(__GetAppHost__().MakeCurrentIfNone())
             {

@@ -277,7 +277,7 @@ namespace _CoreLibBasics_.Animation.FrameBased
                 CompilationHelper.ShieldedDisposeForManagedFields(__p_LxSADHa8aA4LKipNxVSfny);
             }
         }
-        void System.IDisposable.Dispose()
+        void global::System.IDisposable.Dispose()
         {
             // Makes the app host current when none is, so disposal of the inner counter runs with
             // a host available.

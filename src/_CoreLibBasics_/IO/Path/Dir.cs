@@ -3,33 +3,33 @@ using _Spread_Ops   = global::_VL_Collections_.Collections.Spread._Operations_;
 
 namespace _CoreLibBasics_.IO.Path
 {
-    using VL.Lib.Collections;
-    using Path     = VL.Lib.IO.Path;
+    using global::VL.Lib.Collections;
+    using Path     = global::VL.Lib.IO.Path;
 
     /// <summary>
     /// Node listing the files of a folder, refreshed only on request.
     /// </summary>
     [global::System.Serializable]
-    [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "MpBrrNH7wThX9laPH9amjv")]
-    [VL.Core.CompilerServices.NameAttribute("Dir")]
-    [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-    public sealed class Dir_P : VL.Core.PatchedObject<Dir_P>, global::System.IDisposable
+    [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "MpBrrNH7wThX9laPH9amjv")]
+    [global::VL.Core.CompilerServices.NameAttribute("Dir")]
+    [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+    public sealed class Dir_P : global::VL.Core.PatchedObject<Dir_P>, global::System.IDisposable
     {
         /// <summary>
         /// Last list produced by a refresh; kept between frames so the output stays stable.
         /// </summary>
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId     = "Q8cWsT1B8WgLOfjh4D67gJ")] 
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId     = "Q8cWsT1B8WgLOfjh4D67gJ")] 
         public Spread<Path> Files;
 
-        [VL.Core.CompilerServices.CreateNewAttribute]
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "OwT3VN6H99NMhrpJQKIi8g")]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.Core.CompilerServices.CreateNewAttribute]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "OwT3VN6H99NMhrpJQKIi8g")]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static Dir_P Create
         (
-            [VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)]
-            VL.Core.NodeContext Node_Context
+            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)]
+            global::VL.Core.NodeContext Node_Context
         )
         {
             // The definition id is stamped on the context so the node identifies itself as this
@@ -39,11 +39,11 @@ namespace _CoreLibBasics_.IO.Path
             return node.__Create__(Node_Context);
         }
 
-        [VL.Core.CompilerServices.CreateDefaultAttribute]
-        [VL.AppServices.CompilerServices.ElementAttribute]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.Core.CompilerServices.CreateDefaultAttribute]
+        [global::VL.AppServices.CompilerServices.ElementAttribute]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static Dir_P CreateDefault()
         {
             // A thread-static marker detects a default constructor that re-enters itself through
@@ -60,32 +60,32 @@ namespace _CoreLibBasics_.IO.Path
             finally {__instanceBeingConstructed__ = null;}
         }
 
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId                 = "BZPzAhsHZEJNXaA1T3YJxg")] 
-        [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId                 = "BZPzAhsHZEJNXaA1T3YJxg")] 
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Dir_P Update
         (
-            [VL.Core.Import.PinAttribute(Name     = "Directory")] 
+            [global::VL.Core.Import.PinAttribute(Name     = "Directory")] 
             Path Directory_In,
 
-            [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("*.*", false)]
-            [VL.Core.Import.PinAttribute(Name             = "Search Pattern")] 
+            [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("*.*", false)]
+            [global::VL.Core.Import.PinAttribute(Name             = "Search Pattern")] 
             string Search_Pattern_In,
 
-            [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)]
-            [VL.Core.Import.PinAttribute(Name                 = "Include Subdirectories")]
+            [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)]
+            [global::VL.Core.Import.PinAttribute(Name                 = "Include Subdirectories")]
             global::System.Boolean Include_Subdirectories_In,
 
-            [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)]
-            [VL.Core.Import.PinAttribute(Name                 = "Include Hidden")]
+            [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)]
+            [global::VL.Core.Import.PinAttribute(Name                 = "Include Hidden")]
             global::System.Boolean Include_Hidden_In,
 
-            [VL.Core.Import.PinAttribute(Name     = "Refresh")]
+            [global::VL.Core.Import.PinAttribute(Name     = "Refresh")]
             global::System.Boolean Refresh_In,
 
 
-            [VL.Core.Import.PinAttribute(Name = "Files")]
+            [global::VL.Core.Import.PinAttribute(Name = "Files")]
             out Spread<Path> Files_Out
         )
         {
@@ -145,12 +145,12 @@ namespace _CoreLibBasics_.IO.Path
             return node;
         }
             
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Dir_P __Create__
         (
-            [VL.Core.Import.PinAttribute(Name = "Node Context", Visibility    = VL.Model.PinVisibility.Hidden)]
-            VL.Core.NodeContext Node_Context
+            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility    = VL.Model.PinVisibility.Hidden)]
+            global::VL.Core.NodeContext Node_Context
         )
         {
             // Throws an InsufficientExecutionStackException early rather than letting deeply
@@ -168,8 +168,8 @@ namespace _CoreLibBasics_.IO.Path
             }
         }
         
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Dir_P __CreateDefault__()
         {
             var node = this;
@@ -206,7 +206,7 @@ namespace _CoreLibBasics_.IO.Path
         {
         }
 
-        public Dir_P(VL.Core.NodeContext context, uint identity) : base(context, identity)
+        public Dir_P(global::VL.Core.NodeContext context, uint identity) : base(context, identity)
         {
         }
 
@@ -218,7 +218,7 @@ namespace _CoreLibBasics_.IO.Path
             Files = other.Files;
         }
 
-        protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
             // Keys other than "Files" are ignored; a missing "Files" key keeps the current value.
             return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<Spread<Path>>(values, "Files", ref Files));
@@ -261,31 +261,31 @@ namespace _CoreLibBasics_.IO.Path
 
 namespace _CoreLibBasics_.IO.Path
 {
-    using VL.Lib.Collections;
-    using Path     = VL.Lib.IO.Path;
+    using global::VL.Lib.Collections;
+    using Path     = global::VL.Lib.IO.Path;
 
     /// <summary>
     /// Node listing the subfolders of a folder, refreshed only on request; it mirrors Dir_P with
     /// Directories in place of Files.
     /// </summary>
     [global::System.Serializable]
-    [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "VAyDznhiE1hOnq3MRfG1dd")]
-    [VL.Core.CompilerServices.NameAttribute("SubDir")]
-    [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-    public sealed class SubDir_P : VL.Core.PatchedObject<SubDir_P>, global::System.IDisposable
+    [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "VAyDznhiE1hOnq3MRfG1dd")]
+    [global::VL.Core.CompilerServices.NameAttribute("SubDir")]
+    [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+    public sealed class SubDir_P : global::VL.Core.PatchedObject<SubDir_P>, global::System.IDisposable
     {
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId     = "QgE84vouWsSL3qFgMPCjRz")] 
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId     = "QgE84vouWsSL3qFgMPCjRz")] 
         public Spread<Path> Directories;
 
-        [VL.Core.CompilerServices.CreateNewAttribute]
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "LHJnswHMZeJL5SMrTJGtRu")]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.Core.CompilerServices.CreateNewAttribute]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "LHJnswHMZeJL5SMrTJGtRu")]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static SubDir_P Create
         (
-            [VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)]
-            VL.Core.NodeContext Node_Context
+            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)]
+            global::VL.Core.NodeContext Node_Context
         )
         {
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "VAyDznhiE1hOnq3MRfG1dd");
@@ -293,11 +293,11 @@ namespace _CoreLibBasics_.IO.Path
             return node.__Create__(Node_Context);
         }
 
-        [VL.Core.CompilerServices.CreateDefaultAttribute]
-        [VL.AppServices.CompilerServices.ElementAttribute]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.Core.CompilerServices.CreateDefaultAttribute]
+        [global::VL.AppServices.CompilerServices.ElementAttribute]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static SubDir_P CreateDefault()
         {
             // Detects re-entrant default construction on this thread and reports it instead of
@@ -314,32 +314,32 @@ namespace _CoreLibBasics_.IO.Path
             finally {__instanceBeingConstructed__ = null;}
         }
 
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId                 = "AceR6RQew4PQC246ms7JUb")] 
-        [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId                 = "AceR6RQew4PQC246ms7JUb")] 
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public SubDir_P Update
         (
-            [VL.Core.Import.PinAttribute(Name     = "Directory")] 
+            [global::VL.Core.Import.PinAttribute(Name     = "Directory")] 
             Path Directory_In,
 
-            [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("*.*", false)]
-            [VL.Core.Import.PinAttribute(Name             = "Search Pattern")] 
+            [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("*.*", false)]
+            [global::VL.Core.Import.PinAttribute(Name             = "Search Pattern")] 
             string Search_Pattern_In,
 
-            [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)]
-            [VL.Core.Import.PinAttribute(Name                 = "Include Subdirectories")]
+            [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)]
+            [global::VL.Core.Import.PinAttribute(Name                 = "Include Subdirectories")]
             global::System.Boolean Include_Subdirectories_In,
 
-            [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)]
-            [VL.Core.Import.PinAttribute(Name                 = "Include Hidden")]
+            [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)]
+            [global::VL.Core.Import.PinAttribute(Name                 = "Include Hidden")]
             global::System.Boolean Include_Hidden_In,
 
-            [VL.Core.Import.PinAttribute(Name     = "Refresh")]
+            [global::VL.Core.Import.PinAttribute(Name     = "Refresh")]
             global::System.Boolean Refresh_In,
 
 
-            [VL.Core.Import.PinAttribute(Name = "Directories")]
+            [global::VL.Core.Import.PinAttribute(Name = "Directories")]
             out Spread<Path> Directories_Out
         )
         {
@@ -392,12 +392,12 @@ namespace _CoreLibBasics_.IO.Path
             return node;
         }
             
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public SubDir_P __Create__
         (
-            [VL.Core.Import.PinAttribute(Name = "Node Context", Visibility    = VL.Model.PinVisibility.Hidden)]
-            VL.Core.NodeContext Node_Context
+            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility    = VL.Model.PinVisibility.Hidden)]
+            global::VL.Core.NodeContext Node_Context
         )
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
@@ -413,8 +413,8 @@ namespace _CoreLibBasics_.IO.Path
             }
         }
         
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public SubDir_P __CreateDefault__()
         {
             var node = this;
@@ -443,7 +443,7 @@ namespace _CoreLibBasics_.IO.Path
         {
         }
 
-        public SubDir_P(VL.Core.NodeContext context, uint identity) : base(context, identity)
+        public SubDir_P(global::VL.Core.NodeContext context, uint identity) : base(context, identity)
         {
         }
 
@@ -452,7 +452,7 @@ namespace _CoreLibBasics_.IO.Path
             Directories = other.Directories;
         }
 
-        protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
+        protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
             // Keys other than "Directories" are ignored; a missing key keeps the current value.
             return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<Spread<Path>>(values, "Directories", ref Directories));

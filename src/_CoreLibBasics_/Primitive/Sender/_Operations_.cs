@@ -8,8 +8,8 @@ namespace _CoreLibBasics_.Primitive.Sender
         [global::VL.Core.CompilerServices.CreateNewAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "UUj8vu8o3pFMsx3yvqMPbO", Name = "Create")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)4)]
-        public static void Create<T2, T>(global::VL.Core.NodeContext Node_Context_In, T2 Channel_In, T Intial_Value_In, [global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T2, T> Output_Out)
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)4)]
+        public static void Create<T2, T>(global::VL.Core.NodeContext Node_Context_In, T2 Channel_In, T Intial_Value_In, [global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T2, T> Output_Out)
         {
             // The sender is built from the context, the channel key and the initial value.
             // Intial_Value_In is the value the channel holds until the first SetValue.
@@ -21,8 +21,8 @@ namespace _CoreLibBasics_.Primitive.Sender
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "BZhI7CmndEuOymVYintP3h", Name = "Dispose")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)4)]
-        public static void Dispose<T, T2>(global::VL.Lib.Experimental.Sender<T, T2> Input_In, [global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T, T2> Output_Out)
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)4)]
+        public static void Dispose<T, T2>(global::VL.Lib.Experimental.Sender<T, T2> Input_In, [global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T, T2> Output_Out)
         {
             var Create_SuperContext_TbI = global::VL.Core.NodeContext.Default;
 
@@ -34,8 +34,8 @@ namespace _CoreLibBasics_.Primitive.Sender
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Pv76WDEdWnJOtTslcNamsd", Name = "SetValue")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)4)]
-        public static void SetValue<T2, T>(global::VL.Lib.Experimental.Sender<T2, T> Input_In, T Value_In, [global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T2, T> Output_Out)
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)4)]
+        public static void SetValue<T2, T>(global::VL.Lib.Experimental.Sender<T2, T> Input_In, T Value_In, [global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T2, T> Output_Out)
         {
             var Create_SuperContext_TbI = global::VL.Core.NodeContext.Default;
 
@@ -48,8 +48,8 @@ namespace _CoreLibBasics_.Primitive.Sender
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "IEWeZX9aCDhLN3wKYi7CIY", Name = "Channel")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)4)]
-        public static void Channel<T, T2>(global::VL.Lib.Experimental.Sender<T, T2> Input_In, [global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T, T2> Output_Out, out T Channel_Out)
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)4)]
+        public static void Channel<T, T2>(global::VL.Lib.Experimental.Sender<T, T2> Input_In, [global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T, T2> Output_Out, out T Channel_Out)
         {
             static void SubPatchFunction(global::VL.Lib.Experimental.Sender<T, T2> Input_In, out global::VL.Lib.Experimental.Sender<T, T2> Output_Out, out T Channel_Out)
             {
@@ -73,8 +73,8 @@ namespace _CoreLibBasics_.Primitive.Sender
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "V7zg0I52F3BQRpKILEf2ZC", Name = "Value")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)4)]
-        public static void Value<T2, T>(global::VL.Lib.Experimental.Sender<T2, T> Input_In, [global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T2, T> Output_Out, out T Value_Out)
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)4)]
+        public static void Value<T2, T>(global::VL.Lib.Experimental.Sender<T2, T> Input_In, [global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T2, T> Output_Out, out T Value_Out)
         {
             static void SubPatchFunction(global::VL.Lib.Experimental.Sender<T2, T> Input_In, out global::VL.Lib.Experimental.Sender<T2, T> Output_Out, out T Value_Out)
             {
@@ -98,8 +98,8 @@ namespace _CoreLibBasics_.Primitive.Sender
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "UGnFyTMH6uVNsEFxVTAkry", Name = "Active")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)4)]
-        public static void Active<T, T2>(global::VL.Lib.Experimental.Sender<T, T2> Input_In, [global::VL.Core.CompilerServices.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T, T2> Output_Out, out bool Active_Out)
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)4)]
+        public static void Active<T, T2>(global::VL.Lib.Experimental.Sender<T, T2> Input_In, [global::VL.Core.Import.PinAttribute("Output", (global::VL.Model.PinVisibility)0, true, (global::VL.Model.PinGroupKind)0, 0)] out global::VL.Lib.Experimental.Sender<T, T2> Output_Out, out bool Active_Out)
         {
             static void SubPatchFunction(global::VL.Lib.Experimental.Sender<T, T2> Input_In, out global::VL.Lib.Experimental.Sender<T, T2> Output_Out, out bool Active_Out)
             {
@@ -124,7 +124,7 @@ namespace _CoreLibBasics_.Primitive.Sender
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "BxcHvL2aCgOOqs5Y8DhQ98", Name = "Receive")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell)4)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)4)]
         public static void Receive<T2, T>(global::VL.Core.NodeContext Node_Context_In, T2 Channel_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] bool Warn_In, out T Value_Out, out bool Success_Out)
         {
             // Warn_In defaults to true in the node. Passing false keeps a receive on an unknown

@@ -18,7 +18,7 @@ namespace _CoreLibBasics_.System.Application
     [NameAttribute("ConfigItem")]
     [Smell(SymbolSmell.Internal)]
     [AdaptiveType(typeof(global::_CoreLibBasics_.System.Application.ConfigItem_P<,>))]
-    public abstract class ConfigItem_P<T> : VL.Core.PatchedObject<global::_CoreLibBasics_.System.Application.ConfigItem_P<T>>, IDisposable
+    public abstract class ConfigItem_P<T> : global::VL.Core.PatchedObject<global::_CoreLibBasics_.System.Application.ConfigItem_P<T>>, IDisposable
     {
         [ThreadStatic()]
         private static global::_CoreLibBasics_.System.Application.ConfigItem_P<T> __instanceBeingConstructed__;

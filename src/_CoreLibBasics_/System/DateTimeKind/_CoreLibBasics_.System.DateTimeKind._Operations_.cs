@@ -16,12 +16,12 @@ namespace _CoreLibBasics_.System.DateTimeKind
     /// </summary>
     public static class _Operations_
     {
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "UmEiwzIjaUHOX2Cftshm2R")]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(false)]
-        [VL.Core.CompilerServices.NameAttribute("!=")]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "UmEiwzIjaUHOX2Cftshm2R")]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
+        [global::VL.Core.CompilerServices.NameAttribute("!=")]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static void NE([VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [VL.Core.Import.PinAttribute(Name = "Result")] out bool Result_Out)
+        public static void NE([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Result")] out bool Result_Out)
         {
             // The inputs are copied into locals before the operator is applied. The same order is
             // used in every node, so the first input always stays on the left side of the
@@ -34,12 +34,12 @@ namespace _CoreLibBasics_.System.DateTimeKind
             Result_Out = y;
         }
 
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "POdHx0c1zRCPdQ8rF85bXY")]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(false)]
-        [VL.Core.CompilerServices.NameAttribute("&")]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "POdHx0c1zRCPdQ8rF85bXY")]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
+        [global::VL.Core.CompilerServices.NameAttribute("&")]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static void OperatorBitwiseAnd([VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
+        public static void OperatorBitwiseAnd([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
         {
             global::System.DateTimeKind @as = (Input_In);
             global::System.DateTimeKind x = (Input_2_In);
@@ -49,12 +49,12 @@ namespace _CoreLibBasics_.System.DateTimeKind
             Output_Out = y;
         }
 
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "CIEhjypkuhjPiPgnb1Ede7")]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(false)]
-        [VL.Core.CompilerServices.NameAttribute("^")]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "CIEhjypkuhjPiPgnb1Ede7")]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
+        [global::VL.Core.CompilerServices.NameAttribute("^")]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static void OperatorBitwiseExclusiveOr([VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
+        public static void OperatorBitwiseExclusiveOr([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
         {
             global::System.DateTimeKind @as = (Input_In);
             global::System.DateTimeKind x = (Input_2_In);
@@ -64,12 +64,12 @@ namespace _CoreLibBasics_.System.DateTimeKind
             Output_Out = y;
         }
 
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "PrbMzUa7DVkQGX4rCS9eVJ")]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(false)]
-        [VL.Core.CompilerServices.NameAttribute("|")]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "PrbMzUa7DVkQGX4rCS9eVJ")]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
+        [global::VL.Core.CompilerServices.NameAttribute("|")]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static void OperatorBitwiseOr([VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
+        public static void OperatorBitwiseOr([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
         {
             global::System.DateTimeKind @as = (Input_In);
             global::System.DateTimeKind x = (Input_2_In);
@@ -80,12 +80,12 @@ namespace _CoreLibBasics_.System.DateTimeKind
             Output_Out = y;
         }
 
-        [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "LbGx8bMZJY1PCc5l056mjv")]
-        [VL.Core.CompilerServices.ShowCategoryAttribute(false)]
-        [VL.Core.CompilerServices.NameAttribute("=")]
-        [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "LbGx8bMZJY1PCc5l056mjv")]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
+        [global::VL.Core.CompilerServices.NameAttribute("=")]
+        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
-        public static void OperatorEquals([VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [VL.Core.Import.PinAttribute(Name = "Result")] out bool Result_Out)
+        public static void OperatorEquals([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Result")] out bool Result_Out)
         {
             global::System.DateTimeKind @as = (Input_In);
             global::System.DateTimeKind x = (Input_2_In);

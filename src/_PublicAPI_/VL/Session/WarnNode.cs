@@ -20,7 +20,7 @@ namespace _PublicAPI_.VL.Session
     [global::System.Serializable]
     [global::VL.AppServices.CompilerServices.ElementAttribute(TracingId = 497u, DocumentId = "RyHGnrGwx62M5wAmYdxalg", PersistentId = "PLYDWtAoLpQNx1lXEU7XBA", Name = "Warn")]
     [global::VL.Core.CompilerServices.NameAttribute("Warn")]
-    [global::VL.Core.CompilerServices.SmellAttribute(global::VL.Core.SymbolSmell.Region)]
+    [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Region)]
     public sealed class WarnNode : global::VL.Core.PatchedObject, global::System.IDisposable
     {
         /// <summary>
@@ -37,8 +37,8 @@ namespace _PublicAPI_.VL.Session
         /// </summary>
         [global::VL.Core.CompilerServices.CreateNewAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "RyHGnrGwx62M5wAmYdxalg", PersistentId = "Su6T0Yuk6x8NG0iA8t9YRl", Name = "Create")]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
+        [return: global::VL.Core.Import.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
         public static WarnNode Create(global::VL.Core.NodeContext Node_Context_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("WARNING", false)] string Warning_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("", false)] string Why_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("", false)] string How_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("", false)] string Ignore_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("9999", false)] int Depth_In)
         {
             var node = new WarnNode(Node_Context_In, global::VL.Core.PatchedObject.NewIdentity());
@@ -50,8 +50,8 @@ namespace _PublicAPI_.VL.Session
         /// </summary>
         [global::VL.Core.CompilerServices.CreateDefaultAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(Name = "CreateDefault")]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
+        [return: global::VL.Core.Import.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
         public static WarnNode CreateDefault()
         {
             var node = new WarnNode(global::VL.Core.NodeContext.Default, global::VL.Core.PatchedObject.NewIdentity());
@@ -62,8 +62,8 @@ namespace _PublicAPI_.VL.Session
         /// Show a warning if the node is evaluated.
         /// </summary>
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "RyHGnrGwx62M5wAmYdxalg", PersistentId = "NIO97jRTbvcO2GwXXCm0BS", Name = "Update")]
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
+        [return: global::VL.Core.Import.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
         public WarnNode Update(bool WARN_In)
         {
             var _context = this.__GetContext__();
@@ -89,8 +89,8 @@ namespace _PublicAPI_.VL.Session
         /// <summary>
         /// The message (or messages) to display as a warning.
         /// </summary>
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
+        [return: global::VL.Core.Import.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
         public WarnNode __Create__(global::VL.Core.NodeContext Node_Context_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("WARNING", false)] string Warning_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("", false)] string Why_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("", false)] string How_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("", false)] string Ignore_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("9999", false)] int Depth_In)
         {
             global::VL.Lib.Collections.Spread<global::VL.Lang.Message> Messages;
@@ -143,8 +143,8 @@ namespace _PublicAPI_.VL.Session
         /// <summary>
         /// The message (or messages) to display as a warning.
         /// </summary>
-        [global::VL.Core.CompilerServices.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
-        [return: global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell.HasState | global::VL.Core.SymbolSmell.Region))]
+        [return: global::VL.Core.Import.PinAttribute("Output", global::VL.Model.PinVisibility.Automatic, true, global::VL.Model.PinGroupKind.Regular, 0)]
         public WarnNode __CreateDefault__()
         {
             var _context = global::VL.Core.NodeContext.Default;

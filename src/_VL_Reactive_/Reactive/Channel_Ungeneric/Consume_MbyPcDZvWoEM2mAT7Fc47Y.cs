@@ -13,7 +13,7 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
 {
     [Serializable]
     [VL.Core.CompilerServices.NameAttribute("Consume")]
-    [VL.Core.CompilerServices.SmellAttribute(SymbolSmell.Hidden)]
+    [VL.Core.Import.SmellAttribute(SymbolSmell.Hidden)]
     [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 32564u, DocumentId = "AeLw27X3UZTPbUKzkJqoag", PersistentId = "MbyPcDZvWoEM2mAT7Fc47Y", Name = "Consume")]
     public sealed class Consume_MbyPcDZvWoEM2mAT7Fc47Y : 
         PatchedObject, 
@@ -27,10 +27,10 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
         
         
         [VL.Core.CompilerServices.CreateNewAttribute]
-        [VL.Core.CompilerServices.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
-        [return: VL.Core.CompilerServices.PinAttribute(Name = "Output", Visibility = PinVisibility.OnlyInInspector)]
+        [VL.Core.Import.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
+        [return: VL.Core.Import.PinAttribute(Name = "Output", Visibility = PinVisibility.OnlyInInspector)]
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "AeLw27X3UZTPbUKzkJqoag", PersistentId = "GF3ukGNv6T0OVvm4JBO4IN", Name = "Create")]
-        public static Consume_MbyPcDZvWoEM2mAT7Fc47Y Create([VL.Core.CompilerServices.PinAttribute(Name = "Node Context", Visibility = PinVisibility.Optional)] NodeContext Node_Context)
+        public static Consume_MbyPcDZvWoEM2mAT7Fc47Y Create([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = PinVisibility.Optional)] NodeContext Node_Context)
         {
             var instance = new Consume_MbyPcDZvWoEM2mAT7Fc47Y(Node_Context, NewIdentity());
             return instance.__Create__(Node_Context);
@@ -38,8 +38,8 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
         
         [VL.AppServices.CompilerServices.ElementAttribute(Name = "CreateDefault")]
         [VL.Core.CompilerServices.CreateDefaultAttribute]
-        [VL.Core.CompilerServices.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
-        [return: VL.Core.CompilerServices.PinAttribute(Name = "Output", Visibility = PinVisibility.OnlyInInspector)]
+        [VL.Core.Import.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
+        [return: VL.Core.Import.PinAttribute(Name = "Output", Visibility = PinVisibility.OnlyInInspector)]
         public static Consume_MbyPcDZvWoEM2mAT7Fc47Y CreateDefault()
         {
             var instance = new Consume_MbyPcDZvWoEM2mAT7Fc47Y(NodeContext.Default, NewIdentity());
@@ -47,13 +47,13 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
         }
         
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "AeLw27X3UZTPbUKzkJqoag", PersistentId = "UC9A3hxcZx9MVZ9PBapMOr", Name = "Update")]
-        [VL.Core.CompilerServices.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
+        [VL.Core.Import.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
         public Consume_MbyPcDZvWoEM2mAT7Fc47Y Update(
             VL.Lib.Reactive.Channel<object> Channel_A_In, 
             VL.Lib.Reactive.Channel Channel_B_In, 
             [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False")]
             bool Force_In, 
-            [VL.Core.CompilerServices.PinAttribute(Name = "Output")]
+            [VL.Core.Import.PinAttribute(Name = "Output")]
             out VL.Lib.Reactive.Channel<object> Output_Out)
         {
             var __nodeContext = base.__GetContext__();
@@ -138,9 +138,9 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
             return __result__;
         }
         
-        [VL.Core.CompilerServices.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
-        [return: VL.Core.CompilerServices.PinAttribute(Name = "Output", Visibility = PinVisibility.OnlyInInspector)]
-        public Consume_MbyPcDZvWoEM2mAT7Fc47Y __Create__([VL.Core.CompilerServices.PinAttribute(Name = "Node Context", Visibility = PinVisibility.Optional)] NodeContext Node_Context)
+        [VL.Core.Import.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
+        [return: VL.Core.Import.PinAttribute(Name = "Output", Visibility = PinVisibility.OnlyInInspector)]
+        public Consume_MbyPcDZvWoEM2mAT7Fc47Y __Create__([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = PinVisibility.Optional)] NodeContext Node_Context)
         {
             // Guards against stack overflow when nested node creation recurses deeply.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
@@ -156,8 +156,8 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
             return __result__;
         }
         
-        [VL.Core.CompilerServices.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
-        [return: VL.Core.CompilerServices.PinAttribute(Name = "Output", Visibility = PinVisibility.OnlyInInspector)]
+        [VL.Core.Import.SmellAttribute(SymbolSmell.Hidden | SymbolSmell.Internal)]
+        [return: VL.Core.Import.PinAttribute(Name = "Output", Visibility = PinVisibility.OnlyInInspector)]
         public Consume_MbyPcDZvWoEM2mAT7Fc47Y __CreateDefault__()
         {
             var __nodeContext__1 = NodeContext.Default;

@@ -1,0 +1,91 @@
+// Stand-in for the runtime's helper calls that generated code makes: recursion reports, disposal of managed fields,
+// the copy-on-write property reads (GetValueOrExisting), state restore, and pin default deserialization.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using VL.Core;
+
+namespace VL.AppServices
+{
+    public static class CompilationHelper
+    {
+        /// <summary>A default that depends on itself: reported, and the half-built instance is handed back.</summary>
+        public static T ReportRecursive<T>(T instanceBeingConstructed)
+        {
+            Console.Error.WriteLine($"Recursive default of {typeof(T).Name}.");
+            return instanceBeingConstructed;
+        }
+
+        /// <summary>Disposes every disposable instance field of the object, shielding the caller from their exceptions.</summary>
+        public static void ShieldedDisposeForManagedFields(object instance)
+        {
+            if (instance is null) return;
+            for (var t = instance.GetType(); t != null && t != typeof(object); t = t.BaseType)
+            {
+                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.FieldType.IsValueType && !typeof(IDisposable).IsAssignableFrom(f.FieldType)) continue;
+                    if (f.GetValue(instance) is IDisposable d && !ReferenceEquals(d, instance))
+                    {
+                        try { d.Dispose(); }
+                        catch (Exception e) { Console.Error.WriteLine(e); }
+                    }
+                }
+            }
+        }
+
+        /// <summary>Reads a property from a With dictionary; returns whether it was the same as the existing value.</summary>
+        public static bool GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
+        {
+            if (values != null && values.TryGetValue(key, out var v))
+            {
+                var newValue = v is T t ? t : default;
+                if (EqualityComparer<T>.Default.Equals(newValue, existing)) return true;
+                existing = newValue;
+                return false;
+            }
+            return true;
+        }
+
+        public static T Restore<T>(object state, NodeContext context) where T : class, new()
+            => state as T ?? new T();
+
+        public static object Store<T>(T state) => state;
+
+        public static bool Equals<T>(T a, T b) => EqualityComparer<T>.Default.Equals(a, b);
+
+        public static int GetMaxCount(params int[] counts) => counts.Length == 0 ? 0 : counts.Max();
+
+        /// <summary>Turns a serialized pin default into its value.</summary>
+        public static T Deserialize<T>(string value, bool isCompound, string documentId, string persistentId)
+            => (T)Deserialize(typeof(T), value);
+
+        static object Deserialize(Type type, string value)
+        {
+            if (type == typeof(string)) return value;
+            if (value is null) return type.IsValueType ? Activator.CreateInstance(type) : null;
+            if (type.IsEnum) return Enum.Parse(type, value.Replace('|', ','), true);
+            var inv = CultureInfo.InvariantCulture;
+            if (type.IsPrimitive || type == typeof(decimal)) return Convert.ChangeType(value, type, inv);
+            var parse = type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string), typeof(IFormatProvider) }, null);
+            if (parse != null) return parse.Invoke(null, new object[] { value, inv });
+            parse = type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null);
+            if (parse != null) return parse.Invoke(null, new object[] { value });
+            // Vectors and other float records: comma separated components into the constructor.
+            var parts = value.Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries);
+            foreach (var ctor in type.GetConstructors())
+            {
+                var ps = ctor.GetParameters();
+                if (ps.Length == parts.Length && ps.All(p => p.ParameterType.IsPrimitive))
+                    return ctor.Invoke(ps.Select((p, i) => Convert.ChangeType(parts[i], p.ParameterType, inv)).ToArray());
+            }
+            var converter = TypeDescriptor.GetConverter(type);
+            if (converter.CanConvertFrom(typeof(string))) return converter.ConvertFromInvariantString(value);
+            throw new NotSupportedException($"Cannot deserialize '{value}' as {type}.");
+        }
+    }
+}
