@@ -11,7 +11,7 @@ using VL.Core;
 
 namespace VL.AppServices
 {
-    public static class CompilationHelper
+    public static partial class CompilationHelper
     {
         /// <summary>A default that depends on itself: reported, and the half-built instance is handed back.</summary>
         public static T ReportRecursive<T>(T instanceBeingConstructed)

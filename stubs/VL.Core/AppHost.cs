@@ -15,7 +15,7 @@ namespace VL.Core
         void Configure(AppHost appHost) { }
     }
 
-    public class AppHost : IDisposable
+    public partial class AppHost : IDisposable
     {
         static readonly AsyncLocal<AppHost> current = new();
         static AppHost global;
@@ -70,7 +70,7 @@ namespace VL.Core
         }
     }
 
-    public sealed class ServiceRegistry
+    public sealed partial class ServiceRegistry
     {
         static readonly AsyncLocal<ServiceRegistry> current = new();
         readonly ConcurrentDictionary<Type, object> services = new();

@@ -24,7 +24,7 @@ namespace VL.Core
         public override int GetHashCode() => Stack?.GetHashCode() ?? 0;
     }
 
-    public sealed class NodeContext
+    public sealed partial class NodeContext
     {
         static readonly AsyncLocal<NodeContext> current = new();
 
@@ -58,6 +58,9 @@ namespace VL.Core
 
         public NodeContext CreateSubContext(string documentId, string persistentId)
             => new NodeContext(AppHost, new NodePath(Path.Stack.Push(new UniqueId(documentId, persistentId))), DefinitionId, IsImmutable);
+
+        public NodeContext CreateSubContext(string documentId, string persistentId, uint tracingId)
+            => CreateSubContext(documentId, persistentId);
 
         public NodeContext CreateSubContext(DocumentId documentId, string persistentId)
             => CreateSubContext(documentId.Value, persistentId);

@@ -13,7 +13,7 @@ namespace VL.Lib.Collections
         int Count { get; }
     }
 
-    public sealed class Spread<T> : IReadOnlyList<T>, ISpread, IEquatable<Spread<T>>
+    public sealed partial class Spread<T> : IReadOnlyList<T>, ISpread, IEquatable<Spread<T>>
     {
         public static readonly Spread<T> Empty = new Spread<T>(ImmutableArray<T>.Empty);
         public static Spread<T> Default => Empty;
@@ -49,14 +49,14 @@ namespace VL.Lib.Collections
         public override string ToString() => $"Spread<{typeof(T).Name}>[{array.Length}]";
     }
 
-    public static class Spread
+    public static partial class Spread
     {
         public static Spread<T> Create<T>(params T[] items) => Spread<T>.Create(items);
         public static Spread<T> ToSpread<T>(this IEnumerable<T> items) => items as Spread<T> ?? Spread<T>.Create(items);
         public static Spread<T> ToSpread<T>(this ImmutableArray<T> items) => new Spread<T>(items);
     }
 
-    public class SpreadBuilder<T> : IReadOnlyList<T>
+    public partial class SpreadBuilder<T> : IReadOnlyList<T>
     {
         readonly Spread<T> previous;
         readonly ImmutableArray<T>.Builder builder;

@@ -3,7 +3,7 @@ using System;
 
 namespace VL.Lib.IO
 {
-    public sealed class Path : IEquatable<Path>
+    public sealed partial class Path : IEquatable<Path>
     {
         public static readonly Path Default = new Path(string.Empty);
         public static Path Empty => Default;
