@@ -1,6 +1,5 @@
 using System;
 using VL.Lib.Basics.Resources;
-using VL.Lib.Basics.Video;
 using VL.Lib.Collections;
 using VL.Core;
 using VL.Core.Import;
@@ -12,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.IO;
 using VL.Core.CompilerServices;
 using VL.Lib.Reactive;
-using VL.Lib.Reactive.Sources;
 namespace _VL_Reactive_
 {
 	namespace Reactive

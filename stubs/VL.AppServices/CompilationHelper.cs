@@ -14,14 +14,14 @@ namespace VL.AppServices
     public static partial class CompilationHelper
     {
         /// <summary>A default that depends on itself: reported, and the half-built instance is handed back.</summary>
-        public static T ReportRecursive<T>(T instanceBeingConstructed)
+        public static T ReportRecursive<T>(this T instanceBeingConstructed)
         {
             Console.Error.WriteLine($"Recursive default of {typeof(T).Name}.");
             return instanceBeingConstructed;
         }
 
         /// <summary>Disposes every disposable instance field of the object, shielding the caller from their exceptions.</summary>
-        public static void ShieldedDisposeForManagedFields(object instance)
+        public static void ShieldedDisposeForManagedFields(this object instance)
         {
             if (instance is null) return;
             for (var t = instance.GetType(); t != null && t != typeof(object); t = t.BaseType)
@@ -38,18 +38,9 @@ namespace VL.AppServices
             }
         }
 
-        /// <summary>Reads a property from a With dictionary; returns whether it was the same as the existing value.</summary>
-        public static bool GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
-        {
-            if (values != null && values.TryGetValue(key, out var v))
-            {
-                var newValue = v is T t ? t : default;
-                if (EqualityComparer<T>.Default.Equals(newValue, existing)) return true;
-                existing = newValue;
-                return false;
-            }
-            return true;
-        }
+        /// <summary>Reads a property from a With dictionary; the existing value where the dictionary has none.</summary>
+        public static T GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
+            => values != null && values.TryGetValue(key, out var v) ? (v is T t ? t : default) : existing;
 
         public static T Restore<T>(object state, NodeContext context) where T : class, new()
             => state as T ?? new T();

@@ -1,23 +1,17 @@
 #pragma warning disable CS1591 // Missing XML comment for publicly visible type or member 'Type_or_Member'
 namespace VL.CoreLib
 {
-    using Loyc.Syntax.Lexing;
     using Stride.Core.Mathematics;
     using System;
     using System.Collections.Generic;
     using System.Collections.Immutable;
     using System.IO;
     using VL.Core;
-    using VL.Core.Diagnostics;
     using VL.Core.Import;
     using VL.Lib.Animation;
     using VL.Lib.Basics.Resources;
     using VL.Lib.Collections;
-    using VL.Lib.Collections.InvalidatableCache;
-    using VL.Lib.Control;
     using VL.Lib.IO;
-    using VL.Lib.IO.Notifications;
-    using VL.Lib.Science.Sampling;
 }
 
 #pragma warning restore CS1591 // Missing XML comment for publicly visible type or member 'Type_or_Member'
@@ -25,23 +19,17 @@ namespace VL.CoreLib
 #pragma warning disable CS1591 // Missing XML comment for publicly visible type or member 'Type_or_Member'
 namespace _VL_Reactive_.Reactive
 {
-    using Loyc.Syntax.Lexing;
     using Stride.Core.Mathematics;
     using System;
     using System.Collections.Generic;
     using System.Collections.Immutable;
     using System.IO;
     using VL.Core;
-    using VL.Core.Diagnostics;
     using VL.Core.Import;
     using VL.Lib.Animation;
     using VL.Lib.Basics.Resources;
     using VL.Lib.Collections;
-    using VL.Lib.Collections.InvalidatableCache;
-    using VL.Lib.Control;
     using VL.Lib.IO;
-    using VL.Lib.IO.Notifications;
-    using VL.Lib.Science.Sampling;
     
     /// <summary>
     /// Create an observable sequence that shifts observation by using a selector.

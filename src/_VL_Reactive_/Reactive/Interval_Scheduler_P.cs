@@ -95,7 +95,7 @@ namespace _VL_Reactive_.Reactive
             // The switch factory rebuilds the interval stream only when the changed flag is true;
             // when false it keeps serving the existing stream, so subscribers see a continuous
             // count rather than a restart every frame.
-            __tmp4__ = __tmp4__.Update<System.IObservable<long>, global::__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(__tmp5__, __localChanged_0__, out System.IObservable<long> __temp0__);
+            __tmp4__ = __tmp4__.Update<System.IObservable<long>, global::_VL_Reactive_.__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(__tmp5__, __localChanged_0__, out System.IObservable<long> __temp0__);
             var __localResult_0__ = __localChanged_0__;
             var Result_Out_0 = __temp0__;
             // Assign to output pins
@@ -138,9 +138,9 @@ namespace _VL_Reactive_.Reactive
             // Both change detectors are created with true, and the same flag is passed by the
             // default path's detectors, so the first update reports a change and builds the first
             // stream.
-            __p_Cw9x6YLeG7sObVe7LOlVEK = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.Create<global::__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(context.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "Cw4q8YCqD4qEdOm7EZmWSC"), true);
+            __p_Cw9x6YLeG7sObVe7LOlVEK = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.Create<global::_VL_Reactive_.__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(context.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "Cw4q8YCqD4qEdOm7EZmWSC"), true);
             __p_QfXJIwgAdJpLz3QkLmqFVm = ToObservable_Switch_Factory_C<long>.Create(context.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "QfVEVaiKjSbOk2PpKjxKNh"));
-            __p_BMGqhpbF8wPMaNBqhWXOTd = _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler>.Create<global::__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(context.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "BMRguxvL8fDOiIJbvFPJCb"), true);
+            __p_BMGqhpbF8wPMaNBqhWXOTd = _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler>.Create<global::_VL_Reactive_.__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(context.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "BMRguxvL8fDOiIJbvFPJCb"), true);
             return this;
         }
     
@@ -148,8 +148,8 @@ namespace _VL_Reactive_.Reactive
         [return: VL.Core.Import.Pin(IsState = true)]
         public Interval_Scheduler_P __CreateDefault__()
         {
-            __p_Cw9x6YLeG7sObVe7LOlVEK = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.CreateDefault<global::__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
-            __p_BMGqhpbF8wPMaNBqhWXOTd = _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler>.CreateDefault<global::__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
+            __p_Cw9x6YLeG7sObVe7LOlVEK = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.CreateDefault<global::_VL_Reactive_.__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
+            __p_BMGqhpbF8wPMaNBqhWXOTd = _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler>.CreateDefault<global::_VL_Reactive_.__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
             __p_QfXJIwgAdJpLz3QkLmqFVm = ToObservable_Switch_Factory_C<long>.CreateDefault();
             return this;
         }

@@ -143,7 +143,7 @@ public sealed class Merge_Many_P<T2, T> : PatchedObject<Merge_Many_P<T2, T>>, Sy
         System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
     {
         var context = Node_Context;
-        __p_G725kt4s2WWPOscYdpGjQF = global::_CoreLibBasics_.Control.Changed_P<T2>.Create<AdM>(context.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "G770xn8i9ODNIllIibTzPN"), isReference: true);
+        __p_G725kt4s2WWPOscYdpGjQF = global::_CoreLibBasics_.Control.Changed_P<T2>.Create<AdM>(context.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "G770xn8i9ODNIllIibTzPN"), Changed_On_Create_In: true);
         __p_AVvy6W6WT25Pq1YSlrQeGR = ToObservable_Switch_Factory_C<T>.Create(context.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "AVvo4S1NM99Ux1KRqmVyAU"));
     }
         return this;

@@ -88,7 +88,7 @@ namespace _VL_Reactive_.Reactive
                     // Observable.Start begins running Function as soon as it is called, not on
                     // subscription. It delivers the single result or exception to every subscriber
                     // and then completes.
-                    return Observable.Start<T>(Function_0, Scheduler_1);
+                    return System.Reactive.Linq.Observable.Start<T>(Function_0, Scheduler_1);
                 }
             }, Run_GCBsEwiioC0KMpviJFrNnw_Out, out var __out_GCBsEwiioC0KMpviJFrNnw);
             Result_Out = __out_GCBsEwiioC0KMpviJFrNnw;

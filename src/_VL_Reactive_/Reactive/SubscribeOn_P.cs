@@ -1,18 +1,15 @@
 using System;
 using VL.Lib.IO;
-using VL.Lib.IO.Socket;
 using VL.Lib.Basics.Resources;
 using VL.Core;
 using VL.Core.Import;
 using VL.Core.CompilerServices;
 using VL.Lib.Animation;
 using VL.Lib.Collections;
-using VL.Lib.Mathematics;
 using Stride.Core.Mathematics;
 using static System.Math;
 using System.Reactive;
 using VL.Lib.Reactive;
-using VL.Lib.Basics.Video;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Diagnostics;
@@ -23,13 +20,12 @@ namespace _VL_Reactive_.Reactive
     using global::System.Collections.Generic;
     using global::System.Linq;
     using global::VL.Lib.IO;
-    using global::VL.Lib.IO.Socket;
     using global::VL.Lib.Basics.Resources;
     using global::VL.Core;
+    using global::VL.AppServices;
     using global::VL.Core.CompilerServices;
     using global::VL.Lib.Animation;
     using global::VL.Lib.Collections;
-    using global::VL.Lib.Mathematics;
     using global::VL.Lib.Reactive;
     using global::Stride.Core.Mathematics;
     

@@ -102,7 +102,7 @@ namespace _VL_Reactive_.Reactive
                     // Emits 0 after Due_Time, then 1, 2, ... every Period. With a due time of 1s
                     // and a period of 0.5s, the values are 0 at 1.0s, 1 at 1.5s and 2 at 2.0s. Rx
                     // throws here on a negative period or a null scheduler.
-                    return Observable.Timer(Due_Time_0, Period_1, Scheduler_2);
+                    return System.Reactive.Linq.Observable.Timer(Due_Time_0, Period_1, Scheduler_2);
                 }
             }, __out_for_or_const_GQ0Bvh8uEWFRY7LzoUIc4A2, out var __out_GCBsEwiioC0KMpviJFrNnw);
             Result_Out = __out_GCBsEwiioC0KMpviJFrNnw;

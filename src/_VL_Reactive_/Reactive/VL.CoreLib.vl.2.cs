@@ -4,9 +4,7 @@ using System.Collections.Concurrent;
 using System.Collections.Immutable;
 using System.Threading;
 using System.Runtime.CompilerServices;
-using VL.Lang;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Core.CompilerServices;
 using _VL_Reactive_.Reactive;
 

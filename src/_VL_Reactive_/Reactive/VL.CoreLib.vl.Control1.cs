@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Collections.Immutable;
 using System.Runtime.CompilerServices;
-using VL.Lang;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Core.CompilerServices;
 using _VL_Reactive_.Reactive;
 

@@ -4,7 +4,6 @@ using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
-using VL.Core.PublicAPI;
 using VL.Core.Utils;
 using VL.Lib.Collections;
 using VL.Lib.Reactive;

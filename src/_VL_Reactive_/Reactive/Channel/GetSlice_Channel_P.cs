@@ -15,24 +15,15 @@ using Microsoft.Win32;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
-using VL.Core.Reactive;
 using VL.Core.Utils;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 using VL.Lib.IO;
-using VL.Lib.IO.Net;
 using VL.Lib.Reactive;
 using VL.Model;
-using static _CoreLibBasics_.Collections.Dictionary;
-using static _CoreLibBasics_.Control;
-using static _VL_Collections_.Collections.Spread;
 using _VL_Reactive_.Reactive.Channel;
-using static VL.Core.Import.XRuntime;
-using static VL.Lib.Basics.Imaging.Colors;
 using M=_VL_Collections_;
-using N=_CoreLibBasics_.Collections;
 using O=VL.Core.Import;
-using _=_CoreLibBasics_.Primitive.String._Operations_;
 
 namespace _VL_Reactive_.Reactive.Channel
 {

@@ -7,15 +7,12 @@ using VL.Lib.Basics.Resources;
 using VL.Core;
 using VL.Lib.Animation;
 using VL.Lib.Collections;
-using VL.Lib.Basics.Imaging;
 using VL.Lib.Reactive;
 using System.Collections.Concurrent;
 using System.IO.Ports;
 using VL.Lib.IO;
-using VL.Lib.IO.Notifications;
 using System.IO;
 using VL.Core.CompilerServices;
-using VL.Lib.Basics.Video;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 

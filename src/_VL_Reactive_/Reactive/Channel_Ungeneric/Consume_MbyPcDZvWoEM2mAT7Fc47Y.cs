@@ -2,12 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 using VL.Lib.IO;
-using VL.Lib.IO.Net;
-using VL.Lib.Text;
 using VL.Model;
 namespace _VL_Reactive_.Reactive.Channel_Ungeneric
 {

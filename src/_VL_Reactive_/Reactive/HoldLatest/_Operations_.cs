@@ -17,6 +17,7 @@ namespace _VL_Reactive_.Reactive.HoldLatest
         [global::VL.AppServices.CompilerServices.Element(PersistentId = "wcJ9OjFKIvn8vPneXuTxNp", DocumentId = "AeLw27X3UZTPbUKzkJqoag"), global::VL.Core.CompilerServices.Name("Update"), global::VL.Core.Import.Smell((global::VL.Core.SymbolSmell)8)]
         public static void Update_H<T>([global::VL.Core.Import.Pin(Name = "Input", IsState = true)] global::VL.Lib.Reactive.HoldLatest<T> Input, [global::VL.Core.Import.Pin(Name = "Async Notifications")] IObservable<T> Async_Notifications, [global::VL.Core.Import.Pin(Name = "Reset")] bool Reset, [global::VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::VL.Lib.Reactive.HoldLatest<T> Output)
         {
+            Input ??= new global::VL.Lib.Reactive.HoldLatest<T>(global::VL.Core.NodeContext.CurrentRoot, default);
             Input.Update(Async_Notifications, Reset);
             Output = Input;
         }

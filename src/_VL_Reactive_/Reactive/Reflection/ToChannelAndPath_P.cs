@@ -3,23 +3,13 @@ using System.Collections;
 using System.Collections.Generic;
 using VL.Core;
 using VL.Core.Import;
-using VL.Core.Commands;
 using VL.Core.CompilerServices;
 using VL.Model;
-using VL.Lib.Basics.Imaging;
 using VL.Lib.Basics.Resources;
-using VL.Lib.Basics.Video;
 
 
-using _VL_Basics_.Curves;
-using _VL_Basics_.Math;
-using _VL_Control_.Color;
-using _VL_Control_.Layout;
 using _VL_Reactive_.Reactive;
 using _VL_Reactive_.Reactive.Reflection;
-using _VL_System_.Data.Geometry;
-using _VL_Text_.Text;
-using _VL_Video_.Video;
 
 namespace _VL_Reactive_.Reactive.Reflection 
 {

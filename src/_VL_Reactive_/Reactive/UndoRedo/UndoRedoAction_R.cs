@@ -11,7 +11,6 @@ using _CoreLibBasics_.Primitive.Object;
 using VL.Lib.Animation;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
-using VL.Core.Commands;
 
 
 #pragma warning disable 1591

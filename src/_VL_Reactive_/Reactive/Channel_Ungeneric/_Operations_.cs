@@ -1,0 +1,49 @@
+using System;
+using VL.Lib.Collections;
+
+namespace _VL_Reactive_.Reactive.Channel_Ungeneric
+{
+    /// <summary>
+    /// Operations on a channel of any value type.
+    /// </summary>
+    public static class _Operations_
+    {
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "4SAfL4ozpvKDuDkokD4aKr", DocumentId = "AeLw27X3UZTPbUKzkJqoag"), global::VL.Core.CompilerServices.CreateDefault]
+        public static global::VL.Lib.Reactive.IChannel CreateDefault() => global::VL.Lib.Reactive.Channel.CreateDummy<object>();
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "UWCVIZkGNkmVHudT8zD2bi", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void IsValid(global::VL.Lib.Reactive.IChannel Input, out bool Result) => Result = Input != null && Input.IsValid;
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "63eGjVeJpEGRJdoA0UT8h9", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void Path(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out string Path)
+        {
+            Output = Input;
+            Path = Input?.Path;
+        }
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "SuuDWIa1XIb1atrJjD1TAl", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void LatestAuthor(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out string Author)
+        {
+            Output = Input;
+            Author = Input?.LatestAuthor;
+        }
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "xEuey24LL9j6QRRUOCQBia", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void ChannelOfObject(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out global::VL.Lib.Reactive.IChannel<object> Channel_Of_Object)
+        {
+            Output = Input;
+            Channel_Of_Object = Input?.ChannelOfObject;
+        }
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "IW6tst3ikI5V2IKS8gy5YV", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void Attributes(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel<Spread<Attribute>> Output) => Output = Input.Attributes;
+
+        /// <summary>Pushes are held back until the blocker is disposed.</summary>
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "LamJtcYZRL1Fvg2XxZxuhb", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void BeginChange(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out IDisposable Blocker)
+        {
+            Output = Input;
+            Blocker = Input?.BeginChange();
+        }
+    }
+}
