@@ -83,7 +83,7 @@ namespace _VL_Reactive_.Reactive
 
         public void Dispose()
         {
-            global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(this);
+            global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Switch);
         }
 
         ToObservable_Switch_Factory_C(global::VL.Core.NodeContext Node_Context, uint Identity) : base(Node_Context, Identity) { }

@@ -99,7 +99,7 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
                             {
                                 // Force is handed to EnsureValue, which decides whether a value
                                 // that is already present is written again.
-                                _VL_Reactive_.Reactive.Channel._Operations_.EnsureValue<object>(Channel_A_In, Input_1_In_9, Force_In);
+                                _VL_Reactive_.Reactive.Channel._Operations_.EnsureValue<VL.Lib.Reactive.Channel<object>, object>(Channel_A_In, Input_1_In_9, null, Force_In, true, out _);
                             }
                         }
                     );
