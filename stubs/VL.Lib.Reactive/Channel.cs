@@ -13,7 +13,7 @@ namespace VL.Lib.Reactive
 
     public enum ChannelSelection { ChannelA, ChannelB, Both }
 
-    public interface IChannel
+    public interface IChannel : IDisposable
     {
         Type ClrTypeOfValues { get; }
         object Object { get; set; }
@@ -43,6 +43,7 @@ namespace VL.Lib.Reactive
         public abstract IChannel<Spread<Attribute>> Attributes { get; }
         public abstract void SetObjectAndAuthor(object value, string author);
         public abstract IDisposable BeginChange();
+        public abstract void Dispose();
 
         public static Channel<T> Create<T>(T initialValue, string path = null) => new Channel<T>(initialValue) { Path = path };
 
@@ -113,6 +114,13 @@ namespace VL.Lib.Reactive
 
         public virtual IDisposable Subscribe(IObserver<T> observer) => subject.Subscribe(observer);
 
+        /// <summary>A disposed channel is no longer valid and completes its subscribers.</summary>
+        public override void Dispose()
+        {
+            IsValid = false;
+            subject.OnCompleted();
+        }
+
         public override IChannel<object> ChannelOfObject => channelOfObject ??= this as IChannel<object> ?? new ObjectView(this);
 
         public override IChannel<Spread<Attribute>> Attributes
@@ -130,6 +138,7 @@ namespace VL.Lib.Reactive
             public override IDisposable Subscribe(IObserver<object> observer)
                 => typed.Subscribe(System.Reactive.Observer.Create<T>(v => observer.OnNext(v), observer.OnError, observer.OnCompleted));
             public override IChannel<Spread<Attribute>> Attributes => typed.Attributes;
+            public override void Dispose() => typed.Dispose();
         }
     }
 }

@@ -75,7 +75,7 @@ namespace _VL_Reactive_.Reactive.Channel
             var __p_ChlzManOuJcMmTovOfVsxN = this.__p_ChlzManOuJcMmTovOfVsxN;
             // Each part gets its own sub-context under this node, so the channel and consumer are
             // identified separately.
-            __p_ChlzManOuJcMmTovOfVsxN = global::_VL_Reactive_.Reactive.Channel.Channel_P<T>.Create<AdM>(Node_Context_.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "ChlzManOuJcMmTovOfVsxN"), ((T)(Initial_Value_In_)));
+            __p_ChlzManOuJcMmTovOfVsxN = global::_VL_Reactive_.Reactive.Channel_P<T>.Create<AdM>(Node_Context_.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "ChlzManOuJcMmTovOfVsxN"), ((T)(Initial_Value_In_)));
             var __p_VKvF3w8mMmSOtWGy73MTC8 = this.__p_VKvF3w8mMmSOtWGy73MTC8;
             __p_VKvF3w8mMmSOtWGy73MTC8 = global::_VL_Reactive_.Reactive.Channel.Consume_P<T>.Create(Node_Context_.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "VKvR8y9fGaPZmUFu92BEA8"));
             var __this__ = this;
@@ -92,7 +92,7 @@ namespace _VL_Reactive_.Reactive.Channel
             where AdM : struct, IAdaptiveCreateDefault<T>
         {
             var __this__ = this;
-            __p_ChlzManOuJcMmTovOfVsxN = global::_VL_Reactive_.Reactive.Channel.Channel_P<T>.CreateDefault<AdM>();
+            __p_ChlzManOuJcMmTovOfVsxN = global::_VL_Reactive_.Reactive.Channel_P<T>.CreateDefault<AdM>();
             __p_VKvF3w8mMmSOtWGy73MTC8 = global::_VL_Reactive_.Reactive.Channel.Consume_P<T>.CreateDefault();
             return __this__;
         }
@@ -152,7 +152,7 @@ namespace _VL_Reactive_.Reactive.Channel
                 CompilationHelper.GetValueOrExisting<Consume_P<T>>(values, "__p_VKvR8y9fGaPZmUFu92BEA8", ref __p_VKvF3w8mMmSOtWGy73MTC8));
         }
 
-        internal ToChannel_P<T> __WITH__(global::_VL_Reactive_.Reactive.Channel.Channel_P<T> __p_ChlzManOuJcMmTovOfVsxN, global::_VL_Reactive_.Reactive.Channel.Consume_P<T> __p_VKvF3w8mMmSOtWGy73MTC8)
+        internal ToChannel_P<T> __WITH__(global::_VL_Reactive_.Reactive.Channel_P<T> __p_ChlzManOuJcMmTovOfVsxN, global::_VL_Reactive_.Reactive.Channel.Consume_P<T> __p_VKvF3w8mMmSOtWGy73MTC8)
         {
             var __instance__ = this;
             if (__GetContext__().IsImmutable)

@@ -85,7 +85,7 @@ namespace _VL_Reactive_.Reactive.Channel
             var initialization_InOutput = Initialization_In;
             var push_Eagerly_To_InOutput = Push_Eagerly_To_In;
             var mergeSelector = __p_Kgv2BDGdPbmLQTJjoQhVsM;
-            // The merge's own bool output pin is fed a constant false on every call.
+            // The merge's Reset input is fed a constant false on every call.
             var mergeSelectorBoolOutput = false;
             // createChannelBSelector maps A to B (flags to yes/no) and getValue maps B back to A.
             // Together they keep the two channels in step in both directions.
@@ -186,7 +186,7 @@ namespace _VL_Reactive_.Reactive.Channel
         {
             // Fields missing from the dictionary keep their current value, so a partial set of
             // values changes only the named fields.
-            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<Merge_Selector_P<T, bool>>(values, nameof(__p_Kgv2BDGdPbmLQTJjoQhVsM), ref __p_Kgv2BDGdPbmLQTJjoQhVsM));
+            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<Merge_Selector_P<T, bool>>(values, "__p_Kgf6LUKmLbhAAASuaFmGhA", ref __p_Kgv2BDGdPbmLQTJjoQhVsM));
         }
 
         internal SelectEnumFlag_P<T> __WITH__(Merge_Selector_P<T, bool> __p_Kgv2BDGdPbmLQTJjoQhVsM)
@@ -235,6 +235,34 @@ namespace _VL_Reactive_.Reactive.Channel
             public T Input_2;
             public T Input_2_6;
             public int Index_5;
+
+            /// <summary>
+            /// True when the flag is set in the value.
+            /// </summary>
+            public bool ToFlagState(T Input_In)
+            {
+                AdM.OperatorBitwiseAnd(Input_In, Input_2_1, out var masked);
+                AdM.CreateDefault(out var none);
+                AdM.NE(masked, none, out var isSet);
+                return isSet;
+            }
+
+            /// <summary>
+            /// Sets or clears the flag in Channel A's current value. Index 1 (Allow Only One Flag) sets the flag
+            /// alone.
+            /// </summary>
+            public T ToValue(bool Input_In)
+            {
+                var current = Input_3.Value;
+                AdM.OperatorBitwiseAnd(current, Input_4, out var masked);
+                AdM.OperatorBitwiseExclusiveOr(current, masked, out var cleared);
+                if (!Input_In)
+                    return cleared;
+                if (Index_5 == 1)
+                    return Input_2;
+                AdM.OperatorBitwiseOr(cleared, Input_2_6, out var set);
+                return set;
+            }
         }
     }
 
