@@ -208,10 +208,11 @@ namespace _VL_Reactive_
 								}
 							});
 						__customRegion_DFZLHZZb7CBPufXe3VEkHA.PatchCreator = new global::VL.AppServices.CompilerServices.CustomRegion.RegionPatchCreator(
-							(s0_23, inputs_24) =>
+							(global::System.Collections.Generic.IReadOnlyList<object> inputs_24, out object s0_23, out global::VL.Lib.Collections.Spread<object> outputs_23) =>
 							{
 								// Each new region patch starts from a fresh, empty state object.
-								return global::VL.AppServices.CompilationHelper.Store(new OneSnapshotPerFrame_P<T2, AdC>.__JvEW6tHBoihOCvjOL89cq9());
+								s0_23 = global::VL.AppServices.CompilationHelper.Store(new OneSnapshotPerFrame_P<T2, AdC>.__JvEW6tHBoihOCvjOL89cq9());
+								outputs_23 = (global::VL.Lib.Collections.Spread<object>)global::VL.Core.CompilerServices.CollectionExtensions.CreateSpreadOfObjects(new object[]{ inputs_24[0] });
 							});
 						__p_DFZLHZZb7CBPufXe3VEkHA = __p_DFZLHZZb7CBPufXe3VEkHA.Update(__customRegion_DFZLHZZb7CBPufXe3VEkHA);
 						var pull_24 = (T2)__customRegion_DFZLHZZb7CBPufXe3VEkHA.OutputValues[0];

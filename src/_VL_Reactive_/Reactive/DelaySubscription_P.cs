@@ -227,13 +227,13 @@ namespace _VL_Reactive_.Reactive
 		#region __ReadProperty__
 		protected override object __ReadProperty__(string key)
 		{
-			if(key == nameof(__p_TFbkKoEwfbCQBZUse6rsqp)) {
+			if(key == "__p_TFmcAdIvskRZNZSqm4jplf") {
 				return __p_TFbkKoEwfbCQBZUse6rsqp;
 			}
-			if(key == nameof(__p_EcsoyMyZbrSMM1FfgNYsv9)) {
+			if(key == "__p_EcwoiUvMerUOQ0VheZJpi1") {
 				return __p_EcsoyMyZbrSMM1FfgNYsv9;
 			}
-			if(key == nameof(__p_GqKvbTpW7O0NWyLoewF51r)) {
+			if(key == "__p_GqShlInT9H9UPqQyikK23n") {
 				return __p_GqKvbTpW7O0NWyLoewF51r;
 			}
 			// Unknown keys yield null rather than throwing.

@@ -267,7 +267,7 @@ namespace _VL_Reactive_.Reactive
 	 	protected override VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object?> values)
 	 	{
 	 		// Fields missing from the dictionary keep their present values.
-	 		return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<global::_VL_Reactive_.Reactive.Channel.ForEach_Channel_P>(values, nameof(__p_JHXZUsz2CsSOqz4X5KyaXM), ref __p_JHXZUsz2CsSOqz4X5KyaXM), VL.AppServices.CompilationHelper.GetValueOrExisting<VL.AppServices.CompilerServices.CustomRegion.CustomRegion?>(values, nameof(__customRegion_JHXZUsz2CsSOqz4X5KyaXM), ref __customRegion_JHXZUsz2CsSOqz4X5KyaXM));
+	 		return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<global::_VL_Reactive_.Reactive.Channel.ForEach_Channel_P>(values, "__p_JHIKOft3FrBQzl2M6GylDF", ref __p_JHXZUsz2CsSOqz4X5KyaXM), VL.AppServices.CompilationHelper.GetValueOrExisting<VL.AppServices.CompilerServices.CustomRegion.CustomRegion?>(values, "__customRegion_JHIKOft3FrBQzl2M6GylDF", ref __customRegion_JHXZUsz2CsSOqz4X5KyaXM));
 	 	}
 	 	#nullable disable
 	 	internal Log_Channel_P __WITH__(global::_VL_Reactive_.Reactive.Channel.ForEach_Channel_P __p_JHXZUsz2CsSOqz4X5KyaXM, global::VL.AppServices.CompilerServices.CustomRegion.CustomRegion __customRegion_JHXZUsz2CsSOqz4X5KyaXM)

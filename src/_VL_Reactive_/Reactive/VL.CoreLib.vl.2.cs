@@ -84,7 +84,7 @@ namespace _VL_Reactive_.Reactive
             
             try
             {
-                return __instanceBeingConstructed__ = new Timer_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "GTDSjaoGIHPBp1mMobRSEd"), VL.Core.PatchedObject.NewIdentity()).__CreateDefault__();
+                return (__instanceBeingConstructed__ = new Timer_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "GTDSjaoGIHPBp1mMobRSEd"), VL.Core.PatchedObject.NewIdentity())).__CreateDefault__();
             }
             finally
             {

@@ -76,7 +76,7 @@ namespace _VL_Reactive_.Reactive
             
             try
             {
-                return __instanceBeingConstructed__ = new Switch_Condition_P<T2, T>(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "HtRNxI9mkR3Z6DIGBXkVd2"), VL.Core.PatchedObject.NewIdentity()).__CreateDefault__<AdM>();
+                return (__instanceBeingConstructed__ = new Switch_Condition_P<T2, T>(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "HtRNxI9mkR3Z6DIGBXkVd2"), VL.Core.PatchedObject.NewIdentity())).__CreateDefault__<AdM>();
             }
             finally
             {

@@ -4,6 +4,7 @@ using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using VL.Core.PublicAPI;
 using VL.Core.Utils;
 using VL.Lib.Collections;
 using VL.Lib.Reactive;
