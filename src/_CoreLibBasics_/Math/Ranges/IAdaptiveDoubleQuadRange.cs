@@ -1,5 +1,6 @@
 using global::VL.Core;
 using global::VL.Core.Import;
+using global::VL.Core.CompilerServices;
 using global::VL.AppServices.CompilerServices;
 using global::VL.Lib.Mathematics;
 using System;
@@ -13,6 +14,6 @@ namespace _CoreLibBasics_.Math.Ranges
         [Category("Math.Ranges")]
         [Name("DoubleQuadRange")]
         [Smell((SymbolSmell)512)]
-        static abstract void DoubleQuadRange([Pin(Name = "Range")] out Range<T> Range_Out);
+        static abstract void DoubleQuadRange([Pin(Name = "Range")] out global::VL.Lib.Mathematics.Range<T> Range_Out);
     }
 }

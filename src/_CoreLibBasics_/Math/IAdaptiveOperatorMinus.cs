@@ -1,0 +1,18 @@
+using global::VL.Core;
+using global::VL.Core.Import;
+using global::VL.Core.CompilerServices;
+using global::VL.AppServices.CompilerServices;
+using System;
+
+namespace _CoreLibBasics_.Math
+{
+    [AdaptiveInterface]
+    public interface IAdaptiveOperatorMinus<T>
+    {
+        [Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "jUQB7HggmUBcL4e3iISiL8")]
+        [Category("Math")]
+        [Name("-")]
+        [Smell((SymbolSmell)512)]
+        static abstract void OperatorMinus([Pin(Name = "Input")] T Input_In, [Pin(Name = "Input 2")] T Input_2_In, [Pin(Name = "Output")] out T Output_Out);
+    }
+}

@@ -1,0 +1,18 @@
+using global::VL.Core;
+using global::VL.Core.Import;
+using global::VL.Core.CompilerServices;
+using global::VL.AppServices.CompilerServices;
+using System;
+
+namespace _CoreLibBasics_.System.BitsAndBytes
+{
+    [AdaptiveInterface]
+    public interface IAdaptiveOperatorBitwiseAnd<T>
+    {
+        [Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "71mIyxv8l14ILGv3wZrnZl")]
+        [Category("System.BitsAndBytes")]
+        [Name("&")]
+        [Smell((SymbolSmell)512)]
+        static abstract void OperatorBitwiseAnd([Pin(Name = "Input")] T Input_In, [Pin(Name = "Input 2")] T Input_2_In, [Pin(Name = "Output")] out T Output_Out);
+    }
+}
