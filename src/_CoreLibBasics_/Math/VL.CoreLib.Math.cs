@@ -2,6 +2,7 @@ using System;
 using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
+using VL.Core.Import;
 using VL.Model;
 
 namespace _CoreLibBasics_.Math
