@@ -1,0 +1,11 @@
+namespace _CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1
+{
+    public static class _Operations_
+    {
+        [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "nXSUcsEDZx1ycbdHIC6b8G", Name = "Invoke")]
+        public static void Invoke<T, TResult>([global::VL.Core.Import.Pin(Name = "Input")] global::System.Func<T, TResult> Input_In, [global::VL.Core.Import.Pin(Name = "Arg")] T Arg_In, [global::VL.Core.Import.Pin(Name = "Result")] out TResult Result_Out)
+        {
+            Result_Out = Input_In(Arg_In);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// A proxy hands out one delegate that stays the same while the delegate behind it is swapped every frame.
+namespace _CoreLibBasics_.Primitive.Delegates.Proxies.Proxy__0_MG_1
+{
+    public static class _Operations_
+    {
+        [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "wc0mJHHo36iev1sTKihoZv", Name = "Create")]
+        public static void Create<TResult>([global::VL.Core.Import.Pin(Name = "Node Context")] global::VL.Core.NodeContext Node_Context_In, [global::VL.Core.Import.Pin(Name = "Output")] out global::VL.Lib.Proxies.FuncProxy<TResult> Output_Out)
+        {
+            Output_Out = new global::VL.Lib.Proxies.FuncProxy<TResult>();
+        }
+
+        [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "c2OkIDzzOLZK3H4Qd2cytG", Name = "Update")]
+        public static void Update<TResult>([global::VL.Core.Import.Pin(Name = "Input")] global::VL.Lib.Proxies.FuncProxy<TResult> Input_In, [global::VL.Core.Import.Pin(Name = "Func")] global::System.Func<TResult> Func_In, [global::VL.Core.Import.Pin(Name = "Output")] out global::VL.Lib.Proxies.FuncProxy<TResult> Output_Out, [global::VL.Core.Import.Pin(Name = "Func")] out global::System.Func<TResult> Func_Out)
+        {
+            Input_In.Inner = Func_In;
+            Output_Out = Input_In;
+            Func_Out = Input_In.Func;
+        }
+    }
+}
