@@ -1,27 +1,27 @@
-// Stand-in for the runtime's delegate proxies (VL.Lib.Proxies): one delegate that stays the same and always calls
-// the delegate most recently handed in, so a pipeline built on it sees new delegates without being rebuilt.
+// Stands in for the runtime's delegate proxies: one stable delegate (Proxy) that always calls the latest target,
+// so a pipeline built with the proxy picks up a new delegate without being rebuilt.
 using System;
 
 namespace VL.Lib.Proxies
 {
-    public sealed class FuncProxy<TResult>
+    public sealed class FuncProxy<TR>
     {
-        public FuncProxy() { Func = () => Inner(); }
-        public Func<TResult> Inner { get; set; }
-        public Func<TResult> Func { get; }
+        public FuncProxy() { Proxy = () => Target(); }
+        public Func<TR> Target { get; set; }
+        public Func<TR> Proxy { get; }
     }
 
-    public sealed class FuncProxy<T, TResult>
+    public sealed class FuncProxy<T1, TR>
     {
-        public FuncProxy() { Func = arg => Inner(arg); }
-        public Func<T, TResult> Inner { get; set; }
-        public Func<T, TResult> Func { get; }
+        public FuncProxy() { Proxy = a => Target(a); }
+        public Func<T1, TR> Target { get; set; }
+        public Func<T1, TR> Proxy { get; }
     }
 
-    public sealed class FuncProxy<T1, T2, TResult>
+    public sealed class FuncProxy<T1, T2, TR>
     {
-        public FuncProxy() { Func = (arg1, arg2) => Inner(arg1, arg2); }
-        public Func<T1, T2, TResult> Inner { get; set; }
-        public Func<T1, T2, TResult> Func { get; }
+        public FuncProxy() { Proxy = (a, b) => Target(a, b); }
+        public Func<T1, T2, TR> Target { get; set; }
+        public Func<T1, T2, TR> Proxy { get; }
     }
 }

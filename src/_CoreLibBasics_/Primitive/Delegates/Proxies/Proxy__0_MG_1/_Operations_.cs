@@ -12,9 +12,9 @@ namespace _CoreLibBasics_.Primitive.Delegates.Proxies.Proxy__0_MG_1
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "c2OkIDzzOLZK3H4Qd2cytG", Name = "Update")]
         public static void Update<TResult>([global::VL.Core.Import.Pin(Name = "Input")] global::VL.Lib.Proxies.FuncProxy<TResult> Input_In, [global::VL.Core.Import.Pin(Name = "Func")] global::System.Func<TResult> Func_In, [global::VL.Core.Import.Pin(Name = "Output")] out global::VL.Lib.Proxies.FuncProxy<TResult> Output_Out, [global::VL.Core.Import.Pin(Name = "Func")] out global::System.Func<TResult> Func_Out)
         {
-            Input_In.Inner = Func_In;
+            Input_In.Target = Func_In;
             Output_Out = Input_In;
-            Func_Out = Input_In.Func;
+            Func_Out = Input_In.Proxy;
         }
     }
 }

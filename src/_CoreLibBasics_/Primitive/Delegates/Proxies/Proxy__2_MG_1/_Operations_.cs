@@ -12,9 +12,9 @@ namespace _CoreLibBasics_.Primitive.Delegates.Proxies.Proxy__2_MG_1
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "OJ2te2jIXGWwecYQO4Z18m", Name = "Update")]
         public static void Update<T1, T2, TResult>([global::VL.Core.Import.Pin(Name = "Input")] global::VL.Lib.Proxies.FuncProxy<T1, T2, TResult> Input_In, [global::VL.Core.Import.Pin(Name = "Func")] global::System.Func<T1, T2, TResult> Func_In, [global::VL.Core.Import.Pin(Name = "Output")] out global::VL.Lib.Proxies.FuncProxy<T1, T2, TResult> Output_Out, [global::VL.Core.Import.Pin(Name = "Func")] out global::System.Func<T1, T2, TResult> Func_Out)
         {
-            Input_In.Inner = Func_In;
+            Input_In.Target = Func_In;
             Output_Out = Input_In;
-            Func_Out = Input_In.Func;
+            Func_Out = Input_In.Proxy;
         }
     }
 }
