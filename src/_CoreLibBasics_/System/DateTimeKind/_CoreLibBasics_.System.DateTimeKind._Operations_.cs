@@ -19,7 +19,7 @@ namespace _CoreLibBasics_.System.DateTimeKind
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "UmEiwzIjaUHOX2Cftshm2R")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
         [global::VL.Core.CompilerServices.NameAttribute("!=")]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
         public static void NE([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Result")] out bool Result_Out)
         {
@@ -37,7 +37,7 @@ namespace _CoreLibBasics_.System.DateTimeKind
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "POdHx0c1zRCPdQ8rF85bXY")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
         [global::VL.Core.CompilerServices.NameAttribute("&")]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
         public static void OperatorBitwiseAnd([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
         {
@@ -52,7 +52,7 @@ namespace _CoreLibBasics_.System.DateTimeKind
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "CIEhjypkuhjPiPgnb1Ede7")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
         [global::VL.Core.CompilerServices.NameAttribute("^")]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
         public static void OperatorBitwiseExclusiveOr([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
         {
@@ -67,7 +67,7 @@ namespace _CoreLibBasics_.System.DateTimeKind
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "PrbMzUa7DVkQGX4rCS9eVJ")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
         [global::VL.Core.CompilerServices.NameAttribute("|")]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
         public static void OperatorBitwiseOr([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::System.DateTimeKind Output_Out)
         {
@@ -83,7 +83,7 @@ namespace _CoreLibBasics_.System.DateTimeKind
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "LbGx8bMZJY1PCc5l056mjv")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(false)]
         [global::VL.Core.CompilerServices.NameAttribute("=")]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Method)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Method)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
         public static void OperatorEquals([global::VL.Core.Import.PinAttribute(Name = "Input", IsState = true)] global::System.DateTimeKind Input_In, [global::VL.Core.Import.PinAttribute(Name = "Input 2")] global::System.DateTimeKind Input_2_In, [global::VL.Core.Import.PinAttribute(Name = "Result")] out bool Result_Out)
         {

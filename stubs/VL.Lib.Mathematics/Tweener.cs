@@ -1,0 +1,8 @@
+// Stand-in for the runtime's tweener enums of VL.Lib.Mathematics: the easing mode and the transition curve that the
+// enum operator nodes (=, !=, &, |, ^) work on.
+namespace VL.Lib.Mathematics
+{
+    public enum TweenerMode { In, Out, InOut, OutIn }
+
+    public enum TweenerTransition { Linear, Sine, Quad, Cubic, Quart, Quint, Expo, Circular, Elastic, Back, Bounce }
+}

@@ -1,0 +1,141 @@
+#pragma warning disable CA1416 // CimType is a plain enum here; no WMI call is made
+using System;
+using Stride.Core.Mathematics;
+using VL.Core;
+using VL.Lib.Mathematics;
+using Xunit;
+using Collision = _CoreLibBasics_._2D.Collision._Operations_;
+using SenderOps = _CoreLibBasics_.Primitive.Sender._Operations_;
+
+// CoreLibBasics: enum operator nodes, 2D collision, BoundingBox and the channel senders.
+public class BasicsTests
+{
+    [Fact]
+    public void EnumOperatorNodes()
+    {
+        _CoreLibBasics_.System.DateTimeKind._Operations_.OperatorBitwiseOr(DateTimeKind.Utc, DateTimeKind.Local, out var or);
+        _CoreLibBasics_.System.DateTimeKind._Operations_.OperatorBitwiseAnd(DateTimeKind.Utc, DateTimeKind.Local, out var and);
+        _CoreLibBasics_.System.DateTimeKind._Operations_.NE(DateTimeKind.Utc, DateTimeKind.Utc, out var ne);
+        _CoreLibBasics_.System.Management.CimType._Operations_.OperatorBitwiseAnd(System.Management.CimType.SInt16, System.Management.CimType.SInt32, out var cim);
+        _CoreLibBasics_.Math.Tweener.TweenerMode._Operations_.OperatorEquals(TweenerMode.InOut, TweenerMode.InOut, out var eq);
+        _CoreLibBasics_.Math.Tweener.TweenerTransition._Operations_.OperatorBitwiseExclusiveOr(TweenerTransition.Cubic, TweenerTransition.Cubic, out var xor);
+        Assert.Equal((DateTimeKind)3, or);
+        Assert.Equal(DateTimeKind.Unspecified, and);
+        Assert.False(ne);
+        Assert.Equal(System.Management.CimType.SInt16, cim);
+        Assert.True(eq);
+        Assert.Equal(TweenerTransition.Linear, xor);
+    }
+
+    [Fact]
+    public void CollisionNodes()
+    {
+        Collision.RectContainsPoint(new RectangleF(0, 0, 10, 10), new Vector2(5, 5), out var inRect);
+        Collision.CircleContainsPoint(new Circle(Vector2.Zero, 1), new Vector2(2, 0), out var inCircle);
+        Assert.True(inRect);
+        Assert.False(inCircle);
+    }
+
+    // Pin order decides the container; a circle near a corner misses the rectangle though its bounds overlap.
+    [Theory]
+    [InlineData(0f, 0f, 3f, 0.5f, 0.5f, 1f, true, false, true)]
+    [InlineData(5f, 0f, 1f, 0f, 0f, 2f, false, false, false)]
+    public void CircleRules(float x1, float y1, float r1, float x2, float y2, float r2, bool contains, bool containedBy, bool intersect)
+    {
+        Collision.CircleContainsCircle(new Circle(new Vector2(x1, y1), r1), new Circle(new Vector2(x2, y2), r2), out var c12);
+        Collision.CircleContainsCircle(new Circle(new Vector2(x2, y2), r2), new Circle(new Vector2(x1, y1), r1), out var c21);
+        Collision.CircleIntersectsCircle(new Circle(new Vector2(x1, y1), r1), new Circle(new Vector2(x2, y2), r2), out var i);
+        Assert.Equal(contains, c12);
+        Assert.Equal(containedBy, c21);
+        Assert.Equal(intersect, i);
+    }
+
+    [Fact]
+    public void RectRules()
+    {
+        var rect = new RectangleF(0, 0, 10, 10);
+        Collision.CircleIntersectsRect(new Circle(new Vector2(11, 11), 1.2f), rect, out var cornerMiss);
+        Collision.CircleIntersectsRect(new Circle(new Vector2(11, 5), 1.2f), rect, out var sideHit);
+        Collision.RectContainsRect(rect, new RectangleF(5, 5, 10, 2), out var partly);
+        Collision.RectContainsRect(rect, new RectangleF(2, 2, 3, 3), out var inside);
+        Collision.RectIntersectsRect(rect, new RectangleF(5, 5, 10, 2), out var overlap);
+        Collision.RectIntersectsRect(rect, new RectangleF(20, 0, 1, 1), out var apart);
+        Assert.False(cornerMiss);
+        Assert.True(sideHit);
+        Assert.False(partly);
+        Assert.True(inside);
+        Assert.True(overlap);
+        Assert.False(apart);
+    }
+
+    [Fact]
+    public void BoundingBoxRecomputesOnlyOnChange()
+    {
+        using var appHost = Host.Setup();
+        var node = _CoreLibBasics_._3D.BoundingBox_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update(new Vector3(0, 0, 0), new Vector3(1, 2, 3), out var box);
+        Assert.Equal(new BoundingBox(Vector3.Zero, new Vector3(1, 2, 3)), box);
+        var cache = node.__cache_JiqH7fdIR2FM5GapesC8W6;
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update(new Vector3(0, 0, 0), new Vector3(1, 2, 3), out box);
+        Assert.Same(cache, node.__cache_JiqH7fdIR2FM5GapesC8W6);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update(new Vector3(-1, 0, 0), new Vector3(1, 2, 3), out box);
+        Assert.Equal(new Vector3(-1, 0, 0), box.Minimum);
+        ((IDisposable)node).Dispose();
+    }
+
+    // In an immutable context an unchanged frame keeps the instance, a changed one yields a new instance.
+    [Fact]
+    public void BoundingBoxImmutable()
+    {
+        using var appHost = Host.Setup();
+        var node = _CoreLibBasics_._3D.BoundingBox_P.Create(NodeContext.Create(appHost, isImmutable: true));
+        var first = node.Update(Vector3.Zero, Vector3.One, out _);
+        Assert.NotSame(node, first);
+        Assert.Same(first, first.Update(Vector3.Zero, Vector3.One, out _));
+        Assert.NotSame(first, first.Update(Vector3.Zero, new Vector3(2), out var box));
+        Assert.Equal(new Vector3(2), box.Maximum);
+    }
+
+    [Fact]
+    public void SenderOperations()
+    {
+        using var appHost = Host.Setup();
+        SenderOps.Create<string, int>(appHost.RootContext, "speed", 0, out var sender);
+        SenderOps.SetValue(sender, 42, out sender);
+        SenderOps.Active(sender, out sender, out var active);
+        SenderOps.Receive<string, int>(appHost.RootContext, "speed", true, out var value, out var success);
+        Assert.True(active);
+        Assert.Equal((42, true), (value, success));
+        SenderOps.Receive<string, int>(appHost.RootContext, "other", false, out _, out var otherSuccess);
+        Assert.False(otherSuccess);
+        SenderOps.Dispose(sender, out sender);
+        SenderOps.Active(sender, out sender, out active);
+        SenderOps.Receive<string, int>(appHost.RootContext, "speed", false, out _, out success);
+        Assert.False(active);
+        Assert.False(success);
+    }
+
+    // A second sender on a held channel waits; it takes over when the first is disposed. Hosts don't share channels.
+    [Fact]
+    public void SenderChannelOwnership()
+    {
+        using var appHost = Host.Setup();
+        SenderOps.Create<string, int>(appHost.RootContext, "c", 1, out var first);
+        SenderOps.Create<string, int>(appHost.RootContext, "c", 2, out var second);
+        Assert.True(first.Active);
+        Assert.False(second.Active);
+        using (var other = new AppHost())
+        {
+            SenderOps.Receive<string, int>(other.RootContext, "c", false, out _, out var elsewhere);
+            Assert.False(elsewhere);
+        }
+        first.Dispose();
+        SenderOps.Receive<string, int>(appHost.RootContext, "c", false, out var value, out _);
+        Assert.True(second.Active);
+        Assert.Equal(2, value);
+        second.Dispose();
+    }
+}
