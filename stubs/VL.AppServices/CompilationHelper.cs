@@ -38,17 +38,12 @@ namespace VL.AppServices
             }
         }
 
-        /// <summary>Reads a property from a With dictionary; returns whether it was the same as the existing value.</summary>
-        public static bool GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
+        /// <summary>Reads a property from a With dictionary: its value there, else the existing value.</summary>
+        public static T GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
         {
             if (values != null && values.TryGetValue(key, out var v))
-            {
-                var newValue = v is T t ? t : default;
-                if (EqualityComparer<T>.Default.Equals(newValue, existing)) return true;
-                existing = newValue;
-                return false;
-            }
-            return true;
+                return v is T t ? t : default;
+            return existing;
         }
 
         public static T Restore<T>(object state, NodeContext context) where T : class, new()

@@ -73,7 +73,7 @@ namespace VL.Core.CompilerServices
     [AttributeUsage(AttributeTargets.All)]
     public sealed class ShowCategoryAttribute : Attribute
     {
-        public ShowCategoryAttribute(bool show = true, bool useLabPage = false) { Show = show; }
+        public ShowCategoryAttribute(bool value = true, bool useLabPage = false) { Show = value; }
         public bool Show { get; }
     }
 

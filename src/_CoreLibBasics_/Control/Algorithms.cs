@@ -222,8 +222,8 @@ namespace _CoreLibBasics_.Control
         protected override IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string,object> values)
         {
             return __WITH__(CompilationHelper.GetValueOrExisting(values, nameof(LastValue), ref LastValue), 
-                            CompilationHelper.GetValueOrExisting(values, nameof(__p_PIjXo3YMIWSNJXoTbzrAVq), ref __p_PIjXo3YMIWSNJXoTbzrAVq), 
-                            CompilationHelper.GetValueOrExisting(values, nameof(__p_EnycE5iUq67OHsxsR1wQws), ref __p_EnycE5iUq67OHsxsR1wQws), 
+                            CompilationHelper.GetValueOrExisting(values, "__p_PIgEc1TNNKLAFEyBobgUCc", ref __p_PIjXo3YMIWSNJXoTbzrAVq), 
+                            CompilationHelper.GetValueOrExisting(values, "__p_EnrbH5qLb28RReooT0fKpd", ref __p_EnycE5iUq67OHsxsR1wQws), 
                             CompilationHelper.GetValueOrExisting(values, nameof(__p_QsiidOhcNSMOJWRmS12131), ref __p_QsiidOhcNSMOJWRmS12131));
         }
         

@@ -83,7 +83,7 @@ namespace _CoreLibBasics_.Control
             // The region is passed to InitializeOutputs_P with false; the returned spread becomes
             // the region's outputs, so the body of a commented region contributes nothing here.
             @__p_OzJqhkIXGwJOLoREuTXPI5__ = @__p_OzJqhkIXGwJOLoREuTXPI5__.Update(type, false, out @__change__, out @__out__);
-            System.Collections.Generic.IReadOnlyList<object> @I3YBswZFmlqPF1BcyJ3zWJ_layerOut = @__out__;
+            global::System.Collections.Generic.IReadOnlyList<object> @I3YBswZFmlqPF1BcyJ3zWJ_layerOut = @__out__;
             @Region_In.OutputValues = @I3YBswZFmlqPF1BcyJ3zWJ_layerOut;
             global::_CoreLibBasics_.Control.Comment_P @__self__ = this;
             // In an immutable context the node is never mutated: a copy is made only when the
@@ -115,7 +115,7 @@ namespace _CoreLibBasics_.Control
             // Deeply nested patches create children recursively; this throws
             // InsufficientExecutionStackException instead of crashing the process on stack
             // overflow.
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             global::VL.Core.NodeContext __context__ = @Node_Context;
             global::_CoreLibBasics_.VL.InitializeOutputs_P __p_OzJqhkIXGwJOLoREuTXPI5__ = this.@__p_OzJqhkIXGwJOLoREuTXPI5;
             // The sub-context is keyed by this node's document and child ids, giving the child a

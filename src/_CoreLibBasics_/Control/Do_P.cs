@@ -83,10 +83,10 @@ namespace _CoreLibBasics_.Control
             @__p_AiL8ajFprvWOeLUxK0MdMY__ = @__p_AiL8ajFprvWOeLUxK0MdMY__.Update(type2, false, @__CLZ96tkB4lGMRUZEbjPNSt7__);
             // An empty list is passed as the second-phase argument, so no extra per-iteration
             // values reach the body; the body runs exactly once per Update.
-            System.Collections.Generic.IReadOnlyList<object> @__1IOPio3UJmuLqIsqnFcqxR__ = _VL_Collections_.Collections.Interfaces.IReadOnlyList._Operations_.CreateDefault<System.Object>();
+            global::System.Collections.Generic.IReadOnlyList<object> @__1IOPio3UJmuLqIsqnFcqxR__ = _VL_Collections_.Collections.Interfaces.IReadOnlyList._Operations_.CreateDefault<global::System.Object>();
             global::VL.Lib.Collections.Spread<object> @__out__;
             @__p_AiL8ajFprvWOeLUxK0MdMY__ = @__p_AiL8ajFprvWOeLUxK0MdMY__.UpdatePart2(@__1IOPio3UJmuLqIsqnFcqxR__, out @__out__);
-            System.Collections.Generic.IReadOnlyList<object> @Ry57prNa6iROpQCAlqGKQE_layerOut = @__out__;
+            global::System.Collections.Generic.IReadOnlyList<object> @Ry57prNa6iROpQCAlqGKQE_layerOut = @__out__;
             // Outputs are written back to the region after both phases, so readers of OutputValues
             // see this update's results.
             @Region_In.OutputValues = @Ry57prNa6iROpQCAlqGKQE_layerOut;
@@ -116,7 +116,7 @@ namespace _CoreLibBasics_.Control
         {
             // Throws a catchable exception rather than overflowing the stack when node creation
             // nests too deeply.
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             global::VL.Core.NodeContext __context__ = @Node_Context;
             global::_CoreLibBasics_.VL.CustomRegionPatch_P __p_AiL8ajFprvWOeLUxK0MdMY__ = this.@__p_AiL8ajFprvWOeLUxK0MdMY;
             // The body patch lives in a sub-context keyed by this node's ids.

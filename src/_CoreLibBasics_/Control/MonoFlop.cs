@@ -182,7 +182,7 @@ namespace _CoreLibBasics_.Control
         [return: Pin(IsState = true)]
         public MonoFlop_P __Create__([Pin(Name = "Node Context", Visibility = PinVisibility.OnlyInspector)]NodeContext Node_Context, IClock Clock_In)
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var Node_Context_In = Node_Context;
             var Clock_In_In = Clock_In;
             // The stopwatch is created with a start time of 0 and the clock given to Create. The
@@ -452,7 +452,7 @@ namespace _CoreLibBasics_.Control
         [return: Pin(IsState = true)]
         public MonoFlop_FrameBased_P __Create__([Pin(Name = "Node Context", Visibility = PinVisibility.OnlyInspector)]NodeContext Node_Context)
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var _spreading_result_ = this;
             // A node made through Create starts idle at -1. CreateDefault below starts at 0
             // instead.

@@ -7,13 +7,8 @@ using Stride.Core.Mathematics;
 using VL.Core; // because of NodeContext
 
 using VL.Lib.IO;
-using VL.Lib.IO.Socket;
-using VL.Lib.IO.Serial;
-using VL.Lib.Mathematics;
 using VL.Lib.Animation;
 using VL.Lib.Collections;
-using VL.Lib.Animation.Timeline;
-using VL.Lib.PublicInterface;
 
 using VL.Core.CompilerServices;
 
@@ -28,7 +23,7 @@ namespace _CoreLibBasics_.Control
     [global::System.Serializable] 
     [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "JZq2ZFSyzeNN9wJPtubasp")]
     [global::VL.Core.CompilerServices.Name("MonoFlop (FrameBased Version 1)")]
-    [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Element)]
+    [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Element)]
     public sealed class MonoFlop_FrameBased_Version_1_P : global::VL.Core.PatchedObject<MonoFlop_FrameBased_Version_1_P>,IDisposable
     {
         [ThreadStatic]
@@ -46,13 +41,13 @@ namespace _CoreLibBasics_.Control
         [global::VL.Core.CompilerServices.CreateNew]
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Mrc9K9N7Vv7NdlamoQ5MbU")]
         [global::VL.Core.CompilerServices.ShowCategory(value: true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Element)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Element)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public static MonoFlop_FrameBased_Version_1_P Create(
-            [global::VL.Core.Import.Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
+            [global::VL.Core.Import.Pin(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "JZq2ZFSyzeNN9wJPtubasp");
-            var id = VL.Core.PatchedObject.NewIdentity();
+            var id = global::VL.Core.PatchedObject.NewIdentity();
             var __result__ = new MonoFlop_FrameBased_Version_1_P(Node_Context, id);
             return __result__.__Create__(Node_Context);
         }
@@ -60,18 +55,18 @@ namespace _CoreLibBasics_.Control
         [global::VL.Core.CompilerServices.CreateDefault]
         [global::VL.AppServices.CompilerServices.Element]
         [global::VL.Core.CompilerServices.ShowCategory(value: true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Element)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Element)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public static MonoFlop_FrameBased_Version_1_P CreateDefault()
         {
             // Guards against a default instance of this type being requested again while one is
             // still being built on the same thread, which would otherwise recurse without end.
             if (__instanceBeingConstructed__ is not null)
-                return VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
+                return global::VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
 
             try
             {
-                var __result__ = new MonoFlop_FrameBased_Version_1_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "JZq2ZFSyzeNN9wJPtubasp"), VL.Core.PatchedObject.NewIdentity());
+                var __result__ = new MonoFlop_FrameBased_Version_1_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "JZq2ZFSyzeNN9wJPtubasp"), global::VL.Core.PatchedObject.NewIdentity());
                 __instanceBeingConstructed__ = __result__;
                 return __result__.__CreateDefault__();
             }
@@ -91,7 +86,7 @@ namespace _CoreLibBasics_.Control
         /// <pin name="Inverse Output" />
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "KjjjwWZehm2LHKoN8tFLiC")]
         [global::VL.Core.CompilerServices.ShowCategory(value: true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Element)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Element)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public MonoFlop_FrameBased_Version_1_P Update(
             [global::VL.AppServices.CompilerServices.SerializedDefaultValue(value: "False")]
@@ -108,7 +103,7 @@ namespace _CoreLibBasics_.Control
             // frame while the flip-flop is on.
             var update_context_frameTime = __slot_CsWuC9IscsuP2sifTGvQTn;
             {
-                System.Boolean UMKa_Get_AND_Out_Out;
+                global::System.Boolean UMKa_Get_AND_Out_Out;
                 // A Set only restarts the count when Retriggerable is on; otherwise a Set while
                 // running leaves the count going and the pulse ends on its original schedule.
                 _CoreLibBasics_.Primitive.Boolean._Operations_.AND(Set_In, Retriggerable_In, out UMKa_Get_AND_Out_Out);
@@ -118,11 +113,11 @@ namespace _CoreLibBasics_.Control
                 // rather than directly lets this frame's comparison end the pulse on the next
                 // frame, not in the middle of this one.
                 QxPp_Get_Source = QxPp_Get_Source.GetValue(out var QxPp_Source_In);
-                System.Boolean niCv_Get_OR_Out_Out;
+                global::System.Boolean niCv_Get_OR_Out_Out;
                 // Either an explicit Reset or a finished count clears the flip-flop; this combined
                 // signal also restarts the counter below.
                 _CoreLibBasics_.Primitive.Boolean._Operations_.OR(Reset_In, QxPp_Source_In, out niCv_Get_OR_Out_Out);
-                System.Boolean YijB_Get_OR_Out_Out;
+                global::System.Boolean YijB_Get_OR_Out_Out;
                 _CoreLibBasics_.Primitive.Boolean._Operations_.OR(UMKa_Get_AND_Out_Out, niCv_Get_OR_Out_Out, out YijB_Get_OR_Out_Out);
                 var mFbZ_Get_FlipFlop_Out_Out = this.__p_KTsK2uXbFkkN9uLmXFTYBT;
                 // Set is applied before Reset, so a Reset or expiry in the same frame as a Set
@@ -140,7 +135,7 @@ namespace _CoreLibBasics_.Control
                 }
                 var mFbZ_FlipFlop_Out__179 = mFbZ_FlipFlop_Out__36;
                 {
-                    System.Boolean sXnw_Compute_RS_FlipFlop_Out;
+                    global::System.Boolean sXnw_Compute_RS_FlipFlop_Out;
 
                     // The state is read after Set and Reset are applied, so Value reflects this
                     // frame's inputs with no one-frame lag.
@@ -155,7 +150,7 @@ namespace _CoreLibBasics_.Control
                     {
                         IW4W_Get_Integrator_Out_Out = IW4W_Get_Integrator_Out_Out.Step<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>(update_context_frameTime);
                     }
-                    System.Int32 psXf_Compute_IterationStep_Out = 0;
+                    global::System.Int32 psXf_Compute_IterationStep_Out = 0;
 
                     {
                         // The reset comes after the step, so the step taken in the same frame is
@@ -171,7 +166,7 @@ namespace _CoreLibBasics_.Control
 
 
 
-                    System.Boolean rvDn_Compute_Greater_Out;
+                    global::System.Boolean rvDn_Compute_Greater_Out;
                     // Strictly greater: with Frames = 3 the count reaches 4 on the fourth running
                     // frame, which turns the output off one frame later through the delay, so
                     // Value is high for 4 frames. Frames = 0 or below ends the pulse after its
@@ -189,9 +184,9 @@ namespace _CoreLibBasics_.Control
                     Value_Out = sXnw_Compute_RS_FlipFlop_Out;
 
 
-                    System.Boolean copy_Compute_NOT_Out_Out;
+                    global::System.Boolean copy_Compute_NOT_Out_Out;
                     _CoreLibBasics_.Primitive.Boolean._Operations_.NOT(sXnw_Compute_RS_FlipFlop_Out, out copy_Compute_NOT_Out_Out);
-                    System.Boolean copy_Out_Out = copy_Compute_NOT_Out_Out;
+                    global::System.Boolean copy_Out_Out = copy_Compute_NOT_Out_Out;
 
                     Inverse_Output_Out = copy_Out_Out;
                     var __node__ = this;
@@ -237,14 +232,14 @@ namespace _CoreLibBasics_.Control
 
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "CsWuC9IscsuP2sifTGvQTn", IsAutoGenerated = true)]
         public static global::System.Int32 __slot_CsWuC9IscsuP2sifTGvQTn = 1;
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Element)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Element)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public MonoFlop_FrameBased_Version_1_P __Create__(
-            [global::VL.Core.Import.Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
+            [global::VL.Core.Import.Pin(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
         {
             // Nested node creation can go deep; this throws early instead of overflowing the
             // stack.
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
 
             {
                 var inputNodeContext = Node_Context;
@@ -261,22 +256,22 @@ namespace _CoreLibBasics_.Control
 
                 var QxPp_18707 = __p_UIkxrgZBlQLNeUzCuvSDyW;
 
-                VL.Core.NodeContext QxPp_18707_nodeContext = inputNodeContext.CreateSubContext("Of1O6bGyfkeP2GcHemIYTM", "UIkxrgZBlQLNeUzCuvSDyW");
+                global::VL.Core.NodeContext QxPp_18707_nodeContext = inputNodeContext.CreateSubContext("Of1O6bGyfkeP2GcHemIYTM", "UIkxrgZBlQLNeUzCuvSDyW");
 
                 // The delay starts at false so the first frame never reads a spurious expiry.
-                System.Boolean initial_source = false;
+                global::System.Boolean initial_source = false;
 
                 QxPp_18707 = FrameDelay_P<bool>.Create(QxPp_18707_nodeContext, initial_source);
 
 
                 var IW4W_22208 = __p_CrNbDDSYKtBOEqAGbalf3z;
 
-                VL.Core.NodeContext IW4W_22208_nodeContext = inputNodeContext.CreateSubContext("Of1O6bGyfkeP2GcHemIYTM", "CrEfXFMYSsVHFjTXdfbc9a");
+                global::VL.Core.NodeContext IW4W_22208_nodeContext = inputNodeContext.CreateSubContext("Of1O6bGyfkeP2GcHemIYTM", "CrEfXFMYSsVHFjTXdfbc9a");
 
                 // The counter starts at 0, the same value the reset puts back.
-                System.Int32 initialStep = 0;
+                global::System.Int32 initialStep = 0;
 
-                IW4W_22208 = _CoreLibBasics_.Animation.FrameBased.Integrator_P<System.Int32>.Create<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>(IW4W_22208_nodeContext, initialStep);
+                IW4W_22208 = _CoreLibBasics_.Animation.FrameBased.Integrator_P<global::System.Int32>.Create<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>(IW4W_22208_nodeContext, initialStep);
 
 
                 var __node__ = this;
@@ -288,7 +283,7 @@ namespace _CoreLibBasics_.Control
                 return __node__;
             }
         }
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Element)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Element)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public MonoFlop_FrameBased_Version_1_P __CreateDefault__()
         {
@@ -297,7 +292,7 @@ namespace _CoreLibBasics_.Control
             {
                 __p_UIkxrgZBlQLNeUzCuvSDyW = FrameDelay_P<bool>.CreateDefault();
                 __p_KTsK2uXbFkkN9uLmXFTYBT = FlipFlop_P.CreateDefault();
-                __p_CrNbDDSYKtBOEqAGbalf3z = _CoreLibBasics_.Animation.FrameBased.Integrator_P<System.Int32>.CreateDefault<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>();
+                __p_CrNbDDSYKtBOEqAGbalf3z = _CoreLibBasics_.Animation.FrameBased.Integrator_P<global::System.Int32>.CreateDefault<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>();
             }
             return __node__;
         }
@@ -312,9 +307,9 @@ namespace _CoreLibBasics_.Control
             }
             finally
             {
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_CrNbDDSYKtBOEqAGbalf3z);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_UIkxrgZBlQLNeUzCuvSDyW);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_KTsK2uXbFkkN9uLmXFTYBT);
+                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_CrNbDDSYKtBOEqAGbalf3z);
+                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_UIkxrgZBlQLNeUzCuvSDyW);
+                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_KTsK2uXbFkkN9uLmXFTYBT);
 
             }
         }
@@ -355,7 +350,7 @@ namespace _CoreLibBasics_.Control
         /// </summary>
         protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
-            return this.__WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_UIkxrgZBlQLNeUzCuvSDyW", ref this.__p_UIkxrgZBlQLNeUzCuvSDyW), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_KTxE0vFpCcxP2mSjOKTNSJ", ref this.__p_KTsK2uXbFkkN9uLmXFTYBT), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_CrEfXFMYSsVHFjTXdfbc9a", ref this.__p_CrNbDDSYKtBOEqAGbalf3z));
+            return this.__WITH__(global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_UIkxrgZBlQLNeUzCuvSDyW", ref this.__p_UIkxrgZBlQLNeUzCuvSDyW), global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_KTxE0vFpCcxP2mSjOKTNSJ", ref this.__p_KTsK2uXbFkkN9uLmXFTYBT), global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_CrEfXFMYSsVHFjTXdfbc9a", ref this.__p_CrNbDDSYKtBOEqAGbalf3z));
         }
 
         internal MonoFlop_FrameBased_Version_1_P __WITH__(FrameDelay_P<bool> __p_UIkxrgZBlQLNeUzCuvSDyW, FlipFlop_P __p_KTsK2uXbFkkN9uLmXFTYBT, _CoreLibBasics_.Animation.FrameBased.Integrator_P<global::System.Int32> __p_CrNbDDSYKtBOEqAGbalf3z)

@@ -96,7 +96,7 @@ namespace _CoreLibBasics_.Control{
         [global::VL.Core.Import.SmellAttribute ((global::VL.Core.SymbolSmell)8)]
                 [return: global::VL.Core.Import.PinAttribute (IsState = true)]
         public  _CoreLibBasics_.Control.OnOpen_P __Create__([global::VL.Core.Import.PinAttribute (Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)]global::VL.Core.NodeContext Node_Context){
-        System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack ();
+        global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack ();
         
 	// This slot is true, so a node made through Create fires on its first frame; CreateDefault
 	// sets false instead.

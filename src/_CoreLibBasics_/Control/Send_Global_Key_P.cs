@@ -96,8 +96,8 @@ namespace _CoreLibBasics_.Control
                 {
                     var state = CompilationHelper.Restore<SenderState>(stateObject, context);
                     var sender = state.__p_QOtcGA3GfQkMdz8ou1Cy5t;
-                    _CoreLibBasics_.Control.Sender._Operations_.SetValue<object, object>(sender, Value_1, out sender);
-                    _CoreLibBasics_.Control.Sender._Operations_.Active<object, object>(sender, out sender, out var active);
+                    _CoreLibBasics_.Primitive.Sender._Operations_.SetValue<object, object>(sender, Value_1, out sender);
+                    _CoreLibBasics_.Primitive.Sender._Operations_.Active<object, object>(sender, out sender, out var active);
 
                     // In an immutable context the stored state is never mutated in place. A copy
                     // is made only when the sender instance differs, so an unchanged sender
@@ -130,7 +130,7 @@ namespace _CoreLibBasics_.Control
                     // The sender starts from the default object value; the value pin is applied
                     // only in update, not at creation.
                     var initialValue = _CoreLibBasics_.Primitive.Object._Operations_.CreateDefault();
-                    _CoreLibBasics_.Control.Sender._Operations_.Create<object, object>(nodeContext, Channel_2, initialValue, out sender);
+                    _CoreLibBasics_.Primitive.Sender._Operations_.Create<object, object>(nodeContext, Channel_2, initialValue, out sender);
                     state.__p_QOtcGA3GfQkMdz8ou1Cy5t = sender;
                     return state;
                 }
@@ -172,7 +172,7 @@ namespace _CoreLibBasics_.Control
             RuntimeHelpers.EnsureSufficientExecutionStack();
             var __tmp__ = Node_Context_In;
             var process = __p_N1xjfhz14X1N9CIFeAcDX6;
-            process = new VL.Lib.ManageProcess<object, bool>();
+            process = new global::VL.Lib.ManageProcess<object, bool>();
             var changed = __p_E8UdrnkdfhaMGZgm7Px8im;
             // The Changed node gets its own sub-context keyed by its persistent id, so its
             // identity stays separate from this node's.
@@ -251,7 +251,7 @@ namespace _CoreLibBasics_.Control
             return __WITH__(
                 CompilationHelper.GetValueOrExisting<global::VL.Core.NodeContext>(values, "__slot_HfXU7bXE58vMrXECvwj7b5", ref this.__slot_HfXU7bXE58vMrXECvwj7b5),
                 CompilationHelper.GetValueOrExisting<Changed_P<object>>(values, "__p_E8UdrnkdfhaMGZgm7Px8im", ref this.__p_E8UdrnkdfhaMGZgm7Px8im),
-                CompilationHelper.GetValueOrExisting<VL.Lib.ManageProcess<object, bool>>(values, "__p_N1xjfhz14X1N9CIFeAcDX6", ref this.__p_N1xjfhz14X1N9CIFeAcDX6));
+                CompilationHelper.GetValueOrExisting<global::VL.Lib.ManageProcess<object, bool>>(values, "__p_N1xjfhz14X1N9CIFeAcDX6", ref this.__p_N1xjfhz14X1N9CIFeAcDX6));
         }
 
         internal Send_Global_Key_P __WITH__(

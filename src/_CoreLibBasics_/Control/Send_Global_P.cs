@@ -6,11 +6,8 @@ using VL.Lib.Basics.Resources;
 using VL.Core;
 using VL.Core.Import;
 using VL.Core.CompilerServices;
-using VL.Core.Reactive;
-using VL.Core.Diagnostics;
 using VL.Lib.Collections;
 using VL.Lib.Control;
-using VL.Lib.Reactive;
 
 
 #pragma warning disable 1591 //ignore missing xmldoc globally
@@ -109,12 +106,12 @@ namespace _CoreLibBasics_.Control
         // pushes the captured Value into the sender and returns the state together with the
         // sender's Active flag. When the context is immutable, a new state object is made only if
         // the sender reference actually changed, so an unchanged state keeps its identity.
-        Func<object, Tuple<object, bool>> al = (object s_12) => { using (var f = __GetAppHost__().MakeCurrentIfNone()) { __NCdyQSdRLIeLKJfZ5h9qZ2 am_13 = global::VL.AppServices.CompilationHelper.Restore<__NCdyQSdRLIeLKJfZ5h9qZ2>(s_12, nc_14); global::VL.Lib.Experimental.Sender<object, object> an_19 = am_13.__p_GURvoVrBWBoM0ZluamUxvB; _CoreLibBasics_.Control.Sender._Operations_.SetValue(an_19, Value_1, out an_19); bool ao_17; _CoreLibBasics_.Control.Sender._Operations_.Active(an_19, out an_19, out ao_17); bool ap_18 = ao_17; if (__GetContext__().IsImmutable) { __NCdyQSdRLIeLKJfZ5h9qZ2 hb_20 = (System.Object.Equals(an_19, am_13.__p_GURvoVrBWBoM0ZluamUxvB)) ? (am_13) : (new __NCdyQSdRLIeLKJfZ5h9qZ2(am_13)); hb_20.__p_GURvoVrBWBoM0ZluamUxvB = an_19; am_13 = hb_20; } else { am_13.__p_GURvoVrBWBoM0ZluamUxvB = an_19; } return Tuple.Create((object)am_13, ap_18); } };
+        Func<object, Tuple<object, bool>> al = (object s_12) => { using (var f = __GetAppHost__().MakeCurrentIfNone()) { __NCdyQSdRLIeLKJfZ5h9qZ2 am_13 = global::VL.AppServices.CompilationHelper.Restore<__NCdyQSdRLIeLKJfZ5h9qZ2>(s_12, nc_14); global::VL.Lib.Experimental.Sender<object, object> an_19 = am_13.__p_GURvoVrBWBoM0ZluamUxvB; _CoreLibBasics_.Primitive.Sender._Operations_.SetValue(an_19, Value_1, out an_19); bool ao_17; _CoreLibBasics_.Primitive.Sender._Operations_.Active(an_19, out an_19, out ao_17); bool ap_18 = ao_17; if (__GetContext__().IsImmutable) { __NCdyQSdRLIeLKJfZ5h9qZ2 hb_20 = (global::System.Object.Equals(an_19, am_13.__p_GURvoVrBWBoM0ZluamUxvB)) ? (am_13) : (new __NCdyQSdRLIeLKJfZ5h9qZ2(am_13)); hb_20.__p_GURvoVrBWBoM0ZluamUxvB = an_19; am_13 = hb_20; } else { am_13.__p_GURvoVrBWBoM0ZluamUxvB = an_19; } return Tuple.Create((object)am_13, ap_18); } };
         // Factory for a fresh process state. It builds a new sender from the node context captured
         // in __pad_, the name as an object (Result_3) and a default object as the initial value.
         // Because Result_3 is captured, each new sender sees the name as it was on the frame that
         // created it.
-        Func<object> aq = () => { using (var f = __GetAppHost__().MakeCurrentIfNone()) { __NCdyQSdRLIeLKJfZ5h9qZ2 ar_21 = new __NCdyQSdRLIeLKJfZ5h9qZ2(); global::VL.Lib.Experimental.Sender<object, object> as_26 = ar_21.__p_GURvoVrBWBoM0ZluamUxvB; object at_23 = _CoreLibBasics_.Primitive.Object._Operations_.CreateDefault(); _CoreLibBasics_.Control.Sender._Operations_.Create(__pad_Oqyjc4rzP7lQYQxlSklKs1_0, Result_3, at_23, out as_26); ar_21.__p_GURvoVrBWBoM0ZluamUxvB = as_26; return ar_21; } };
+        Func<object> aq = () => { using (var f = __GetAppHost__().MakeCurrentIfNone()) { __NCdyQSdRLIeLKJfZ5h9qZ2 ar_21 = new __NCdyQSdRLIeLKJfZ5h9qZ2(); global::VL.Lib.Experimental.Sender<object, object> as_26 = ar_21.__p_GURvoVrBWBoM0ZluamUxvB; object at_23 = _CoreLibBasics_.Primitive.Object._Operations_.CreateDefault(); _CoreLibBasics_.Primitive.Sender._Operations_.Create(__pad_Oqyjc4rzP7lQYQxlSklKs1_0, Result_3, at_23, out as_26); ar_21.__p_GURvoVrBWBoM0ZluamUxvB = as_26; return ar_21; } };
         global::VL.Lib.ManageProcess<object, bool> au = aj;
         bool av;
         Send_Global_P aw;
@@ -134,7 +131,7 @@ namespace _CoreLibBasics_.Control
         // compare by reference.
         if (__GetContext__().IsImmutable)
         {
-            Send_Global_P ba = (System.Object.Equals(ag, __p_VUXAiViHT2kOItqKJfm3Bb) && System.Object.Equals(aj, __p_OIZxkGf1UYkLat0v040vkX)) ? (aw) : (new Send_Global_P(this));
+            Send_Global_P ba = (global::System.Object.Equals(ag, __p_VUXAiViHT2kOItqKJfm3Bb) && global::System.Object.Equals(aj, __p_OIZxkGf1UYkLat0v040vkX)) ? (aw) : (new Send_Global_P(this));
             ba.__p_VUXAiViHT2kOItqKJfm3Bb = ag;
             ba.__p_OIZxkGf1UYkLat0v040vkX = aj;
             aw = ba;
@@ -273,7 +270,7 @@ __p_OIZxkGf1UYkLat0v040vkX = null;
              var __instance__ = this;
             if(__GetContext__().IsImmutable)
                 {
-                    var __result__ = (System.Object.Equals(__slot_Oqyjc4rzP7lQYQxlSklKs1, this.__slot_Oqyjc4rzP7lQYQxlSklKs1) && System.Object.Equals(__p_VUXAiViHT2kOItqKJfm3Bb, this.__p_VUXAiViHT2kOItqKJfm3Bb) && System.Object.Equals(__p_OIZxkGf1UYkLat0v040vkX, this.__p_OIZxkGf1UYkLat0v040vkX))
+                    var __result__ = (global::System.Object.Equals(__slot_Oqyjc4rzP7lQYQxlSklKs1, this.__slot_Oqyjc4rzP7lQYQxlSklKs1) && global::System.Object.Equals(__p_VUXAiViHT2kOItqKJfm3Bb, this.__p_VUXAiViHT2kOItqKJfm3Bb) && global::System.Object.Equals(__p_OIZxkGf1UYkLat0v040vkX, this.__p_OIZxkGf1UYkLat0v040vkX))
                         ? this
                         : new Send_Global_P(this);
                     __result__.__slot_Oqyjc4rzP7lQYQxlSklKs1 = __slot_Oqyjc4rzP7lQYQxlSklKs1;

@@ -84,11 +84,11 @@ namespace _CoreLibBasics_.Control
             // The store is configured from the region's input descriptions before a scope is
             // opened, so the scope it activates matches the current inputs.
             store.Configurate(@Input_In.@Inputs);
-            System.Collections.Generic.IReadOnlyList<object> scopeValues = inputValues;
+            global::System.Collections.Generic.IReadOnlyList<object> scopeValues = inputValues;
             global::VL.Core.NodeContext __localContext__ = __context__.CreateSubContext("Of1O6bGyfkeP2GcHemIYTM", "C3tHGOca1wFL4CaxdM3JFO");
             // Activated before the body runs, so code inside the region sees these values; the
             // using block below ends the scope even if the body throws.
-            System.IDisposable scope = store.ActivateScope(__localContext__, scopeValues);
+            global::System.IDisposable scope = store.ActivateScope(__localContext__, scopeValues);
             global::VL.Lib.Collections.Spread<object> @__out__;
             // Restore may return null, for example before the first Update; that case is handled
             // inside the scope by building fresh state.
@@ -109,7 +109,7 @@ namespace _CoreLibBasics_.Control
                 // Runs the body with the same input values that were published to the scope.
                 patch = patch.Update(region, false, inputValues);
                 // An empty list is passed to the second phase, so the body runs once per Update.
-                System.Collections.Generic.IReadOnlyList<object> @__1IOPio3UJmuLqIsqnFcqxR__ = _VL_Collections_.Collections.Interfaces.IReadOnlyList._Operations_.CreateDefault<System.Object>();
+                global::System.Collections.Generic.IReadOnlyList<object> @__1IOPio3UJmuLqIsqnFcqxR__ = _VL_Collections_.Collections.Interfaces.IReadOnlyList._Operations_.CreateDefault<global::System.Object>();
                 patch = patch.UpdatePart2(@__1IOPio3UJmuLqIsqnFcqxR__, out @__out__);
                 // Immutable contexts copy the state object only when the patch changed; otherwise
                 // it is updated in place.
@@ -130,7 +130,7 @@ namespace _CoreLibBasics_.Control
             }
             // __out__ is always assigned by UpdatePart2 inside the using block before being read
             // here; the scope is already closed at this point.
-            System.Collections.Generic.IReadOnlyList<object> @Input_OutputValues = @__out__;
+            global::System.Collections.Generic.IReadOnlyList<object> @Input_OutputValues = @__out__;
             @Input_In.@OutputValues = @Input_OutputValues;
             global::_CoreLibBasics_.Control.Send_Local_P @__self__ = this;
             if (@__GetContext__().IsImmutable)
@@ -156,7 +156,7 @@ namespace _CoreLibBasics_.Control
         [return: global::VL.Core.Import.PinAttribute(IsState=true)]
         public Send_Local_P @__Create__([global::VL.Core.Import.PinAttribute(Name="Node Context", Visibility=global::VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext @Node_Context)
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             // Only the store is created eagerly; the body patch waits for the first Update.
             global::VL.Lib.Control.ScopedValueStore __slot_M6dqGsRPNa0LWq2sS30iYR__ = new global::VL.Lib.Control.ScopedValueStore();
             global::_CoreLibBasics_.Control.Send_Local_P @__self__ = this;

@@ -1,4 +1,3 @@
-namespace _CoreLibBasics_.Control{
 using System;
 using global::System.Collections.Generic;
 using global::System.Runtime.CompilerServices;
@@ -11,12 +10,12 @@ using global::VL.Model;
 using global::VL.Lib;
 using global::VL.Lib.Animation;
 using global::VL.Lib.Collections;
-using global::VL.Core.Diagnostics;
 
 using _CoreLibBasics_;
 using _CoreLibBasics_.Primitive;
 using _CoreLibBasics_.Primitive.Boolean;
 using _CoreLibBasics_.Animation;
+namespace _CoreLibBasics_.Control{
 
 #pragma warning disable 618
 

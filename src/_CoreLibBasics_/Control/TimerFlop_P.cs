@@ -46,7 +46,7 @@ namespace _CoreLibBasics_.Control
         {
             // The stack is checked before a nested child is built, so a deeply recursive
             // construction throws a clean exception rather than overflowing.
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             
             var context = Node_Context;
             var clock = Clock_In;

@@ -170,7 +170,7 @@ namespace _CoreLibBasics_.Control{
         [global::VL.Core.Import.SmellAttribute ((global::VL.Core.SymbolSmell)8)]
                 [return: global::VL.Core.Import.PinAttribute (IsState = true)]
         public  _CoreLibBasics_.Control.Trigger_FrameBased_P __Create__([global::VL.Core.Import.PinAttribute (Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)]global::VL.Core.NodeContext Node_Context){
-        System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack ();
+        global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack ();
         var context = Node_Context;
         	var togEdge = __p_IlEuZwqsDHELQWsPuoAJsY;
             	// The edge detector gets its own sub-context keyed by its element id, so its

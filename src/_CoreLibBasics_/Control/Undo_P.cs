@@ -122,7 +122,7 @@ namespace _CoreLibBasics_.Control{
         }
         
         protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values) => __WITH__(
-            global::VL.AppServices.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<T>>(values, "Stack", ref this.Stack),
+            global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Lib.Collections.Spread<T>>(values, "Stack", ref this.Stack),
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<int>(values, "Pointer", ref this.Pointer),
             global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::_CoreLibBasics_.Animation.FrameBased.CounterClamp_Generic_P<int>>(values, "__p_V3oY8kxePF4NLmqpOMeIsW", ref this.__p_V3oY8kxePF4NLmqpOMeIsW)
        ) as Undo_P<T>;
