@@ -1,6 +1,7 @@
 using System;
 using _CoreLibBasics_.Animation;
 using VL.Core;
+using VL.Lib.Animation;
 using Xunit;
 
 // The animation nodes as the host runs them: created through their own Create, the frame clock advanced once a
@@ -36,5 +37,53 @@ public class AnimationTests
         damper = damper.Update(0.9f, 1f, true, out var position, out var velocity);
         Assert.True(velocity < 0);
         Assert.InRange(position, 0.9f, 1f);
+    }
+
+    [Fact]
+    public void AdsrRisesFallsToSustainAndReleasesToOff()
+    {
+        using var appHost = Host.Setup();
+        var adsr = ADSR_P.Create(appHost.RootContext, appHost.FrameClock);
+        adsr = adsr.SetParams(ADSRSettings_R.Create(appHost.RootContext, 0.1f, 0.1f, 0.5f, 0.2f));
+        float level = 0, peak = 0;
+        ADSRStage stage = ADSRStage.Off;
+        for (int frame = 1; frame <= 30; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            if (frame == 1)
+                adsr = adsr.Set();
+            adsr = adsr.Step(out level, out stage);
+            peak = Math.Max(peak, level);
+        }
+        Assert.InRange(peak, 0.99f, 1f);
+        Assert.Equal(ADSRStage.Sustain, stage);
+        Assert.Equal(0.5f, level, 5);
+        adsr = adsr.Reset();
+        for (int frame = 1; frame <= 30; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            adsr = adsr.Step(out level, out stage);
+        }
+        Assert.Equal(ADSRStage.Off, stage);
+        Assert.Equal(0f, level);
+    }
+
+    [Fact]
+    public void AdsrFrameBasedCountsStageFramesAndReportsTheStageTheFrameStartedIn()
+    {
+        using var appHost = Host.Setup();
+        var adsr = _CoreLibBasics_.Animation.FrameBased.ADSR_P.Create(appHost.RootContext);
+        adsr = adsr.SetParams(ADSRSettings_R.Create(appHost.RootContext, 3, 2, 0.5f, 2)).Set();
+        var levels = new float[9];
+        var stages = new ADSRStage[9];
+        for (int frame = 0; frame < 9; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            if (frame == 6)
+                adsr = adsr.Reset();
+            adsr = adsr.Step(out levels[frame], out stages[frame]);
+        }
+        Assert.Equal(new[] { 1 / 3f, 2 / 3f, 1f, 0.75f, 0.5f, 0.5f, 0.25f, 0f, 0f }, levels);
+        Assert.Equal(new[] { ADSRStage.Attack, ADSRStage.Attack, ADSRStage.Attack, ADSRStage.Decay, ADSRStage.Decay, ADSRStage.Sustain, ADSRStage.Release, ADSRStage.Release, ADSRStage.Off }, stages);
     }
 }

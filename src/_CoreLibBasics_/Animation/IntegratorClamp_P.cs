@@ -51,11 +51,11 @@ public static _CoreLibBasics_.Animation.IntegratorClamp_P CreateDefault()
 // A thread-static marker detects recursive default construction on the same thread. A nested
 // CreateDefault for this type is reported instead of recursing without end.
 if (__instanceBeingConstructed__ is { } recursiveInstance)
-    return VL.AppServices.CompilationHelper.ReportRecursive(recursiveInstance);
+    return global::VL.AppServices.CompilationHelper.ReportRecursive(recursiveInstance);
 
 try
 {
-    return (__instanceBeingConstructed__ = new _CoreLibBasics_.Animation.IntegratorClamp_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "K5eg58BnJEgCTRmoCWOxRK"), PatchedObject.NewIdentity())).__CreateDefault__();
+    return (__instanceBeingConstructed__ = new _CoreLibBasics_.Animation.IntegratorClamp_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "K5eg58BnJEgCTRmoCWOxRK"), PatchedObject.NewIdentity())).__CreateDefault__();
 }
 finally
 {
@@ -94,12 +94,12 @@ float local_result_593EAE70;
 // This adds the step to the Value stored in the previous frame. It reads this.Value, copied above
 // before any write, so the integration always starts from the state at entry.
 _CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(temp_A22906D1, @local_result_6E73DA23, out local_result_593EAE70);
-int local_result_1788E38D = System.Convert.ToInt32(Reset_In);
+int local_result_1788E38D = global::System.Convert.ToInt32(Reset_In);
 float local_Initial_Value_In_175C906D = Initial_Value_In;
 // The builder is seeded with the previous spread, so Commit can hand back that same spread when
 // both entries are unchanged. This keeps the equality check in the immutable branch cheap and lets
 // it avoid a new instance.
-var local_CombinedBuilder_2ADAF0F5 = VL.Core.Utils.CollectionBuilders.GetBuilder<float>(this.__pin_group_Input_In_HrVwZFLbM8XMK4iv3o7RR1, 2);
+var local_CombinedBuilder_2ADAF0F5 = global::VL.Core.Utils.CollectionBuilders.GetBuilder<float>(this.__pin_group_Input_In_HrVwZFLbM8XMK4iv3o7RR1, 2);
 local_CombinedBuilder_2ADAF0F5.Add(@local_result_593EAE70);
 local_CombinedBuilder_2ADAF0F5.Add(local_Initial_Value_In_175C906D);
 global::VL.Lib.Collections.Spread<float> local_CombinedResult_2ADAF0F5 = local_CombinedBuilder_2ADAF0F5.Commit();
@@ -178,7 +178,7 @@ return result;
 public global::_CoreLibBasics_.Animation.IntegratorClamp_P __Create__([global::VL.Core.Import.Pin(Name="Node Context", Visibility=(global::VL.Model.PinVisibility)(2))] global::VL.Core.NodeContext Node_Context, global::VL.Lib.Animation.IFrameClock Clock_In)
 {
     // This guards against stack overflow when node creation nests deeply.
-    System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+    global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
     global::_CoreLibBasics_.Animation.IntegratorClamp_P result = this;
     this.__pin_group_Input_In_HrVwZFLbM8XMK4iv3o7RR1 = default;
     this.__slot_UgEoQ2wzSaGMAzhNsMBJyb = Clock_In;
@@ -244,9 +244,9 @@ public IntegratorClamp_P(IntegratorClamp_P other) : base(other)
 protected override IVLObject __With__(IReadOnlyDictionary<string, object> values)
 {
     return __WITH__(
-            VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Lib.Animation.IFrameClock>(values, nameof(__slot_UgEoQ2wzSaGMAzhNsMBJyb), ref this.__slot_UgEoQ2wzSaGMAzhNsMBJyb),
-                                                                VL.AppServices.CompilationHelper.GetValueOrExisting<float>(values, nameof(Value), ref this.Value),
-                                                                VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Lib.Collections.Spread<float>>(values, nameof(__pin_group_Input_In_HrVwZFLbM8XMK4iv3o7RR1), ref this.__pin_group_Input_In_HrVwZFLbM8XMK4iv3o7RR1));
+            global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Lib.Animation.IFrameClock>(values, nameof(__slot_UgEoQ2wzSaGMAzhNsMBJyb), ref this.__slot_UgEoQ2wzSaGMAzhNsMBJyb),
+                                                                global::VL.AppServices.CompilationHelper.GetValueOrExisting<float>(values, nameof(Value), ref this.Value),
+                                                                global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Lib.Collections.Spread<float>>(values, nameof(__pin_group_Input_In_HrVwZFLbM8XMK4iv3o7RR1), ref this.__pin_group_Input_In_HrVwZFLbM8XMK4iv3o7RR1));
 }
 
 internal _CoreLibBasics_.Animation.IntegratorClamp_P __WITH__(global::VL.Lib.Animation.IFrameClock __slot_UgEoQ2wzSaGMAzhNsMBJyb, float Value, global::VL.Lib.Collections.Spread<float> __pin_group_Input_In_HrVwZFLbM8XMK4iv3o7RR1)

@@ -190,7 +190,7 @@ namespace _CoreLibBasics_.Animation
         {
             // Throws InsufficientExecutionStackException on very deep nested construction, rather
             // than overflowing the stack.
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var nodeContext = Node_Context;
             var clock = Clock_In;
             var __p_VCAroaFkN4aNJXgIFVtJH2_temp = __p_VCAroaFkN4aNJXgIFVtJH2;

@@ -6,7 +6,7 @@ namespace _CoreLibBasics_.Animation
 {
     [global::VL.Core.CompilerServices.NameAttribute("Playhead")]
     [global::System.Serializable]
-    [global::VL.Core.Import.SmellAttribute(Value=VL.Core.SymbolSmell.Serializable)]
+    [global::VL.Core.Import.SmellAttribute(Value=global::VL.Core.SymbolSmell.Serializable)]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="EQRcZzHP590EQ0ZM92BjaM")]
     public sealed class Playhead_P : global::VL.Core.PatchedObject<Playhead_P>, global::System.IDisposable
     {
@@ -26,9 +26,9 @@ namespace _CoreLibBasics_.Animation
         [global::VL.Core.CompilerServices.CreateNewAttribute()]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="Lhrchf2tE1HQT6ZxK336gV")]
-        [global::VL.Core.Import.SmellAttribute(Value=VL.Core.SymbolSmell.Serializable)]
+        [global::VL.Core.Import.SmellAttribute(Value=global::VL.Core.SymbolSmell.Serializable)]
         [return : global::VL.Core.Import.PinAttribute(IsState=true)]
-        public static Playhead_P Create([global::VL.Core.Import.PinAttribute(Name="Node Context", Visibility=VL.Model.PinVisibility.OnlyInspector)] global::VL.Core.NodeContext Node_Context, global::VL.Lib.Animation.IFrameClock Clock_In)
+        public static Playhead_P Create([global::VL.Core.Import.PinAttribute(Name="Node Context", Visibility=global::VL.Model.PinVisibility.OnlyInspector)] global::VL.Core.NodeContext Node_Context, global::VL.Lib.Animation.IFrameClock Clock_In)
         {
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "EQRcZzHP590EQ0ZM92BjaM");
             var @__instance__ = new Playhead_P(Node_Context, NewIdentity());
@@ -38,17 +38,17 @@ namespace _CoreLibBasics_.Animation
         [global::VL.Core.CompilerServices.CreateDefaultAttribute()]
         [global::VL.AppServices.CompilerServices.ElementAttribute()]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.Import.SmellAttribute(Value=VL.Core.SymbolSmell.Serializable)]
+        [global::VL.Core.Import.SmellAttribute(Value=global::VL.Core.SymbolSmell.Serializable)]
         [return : global::VL.Core.Import.PinAttribute(IsState=true)]
         public static Playhead_P CreateDefault()
         {
             // A creation that is already in progress on this thread means CreateDefault was
             // re-entered recursively. That case is reported instead of constructing again.
             if (__instanceBeingConstructed__ != null)
-                return VL.AppServices.CompilationHelper.ReportRecursive<Playhead_P>(__instanceBeingConstructed__);
+                return global::VL.AppServices.CompilationHelper.ReportRecursive<Playhead_P>(__instanceBeingConstructed__);
             try
             {
-                __instanceBeingConstructed__ = new Playhead_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "EQRcZzHP590EQ0ZM92BjaM"), NewIdentity());
+                __instanceBeingConstructed__ = new Playhead_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "EQRcZzHP590EQ0ZM92BjaM"), NewIdentity());
                 return __instanceBeingConstructed__.__CreateDefault__();
             }
             finally
@@ -61,7 +61,7 @@ namespace _CoreLibBasics_.Animation
         
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="BF7hENk0ZBsPSXXfFrbZWv")]
-        [global::VL.Core.Import.SmellAttribute(Value=VL.Core.SymbolSmell.Serializable)]
+        [global::VL.Core.Import.SmellAttribute(Value=global::VL.Core.SymbolSmell.Serializable)]
         [return : global::VL.Core.Import.PinAttribute(IsState=true)]
         public Playhead_P SetTime([global::VL.Core.Import.PinAttribute(Name="Seek Time")] float Seek_Time_In, [global::VL.Core.Import.PinAttribute(Name="Seek")] bool Seek_In)
         {
@@ -108,7 +108,7 @@ namespace _CoreLibBasics_.Animation
         
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="BLHQAq65OWcLGGi8GdsNhi")]
-        [global::VL.Core.Import.SmellAttribute(Value=VL.Core.SymbolSmell.Serializable)]
+        [global::VL.Core.Import.SmellAttribute(Value=global::VL.Core.SymbolSmell.Serializable)]
         [return : global::VL.Core.Import.PinAttribute(IsState=true)]
         public Playhead_P Step([global::VL.Core.Import.PinAttribute(Name="Play")] bool Play_In, [global::VL.Core.Import.PinAttribute(Name="Loop")] bool Loop_In, [global::VL.Core.Import.PinAttribute(Name="Loop Start")] float Loop_Start_In, [global::VL.Core.Import.PinAttribute(Name="Loop End")] float Loop_End_In, [global::VL.Core.Import.PinAttribute(Name="Speed")] [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute(@"1")] float Speed_In, [global::VL.Core.Import.PinAttribute(Name="Position")] out float Position_Out)
         {
@@ -222,7 +222,7 @@ namespace _CoreLibBasics_.Animation
         
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="KGR3emqLYzLNfrRjeoujQJ")]
-        [global::VL.Core.Import.SmellAttribute(Value=VL.Core.SymbolSmell.Serializable)]
+        [global::VL.Core.Import.SmellAttribute(Value=global::VL.Core.SymbolSmell.Serializable)]
         [return : global::VL.Core.Import.PinAttribute(IsState=true)]
         public Playhead_P SetClock(global::VL.Lib.Animation.IFrameClock New_Clock_In)
         {
@@ -245,12 +245,12 @@ namespace _CoreLibBasics_.Animation
             return @__instance__;
         }
         
-        [global::VL.Core.Import.SmellAttribute(Value=VL.Core.SymbolSmell.Serializable)]
+        [global::VL.Core.Import.SmellAttribute(Value=global::VL.Core.SymbolSmell.Serializable)]
         [return : global::VL.Core.Import.PinAttribute(IsState=true)]
-        public Playhead_P __Create__([global::VL.Core.Import.PinAttribute(Name="Node Context", Visibility=VL.Model.PinVisibility.OnlyInspector)] global::VL.Core.NodeContext Node_Context, global::VL.Lib.Animation.IFrameClock Clock_In)
+        public Playhead_P __Create__([global::VL.Core.Import.PinAttribute(Name="Node Context", Visibility=global::VL.Model.PinVisibility.OnlyInspector)] global::VL.Core.NodeContext Node_Context, global::VL.Lib.Animation.IFrameClock Clock_In)
         {
             // Guards against stack overflow when creation recurses deeply.
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var @__instance__ = this;
             __slot_VRNIbdg3mynMT2juko4Z17=Clock_In;
             // Every new playhead starts at time 0, whatever clock it receives.
@@ -258,7 +258,7 @@ namespace _CoreLibBasics_.Animation
             return @__instance__;
         }
         
-        [global::VL.Core.Import.SmellAttribute(Value=VL.Core.SymbolSmell.Serializable)]
+        [global::VL.Core.Import.SmellAttribute(Value=global::VL.Core.SymbolSmell.Serializable)]
         [return : global::VL.Core.Import.PinAttribute(IsState=true)]
         public Playhead_P __CreateDefault__()
         {
@@ -306,8 +306,8 @@ namespace _CoreLibBasics_.Animation
         protected override global::VL.Core.IVLObject __With__(IReadOnlyDictionary<string, object> values)
         {
             return __WITH__(
-                    VL.AppServices.CompilationHelper.GetValueOrExisting(values, "Time", ref this.Time),
-                    VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__slot_VRNIbdg3mynMT2juko4Z17", ref this.__slot_VRNIbdg3mynMT2juko4Z17));
+                    global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "Time", ref this.Time),
+                    global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__slot_VRNIbdg3mynMT2juko4Z17", ref this.__slot_VRNIbdg3mynMT2juko4Z17));
         }
         
         internal Playhead_P __WITH__(double Time, global::VL.Lib.Animation.IFrameClock __slot_VRNIbdg3mynMT2juko4Z17)

@@ -219,7 +219,7 @@ namespace _CoreLibBasics_.Animation.FrameBased
             {
                 // Throws InsufficientExecutionStackException before deep nested creation can
                 // overflow the stack.
-                System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+                global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
                 
                 var __instance__ = this;
                 var ns = Node_Context;
