@@ -7,7 +7,6 @@ using VL.AppServices;
 using VL.Core;
 using VL.Core.Import;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
 namespace _CoreLibBasics_.Animation.FrameBased
 {
     /// <summary>

@@ -1,10 +1,10 @@
 #pragma warning disable 1591
 
+using global::System.Runtime.CompilerServices;
+using System;
+
 namespace _CoreLibBasics_.Animation.Functions
 {
-    using global::System.Runtime.CompilerServices;
-    using System;
-    
     
     [global::VL.Core.CompilerServices.NameAttribute("NumericDerivative")]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="MkpcguTCVjTNPIC3MRFuju")]
