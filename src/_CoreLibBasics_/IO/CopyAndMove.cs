@@ -79,8 +79,8 @@ namespace _CoreLibBasics_.IO
         [Smell((SymbolSmell)8)]
         [return: Pin(IsState = true)]
         public Copier_P Update(
-            [Pin(Name = "From")] Path From_In,
-            [Pin(Name = "To")] Path To_In,
+            [Pin(Name = "From")] global::VL.Lib.IO.Path From_In,
+            [Pin(Name = "To")] global::VL.Lib.IO.Path To_In,
             [Pin(Name = "Replace Existing")] Boolean Replace_Existing_In,
             [Pin(Name = "Copy")] Boolean Copy_In,
             [Pin(Name = "Abort")] Boolean Abort_In,
@@ -259,8 +259,8 @@ namespace _CoreLibBasics_.IO
         [Smell((SymbolSmell)8)]
         [return: Pin(IsState = true)]
         public Mover_P Update(
-            [Pin(Name = "From")] Path From_In,
-            [Pin(Name = "To")] Path To_In,
+            [Pin(Name = "From")] global::VL.Lib.IO.Path From_In,
+            [Pin(Name = "To")] global::VL.Lib.IO.Path To_In,
             [Pin(Name = "Replace Existing")] Boolean Replace_Existing_In,
             [Pin(Name = "Move")] Boolean Move_In,
             [Pin(Name = "Abort")] Boolean Abort_In,

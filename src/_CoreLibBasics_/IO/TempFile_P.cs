@@ -11,7 +11,7 @@ namespace _CoreLibBasics_.IO
 
 #pragma warning disable CS1591 
 [Serializable, ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "UuHLcX1ydjISRRS0Zi7Yce"), Name("TempFile")]
-[SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
+[SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]
 public sealed class TempFile_P : PatchedObject<TempFile_P> , global::System.IDisposable/* UuOFoZ5aawZQWYM1Je8Jpg: (Node Context, State) */
 {
 
@@ -25,9 +25,9 @@ public sealed class TempFile_P : PatchedObject<TempFile_P> , global::System.IDis
     [CreateNew]
     [ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "NSxui1ElqTRPAHh6Ig9g6L")]
     [ShowCategory(true)]
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]
     [return: Pin(IsState = true)]
-    public static TempFile_P Create([Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
+    public static TempFile_P Create([Pin(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
     {
       Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "UuHLcX1ydjISRRS0Zi7Yce");
       var instance = new TempFile_P(Node_Context, NewIdentity());
@@ -38,7 +38,7 @@ public sealed class TempFile_P : PatchedObject<TempFile_P> , global::System.IDis
     [CreateDefault]
     [ElementAttribute]
     [ShowCategory(true)]
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]
     [return: Pin(IsState = true)]
     public static TempFile_P CreateDefault() 
     {
@@ -64,7 +64,7 @@ public sealed class TempFile_P : PatchedObject<TempFile_P> , global::System.IDis
     
     [ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "QORgXEzMV9eMGFEU9BR5KG")]
     [ShowCategory(true)]
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]
     [return: Pin(IsState = true)]
     public TempFile_P Update([Pin(Name = "File")] out string File_Out) 
     {
@@ -74,21 +74,21 @@ public sealed class TempFile_P : PatchedObject<TempFile_P> , global::System.IDis
       return this;
     }
     
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]/* TempFile */
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]/* TempFile */
     [return: Pin(IsState = true)]
-    public TempFile_P __Create__([Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
+    public TempFile_P __Create__([Pin(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
     {
       RuntimeHelpers.EnsureSufficientExecutionStack();
       var _this = this;
       // Path.GetTempFileName creates a new zero-byte file on disk each time it runs, so every
       // instance built through Create leaves its own file behind, and nothing here deletes it. It
       // throws IOException when no unique name can be made or the file cannot be created.
-      var __result__ = System.IO.Path.GetTempFileName();
+      var __result__ = global::System.IO.Path.GetTempFileName();
       _this.File = __result__;
       return _this;
     }
     
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]/* TempFile */
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]/* TempFile */
     [return: Pin(IsState = true)]
     public TempFile_P __CreateDefault__() 
     {

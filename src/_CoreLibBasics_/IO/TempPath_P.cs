@@ -11,7 +11,7 @@ namespace _CoreLibBasics_.IO
 
 #pragma warning disable CS1591 
 [Serializable, ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "UM8MEwHuoxIKsna6OGtObG"), Name("TempPath")]
-[SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
+[SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]
 public sealed class TempPath_P : PatchedObject<TempPath_P> , global::System.IDisposable/* UM5EElCpmnCNpvn2CUfTmJ: (Node Context, State) */
 {
 
@@ -24,9 +24,9 @@ public sealed class TempPath_P : PatchedObject<TempPath_P> , global::System.IDis
     [CreateNew]
     [ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "VwPL0TA5xE1Ne9FpgNoTX7")]
     [ShowCategory(true)]
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]
     [return: Pin(IsState = true)]
-    public static TempPath_P Create([Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
+    public static TempPath_P Create([Pin(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
     {
       Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "UM8MEwHuoxIKsna6OGtObG");
       var instance = new TempPath_P(Node_Context, NewIdentity());
@@ -37,7 +37,7 @@ public sealed class TempPath_P : PatchedObject<TempPath_P> , global::System.IDis
     [CreateDefault]
     [ElementAttribute]
     [ShowCategory(true)]
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]
     [return: Pin(IsState = true)]
     public static TempPath_P CreateDefault() 
     {
@@ -63,7 +63,7 @@ public sealed class TempPath_P : PatchedObject<TempPath_P> , global::System.IDis
     
     [ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "VAoiBdlrfFCQIq68nuKD08")]
     [ShowCategory(true)]
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]
     [return: Pin(IsState = true)]
     public TempPath_P Update([Pin(Name = "Result")] out string Result_Out) 
     {
@@ -73,20 +73,20 @@ public sealed class TempPath_P : PatchedObject<TempPath_P> , global::System.IDis
       return this;
     }
     
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]/* TempPath */
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]/* TempPath */
     [return: Pin(IsState = true)]
-    public TempPath_P __Create__([Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
+    public TempPath_P __Create__([Pin(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context) 
     {
       RuntimeHelpers.EnsureSufficientExecutionStack();
       var _this = this;
       // Path.GetTempPath only reads the temporary folder path and creates nothing, so calling it
       // repeatedly has no side effects on disk. The returned path ends with a directory separator.
-      var __result__ = System.IO.Path.GetTempPath();
+      var __result__ = global::System.IO.Path.GetTempPath();
       _this.__slot_N0R3ByBLuFbNCywimxwwVy = __result__;
       return _this;
     }
     
-    [SmellAttribute(VL.Core.SymbolSmell.MinimalContextProblem)]/* TempPath */
+    [SmellAttribute(global::VL.Core.SymbolSmell.MinimalContextProblem)]/* TempPath */
     [return: Pin(IsState = true)]
     public TempPath_P __CreateDefault__() 
     {

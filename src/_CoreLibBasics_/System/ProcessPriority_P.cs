@@ -14,9 +14,7 @@ using VL.Core.CompilerServices;
 using VL.Core.Import;
 using VL.AppServices.CompilerServices;
 using VL.Lib.Collections;
-using VL.Lib.Mathematics;
 using VL.Lib.IO;
-using VL.Lib.Basics.Imaging;
 using VL.AppServices.CompilerServices.Intrinsics;
 using System.Diagnostics;
 
@@ -28,7 +26,7 @@ namespace _CoreLibBasics_.System
     [Serializable]
     [Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Om56RrFGOT3FMMyp2lVjS4")]
     [global::VL.Core.CompilerServices.NameAttribute("ProcessPriority")]
-    [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Legacy)]
+    [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Legacy)]
     public sealed class ProcessPriority_P : global::VL.Core.PatchedObject<ProcessPriority_P>, global::System.IDisposable 
     {
         [ThreadStatic]private static ProcessPriority_P __instanceBeingConstructed__;
@@ -37,33 +35,33 @@ namespace _CoreLibBasics_.System
         [CreateNew]
         [Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "HHPY0En0bSzLn4UZxjwADN")]
         [ShowCategory(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Legacy)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Legacy)]
         [return: PinAttribute(IsState = true)]
-        public static ProcessPriority_P Create([PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
+        public static ProcessPriority_P Create([PinAttribute(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
         {
             #pragma warning restore
             // Tags the context with this node's definition ids before the instance is built, so
             // the instance carries them.
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "Om56RrFGOT3FMMyp2lVjS4");
             
-            ProcessPriority_P instance = new ProcessPriority_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            ProcessPriority_P instance = new ProcessPriority_P(Node_Context, global::VL.Core.PatchedObject.NewIdentity());
             return instance.__Create__(Node_Context);
         }
         
         [CreateDefault]
         [Element]
         [ShowCategory(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Legacy)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Legacy)]
         [return: PinAttribute(IsState = true)]
         public static ProcessPriority_P CreateDefault()
         {
             // Guards against CreateDefault re-entering itself on the same thread while building a
             // default instance; the recursion is reported instead of looping.
             if (__instanceBeingConstructed__ is not null)
-                return VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
+                return global::VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
             try
             {
-                return (__instanceBeingConstructed__ = new ProcessPriority_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "Om56RrFGOT3FMMyp2lVjS4"), VL.Core.PatchedObject.NewIdentity())).__CreateDefault__();
+                return (__instanceBeingConstructed__ = new ProcessPriority_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "Om56RrFGOT3FMMyp2lVjS4"), global::VL.Core.PatchedObject.NewIdentity())).__CreateDefault__();
             }
             finally { __instanceBeingConstructed__ = null; }
         }
@@ -71,7 +69,7 @@ namespace _CoreLibBasics_.System
         
         [Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Dt9erL73ly5PLTrDSNoKFu")]
         [ShowCategory(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Legacy)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Legacy)]
         [return: PinAttribute(IsState = true)]
         public ProcessPriority_P Update([SerializedDefaultValueAttribute("Normal", false)][PinAttribute(Name = "Priority")] global::System.Diagnostics.ProcessPriorityClass Priority_In)
         {
@@ -104,7 +102,7 @@ namespace _CoreLibBasics_.System
             	
                     __cache_output__ = global::System.ValueTuple.Create();
                 }
-                __cache__ = __cache__.Update(__cache_input__, __context__.IsImmutable, __cleanup__, (VL.Core.SubscriptionDisposable)null, __cache_output__);
+                __cache__ = __cache__.Update(__cache_input__, __context__.IsImmutable, __cleanup__, (global::VL.Core.SubscriptionDisposable)null, __cache_output__);
             }
             else
                 __cache__.Update(__cache_input__, __context__.IsImmutable, __cleanup__);
@@ -119,9 +117,9 @@ namespace _CoreLibBasics_.System
             return __return__;
         }
         
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Legacy)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Legacy)]
         [return: PinAttribute(IsState = true)]
-        public ProcessPriority_P __Create__([PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
+        public ProcessPriority_P __Create__([PinAttribute(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
         {
             #pragma warning restore
             
@@ -133,7 +131,7 @@ namespace _CoreLibBasics_.System
             return instance;
         }
         
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Legacy)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Legacy)]
         [return: PinAttribute(IsState = true)]
         public ProcessPriority_P __CreateDefault__()
         {
@@ -147,7 +145,7 @@ namespace _CoreLibBasics_.System
         {
             // The empty try with the work in finally keeps the cache disposal from being cut short
             // by a thread abort.
-            try { } finally { VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__cache_ANmT2nzwx8nMAsDCzf3nk8); }
+            try { } finally { global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__cache_ANmT2nzwx8nMAsDCzf3nk8); }
         }
         
         void global::System.IDisposable.Dispose()
@@ -172,7 +170,7 @@ namespace _CoreLibBasics_.System
         
         protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
-            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__cache_ANmT2nzwx8nMAsDCzf3nk8", ref __cache_ANmT2nzwx8nMAsDCzf3nk8));
+            return __WITH__(global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__cache_ANmT2nzwx8nMAsDCzf3nk8", ref __cache_ANmT2nzwx8nMAsDCzf3nk8));
         }
         
         internal ProcessPriority_P __WITH__(CacheManager<global::System.ValueTuple<global::System.Diagnostics.ProcessPriorityClass>, global::System.ValueTuple> __cache_ANmT2nzwx8nMAsDCzf3nk8)

@@ -12,7 +12,7 @@ namespace _CoreLibBasics_.IO.Path
     [global::System.Serializable]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "MpBrrNH7wThX9laPH9amjv")]
     [global::VL.Core.CompilerServices.NameAttribute("Dir")]
-    [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+    [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
     public sealed class Dir_P : global::VL.Core.PatchedObject<Dir_P>, global::System.IDisposable
     {
         /// <summary>
@@ -24,25 +24,25 @@ namespace _CoreLibBasics_.IO.Path
         [global::VL.Core.CompilerServices.CreateNewAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "OwT3VN6H99NMhrpJQKIi8g")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static Dir_P Create
         (
-            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)]
+            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)]
             global::VL.Core.NodeContext Node_Context
         )
         {
             // The definition id is stamped on the context so the node identifies itself as this
             // element regardless of where it was instantiated.
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "MpBrrNH7wThX9laPH9amjv");
-            var node = new Dir_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            var node = new Dir_P(Node_Context, global::VL.Core.PatchedObject.NewIdentity());
             return node.__Create__(Node_Context);
         }
 
         [global::VL.Core.CompilerServices.CreateDefaultAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static Dir_P CreateDefault()
         {
@@ -50,11 +50,11 @@ namespace _CoreLibBasics_.IO.Path
             // its own defaults; the recursion is reported instead of overflowing the stack.
             if (__instanceBeingConstructed__ is Dir_P beingConstructed)
             {
-                return VL.AppServices.CompilationHelper.ReportRecursive<Dir_P>(beingConstructed);
+                return global::VL.AppServices.CompilationHelper.ReportRecursive<Dir_P>(beingConstructed);
             }
             try
             {
-                __instanceBeingConstructed__ = new Dir_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "MpBrrNH7wThX9laPH9amjv"), VL.Core.PatchedObject.NewIdentity());
+                __instanceBeingConstructed__ = new Dir_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "MpBrrNH7wThX9laPH9amjv"), global::VL.Core.PatchedObject.NewIdentity());
                 return __instanceBeingConstructed__.__CreateDefault__();
             }
             finally {__instanceBeingConstructed__ = null;}
@@ -62,7 +62,7 @@ namespace _CoreLibBasics_.IO.Path
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId                 = "BZPzAhsHZEJNXaA1T3YJxg")] 
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Dir_P Update
         (
@@ -145,11 +145,11 @@ namespace _CoreLibBasics_.IO.Path
             return node;
         }
             
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Dir_P __Create__
         (
-            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility    = VL.Model.PinVisibility.Hidden)]
+            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility    = global::VL.Model.PinVisibility.Hidden)]
             global::VL.Core.NodeContext Node_Context
         )
         {
@@ -168,7 +168,7 @@ namespace _CoreLibBasics_.IO.Path
             }
         }
         
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Dir_P __CreateDefault__()
         {
@@ -189,7 +189,7 @@ namespace _CoreLibBasics_.IO.Path
         /// </summary>
         void global::System.IDisposable.Dispose()
         {
-            using (VL.Core.AppHost.Frame frame = __GetAppHost__().MakeCurrentIfNone())
+            using (global::VL.Core.AppHost.Frame frame = __GetAppHost__().MakeCurrentIfNone())
             {
                 Dispose();
             }
@@ -213,7 +213,7 @@ namespace _CoreLibBasics_.IO.Path
         /// <summary>
         /// Copy constructor used for immutable updates; the spread reference is shared, not cloned.
         /// </summary>
-        public Dir_P(Dir_P other) : base((VL.Core.PatchedObject)other)
+        public Dir_P(Dir_P other) : base((global::VL.Core.PatchedObject)other)
         {
             Files = other.Files;
         }
@@ -221,7 +221,7 @@ namespace _CoreLibBasics_.IO.Path
         protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
             // Keys other than "Files" are ignored; a missing "Files" key keeps the current value.
-            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<Spread<Path>>(values, "Files", ref Files));
+            return __WITH__(global::VL.AppServices.CompilationHelper.GetValueOrExisting<Spread<Path>>(values, "Files", ref Files));
         }
 
         internal Dir_P __WITH__(Spread<Path> Files)
@@ -271,7 +271,7 @@ namespace _CoreLibBasics_.IO.Path
     [global::System.Serializable]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "VAyDznhiE1hOnq3MRfG1dd")]
     [global::VL.Core.CompilerServices.NameAttribute("SubDir")]
-    [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+    [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
     public sealed class SubDir_P : global::VL.Core.PatchedObject<SubDir_P>, global::System.IDisposable
     {
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId     = "QgE84vouWsSL3qFgMPCjRz")] 
@@ -280,23 +280,23 @@ namespace _CoreLibBasics_.IO.Path
         [global::VL.Core.CompilerServices.CreateNewAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "LHJnswHMZeJL5SMrTJGtRu")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static SubDir_P Create
         (
-            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)]
+            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)]
             global::VL.Core.NodeContext Node_Context
         )
         {
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "VAyDznhiE1hOnq3MRfG1dd");
-            var node = new SubDir_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            var node = new SubDir_P(Node_Context, global::VL.Core.PatchedObject.NewIdentity());
             return node.__Create__(Node_Context);
         }
 
         [global::VL.Core.CompilerServices.CreateDefaultAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static SubDir_P CreateDefault()
         {
@@ -304,11 +304,11 @@ namespace _CoreLibBasics_.IO.Path
             // recursing.
             if (__instanceBeingConstructed__ is SubDir_P beingConstructed)
             {
-                return VL.AppServices.CompilationHelper.ReportRecursive<SubDir_P>(beingConstructed);
+                return global::VL.AppServices.CompilationHelper.ReportRecursive<SubDir_P>(beingConstructed);
             }
             try
             {
-                __instanceBeingConstructed__ = new SubDir_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "VAyDznhiE1hOnq3MRfG1dd"), VL.Core.PatchedObject.NewIdentity());
+                __instanceBeingConstructed__ = new SubDir_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "VAyDznhiE1hOnq3MRfG1dd"), global::VL.Core.PatchedObject.NewIdentity());
                 return __instanceBeingConstructed__.__CreateDefault__();
             }
             finally {__instanceBeingConstructed__ = null;}
@@ -316,7 +316,7 @@ namespace _CoreLibBasics_.IO.Path
 
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId                 = "AceR6RQew4PQC246ms7JUb")] 
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public SubDir_P Update
         (
@@ -392,11 +392,11 @@ namespace _CoreLibBasics_.IO.Path
             return node;
         }
             
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public SubDir_P __Create__
         (
-            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility    = VL.Model.PinVisibility.Hidden)]
+            [global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility    = global::VL.Model.PinVisibility.Hidden)]
             global::VL.Core.NodeContext Node_Context
         )
         {
@@ -413,7 +413,7 @@ namespace _CoreLibBasics_.IO.Path
             }
         }
         
-        [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Hidden)]
+        [global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public SubDir_P __CreateDefault__()
         {
@@ -430,7 +430,7 @@ namespace _CoreLibBasics_.IO.Path
 
         void global::System.IDisposable.Dispose()
         {
-            using (VL.Core.AppHost.Frame frame = __GetAppHost__().MakeCurrentIfNone())
+            using (global::VL.Core.AppHost.Frame frame = __GetAppHost__().MakeCurrentIfNone())
             {
                 Dispose();
             }
@@ -447,7 +447,7 @@ namespace _CoreLibBasics_.IO.Path
         {
         }
 
-        public SubDir_P(SubDir_P other) : base((VL.Core.PatchedObject)other)
+        public SubDir_P(SubDir_P other) : base((global::VL.Core.PatchedObject)other)
         {
             Directories = other.Directories;
         }
@@ -455,7 +455,7 @@ namespace _CoreLibBasics_.IO.Path
         protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
             // Keys other than "Directories" are ignored; a missing key keeps the current value.
-            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<Spread<Path>>(values, "Directories", ref Directories));
+            return __WITH__(global::VL.AppServices.CompilationHelper.GetValueOrExisting<Spread<Path>>(values, "Directories", ref Directories));
         }
 
         internal SubDir_P __WITH__(Spread<Path> Directories)

@@ -1,11 +1,8 @@
 namespace _CoreLibBasics_.System.Application
 {
     using global::VL.Core;
-    using global::VL.Core.Diagnostics;
     using global::VL.Core.CompilerServices;
     using global::VL.Lib.Collections;
-    using global::VL.Lib.Reactive;
-    using global::VL.Lib.Basics.Video;
     using global::System.IO;
     using global::VL.Model;
     using global::VL.Core.Import;
@@ -14,7 +11,7 @@ namespace _CoreLibBasics_.System.Application
     [global::System.Serializable()]
     [global::VL.AppServices.CompilerServices.Element(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="SheGPoeeBb9HsDZrtUDvAe", Name="ApplicationPath")]
     [global::VL.Core.CompilerServices.Name("ApplicationPath")]
-    [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Dynamic)]
+    [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Dynamic)]
     public sealed class ApplicationPath_P : global::VL.Core.PatchedObject<ApplicationPath_P>, global::System.IDisposable
     {
         /// <summary>
@@ -28,10 +25,10 @@ namespace _CoreLibBasics_.System.Application
         public string __slot_IqjR1PFowGpL19B0wC0WL0;
         [global::VL.AppServices.CompilerServices.Element(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="V4847Ty4IzTLwIKekLOd4o", Name="Create")]
         [global::VL.Core.CompilerServices.CreateNew()]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Dynamic)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Dynamic)]
         [global::VL.Core.CompilerServices.ShowCategory(true)]
         [return: global::VL.Core.Import.Pin(IsState=true)]
-        public static ApplicationPath_P Create([global::VL.Core.Import.Pin(Name="Node Context", Visibility=VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
+        public static ApplicationPath_P Create([global::VL.Core.Import.Pin(Name="Node Context", Visibility=global::VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "SheGPoeeBb9HsDZrtUDvAe");
             var instance = new _CoreLibBasics_.System.Application.ApplicationPath_P(Node_Context, NewIdentity());
@@ -39,7 +36,7 @@ namespace _CoreLibBasics_.System.Application
         }
         [global::VL.Core.CompilerServices.CreateDefault()]
         [global::VL.AppServices.CompilerServices.Element(Name="CreateDefault")]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Dynamic)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Dynamic)]
         [global::VL.Core.CompilerServices.ShowCategory(true)]
         [return: global::VL.Core.Import.Pin(IsState=true)]
         public static ApplicationPath_P CreateDefault()
@@ -53,7 +50,7 @@ namespace _CoreLibBasics_.System.Application
             }
             try
             {
-                var __instance__ = new _CoreLibBasics_.System.Application.ApplicationPath_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "SheGPoeeBb9HsDZrtUDvAe"), NewIdentity());
+                var __instance__ = new _CoreLibBasics_.System.Application.ApplicationPath_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "SheGPoeeBb9HsDZrtUDvAe"), NewIdentity());
                 __instanceBeingConstructed__ = __instance__;
                 return __instance__.__CreateDefault__();
             }
@@ -65,7 +62,7 @@ namespace _CoreLibBasics_.System.Application
             }
         }
         [global::VL.AppServices.CompilerServices.Element(DocumentId="Of1O6bGyfkeP2GcHemIYTM", PersistentId="GxlEdyWEKLyLiNiCsTZPU0", Name="Update")]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Dynamic)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Dynamic)]
         [global::VL.Core.CompilerServices.ShowCategory(true)]
         [return: global::VL.Core.Import.Pin(Name="State Output", IsState=true)]
         public ApplicationPath_P Update([global::VL.Core.Import.Pin(Name="Output")] out string Output_Out)
@@ -76,18 +73,18 @@ namespace _CoreLibBasics_.System.Application
             Output_Out = __state__;
             return this;
         }
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Dynamic)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Dynamic)]
         [return: global::VL.Core.Import.Pin(IsState=true)]
-        public ApplicationPath_P __Create__([global::VL.Core.Import.Pin(Name="Node Context", Visibility=VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
+        public ApplicationPath_P __Create__([global::VL.Core.Import.Pin(Name="Node Context", Visibility=global::VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
         {
             // Throws rather than overflowing the stack when construction recurses deeply.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             // The separator is appended so callers can concatenate a file name directly, e.g. base
             // path C:\App gives C:\App\ on Windows.
-            this.__slot_IqjR1PFowGpL19B0wC0WL0 = (AppHost.Current.AppBasePath + (global::System.IO.Path.DirectorySeparatorChar.ToString()));
+            this.__slot_IqjR1PFowGpL19B0wC0WL0 = (global::VL.Core.AppHost.Current.AppBasePath + (global::System.IO.Path.DirectorySeparatorChar.ToString()));
             return this;
         }
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Dynamic)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Dynamic)]
         [return: global::VL.Core.Import.Pin(IsState=true)]
         public ApplicationPath_P __CreateDefault__()
         {

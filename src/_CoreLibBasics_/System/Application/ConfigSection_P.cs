@@ -68,7 +68,7 @@ namespace _CoreLibBasics_.System.Application
             // The section is read from the configuration of the app host that is current when
             // Update runs, not from one captured at creation. GetSection never returns null: a
             // missing key gives an empty section whose Value is null.
-            IConfigurationSection Result = (AppHost.Current.Configuration.GetSection(Key));
+            IConfigurationSection Result = (global::VL.Core.AppHost.Current.Configuration.GetSection(Key));
             #endregion Transform (Generic)
             Result_Out = Result;
             // The node holds no state, so the same instance is returned in both mutable and

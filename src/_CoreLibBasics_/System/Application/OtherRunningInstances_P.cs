@@ -10,8 +10,8 @@ using VL.Lib.Collections;
 using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.AppServices.CompilerServices.Intrinsics;
-using ElementAttribute = VL.AppServices.CompilerServices.ElementAttribute;
-using NodeContext = VL.Core.NodeContext;
+using ElementAttribute = global::VL.AppServices.CompilerServices.ElementAttribute;
+using NodeContext = global::VL.Core.NodeContext;
 namespace _CoreLibBasics_.System.Application
 {
     [Serializable]
@@ -96,7 +96,7 @@ namespace _CoreLibBasics_.System.Application
                 // The builder starts from the previous spread, with 16 as a capacity hint. This
                 // lets an unchanged id list reuse the old spread, which keeps the equality check
                 // below cheap.
-                var b = VL.Core.Utils.CollectionBuilders.GetBuilder<int>(
+                var b = global::VL.Core.Utils.CollectionBuilders.GetBuilder<int>(
                 state.__cp_IXudjQag1vqPjqV3GSQPLw, 16); 
                 Spread<int> Output_local;
                 try

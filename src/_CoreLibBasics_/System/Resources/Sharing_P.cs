@@ -15,7 +15,7 @@ using /* Auto generated <UsingNamespaces> */ _CoreLibBasics_.Primitive /* Auto g
 namespace _CoreLibBasics_.System.Resources
 {
     #pragma warning disable 0660, 0661
-    [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Pure)]
+    [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Pure)]
     [global::System.Serializable]
     [global::VL.Core.CompilerServices.Name(@"SerialSharing")]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = @"Of1O6bGyfkeP2GcHemIYTM", PersistentId = @"UIdkDSlbibYLCQ3VT5oM3N")]
@@ -29,20 +29,20 @@ namespace _CoreLibBasics_.System.Resources
 
         [global::VL.Core.CompilerServices.CreateNew]
         [global::VL.Core.CompilerServices.ShowCategory(true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "AK0pXKFFVwsPxGwBqB53Uv")]
         public static SerialSharing_P<T2, T> Create<AdM>([global::VL.Core.Import.Pin(Name = "Node Context", Visibility = PinVisibility.Hidden)]global::VL.Core.NodeContext Node_Context)
             where AdM: struct, IAdaptiveCreateDefault<T>
         {
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "UIdkDSlbibYLCQ3VT5oM3N");
-            var instance = new SerialSharing_P<T2, T>(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            var instance = new SerialSharing_P<T2, T>(Node_Context, global::VL.Core.PatchedObject.NewIdentity());
             return instance.__Create__<AdM>(Node_Context);
         }
 
         [global::VL.Core.CompilerServices.CreateDefault]
         [global::VL.Core.CompilerServices.ShowCategory(true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute]
         public static SerialSharing_P<T2, T> CreateDefault<AdM>()
@@ -58,7 +58,7 @@ namespace _CoreLibBasics_.System.Resources
             {
                 // Default instances take the current root context, since no NodeContext is given
                 // here.
-                var instance = new SerialSharing_P<T2, T>(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "UIdkDSlbibYLCQ3VT5oM3N"), VL.Core.PatchedObject.NewIdentity());
+                var instance = new SerialSharing_P<T2, T>(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "UIdkDSlbibYLCQ3VT5oM3N"), global::VL.Core.PatchedObject.NewIdentity());
                 __instanceBeingConstructed__ = instance;
                 return instance.__CreateDefault__<AdM>();
             }
@@ -71,7 +71,7 @@ namespace _CoreLibBasics_.System.Resources
         }
 
         [global::VL.Core.CompilerServices.ShowCategory(true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(Name = "State Output", IsState = true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Ha9eUMWoReaNlI784NRHRQ")]
         public SerialSharing_P<T2, T> Update<AdM>([global::VL.Core.Import.Pin(Name = "Input")] T2 Input_In, 
@@ -135,7 +135,7 @@ namespace _CoreLibBasics_.System.Resources
             return __node__;
         }
 
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public SerialSharing_P<T2, T> __Create__<AdM>([global::VL.Core.Import.Pin(Name = "Node Context", Visibility = PinVisibility.Hidden)]global::VL.Core.NodeContext Node_Context)
             where AdM: struct, IAdaptiveCreateDefault<T>
@@ -149,7 +149,7 @@ namespace _CoreLibBasics_.System.Resources
             return __node__;
         }
 
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public SerialSharing_P<T2, T> __CreateDefault__<AdM>()
             where AdM: struct, IAdaptiveCreateDefault<T>
@@ -232,7 +232,7 @@ namespace _CoreLibBasics_.System.Resources
     }
 
     #pragma warning disable 0660, 0661
-    [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Pure)]
+    [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Pure)]
     [global::System.Serializable]
     [global::VL.Core.CompilerServices.Name(@"ParallelSharing")]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = @"Of1O6bGyfkeP2GcHemIYTM", PersistentId = @"ONX8XD8ZNOOFO6XPoXwb8k")]
@@ -246,20 +246,20 @@ namespace _CoreLibBasics_.System.Resources
 
         [global::VL.Core.CompilerServices.CreateNew]
         [global::VL.Core.CompilerServices.ShowCategory(true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "PXiR7wgvCWiN4GFONYhgRJ")]
         public static ParallelSharing_P<T2, T> Create<AdM>([global::VL.Core.Import.Pin(Name = "Node Context", Visibility = PinVisibility.Hidden)]global::VL.Core.NodeContext Node_Context)
             where AdM: struct, IAdaptiveCreateDefault<T>
         {
             Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "ONX8XD8ZNOOFO6XPoXwb8k");
-            var instance = new ParallelSharing_P<T2, T>(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            var instance = new ParallelSharing_P<T2, T>(Node_Context, global::VL.Core.PatchedObject.NewIdentity());
             return instance.__Create__<AdM>(Node_Context);
         }
 
         [global::VL.Core.CompilerServices.CreateDefault]
         [global::VL.Core.CompilerServices.ShowCategory(true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute]
         public static ParallelSharing_P<T2, T> CreateDefault<AdM>()
@@ -271,7 +271,7 @@ namespace _CoreLibBasics_.System.Resources
 
             try
             {
-                var instance = new ParallelSharing_P<T2, T>(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "ONX8XD8ZNOOFO6XPoXwb8k"), VL.Core.PatchedObject.NewIdentity());
+                var instance = new ParallelSharing_P<T2, T>(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "ONX8XD8ZNOOFO6XPoXwb8k"), global::VL.Core.PatchedObject.NewIdentity());
                 __instanceBeingConstructed__ = instance;
                 return instance.__CreateDefault__<AdM>();
             }
@@ -283,7 +283,7 @@ namespace _CoreLibBasics_.System.Resources
         }
 
         [global::VL.Core.CompilerServices.ShowCategory(true)]
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(Name = "State Output", IsState = true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Vd5DWmfzR7pMWeMKGGOb2U")]
         public ParallelSharing_P<T2, T> Update<AdM>([global::VL.Core.Import.Pin(Name = "Input")] T2 Input_In, 
@@ -342,7 +342,7 @@ namespace _CoreLibBasics_.System.Resources
             return __node__;
         }
 
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public ParallelSharing_P<T2, T> __Create__<AdM>([global::VL.Core.Import.Pin(Name = "Node Context", Visibility = PinVisibility.Hidden)]global::VL.Core.NodeContext Node_Context)
             where AdM: struct, IAdaptiveCreateDefault<T>
@@ -354,7 +354,7 @@ namespace _CoreLibBasics_.System.Resources
             return __node__;
         }
 
-        [global::VL.Core.Import.Smell(VL.Core.SymbolSmell.Aggregation)]
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Aggregation)]
         [return: global::VL.Core.Import.Pin(IsState = true)]
         public ParallelSharing_P<T2, T> __CreateDefault__<AdM>()
             where AdM: struct, IAdaptiveCreateDefault<T>
