@@ -9,6 +9,9 @@ using Xunit;
 using _CoreLibBasics_.IO;
 using _CoreLibBasics_.System;
 using _CoreLibBasics_.System.Application;
+using _PublicAPI_.VL.Session;
+using VL.Lang;
+using VL.Lang.PublicAPI;
 using LibPath = VL.Lib.IO.Path;
 
 // The io-system part: files, folders, processes, configuration, resources and warnings, driven as the host drives them.
@@ -129,5 +132,45 @@ public class IOSystemTests : IDisposable
             Assert.Equal(ProcessPriorityClass.BelowNormal, Process.GetCurrentProcess().PriorityClass);
         }
         finally { node.Update(ProcessPriorityClass.Normal); }
+    }
+
+    // A node three levels deep: its own id, its caller's, and the application's at the root.
+    static NodeContext Nested(AppHost appHost, string doc)
+        => appHost.RootContext.CreateSubContext(doc, "App").CreateSubContext(doc, "Caller").CreateSubContext(doc, "Node");
+
+    static string[] WarnedIds(string doc, string what)
+        => SessionNodes.Messages.Where(m => m.ElementId.DocumentId == doc && m.What == what).Select(m => m.ElementId.PersistentId).OrderBy(x => x).ToArray();
+
+    [Fact]
+    public void WarnAddsAndRemovesMessages()
+    {
+        using var appHost = Host.Setup();
+        var doc = Guid.NewGuid().ToString("N");
+        var warn = Warn_P.Create(Nested(appHost, doc), "Careful", "why", "how", MessageSeverity.Warning, 9999);
+        var seen = new List<string[]>();
+        foreach (var on in new[] { true, true, false, true })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            warn = warn.Update(on);
+            seen.Add(WarnedIds(doc, "Careful"));
+        }
+        ((IDisposable)warn).Dispose();
+        seen.Add(WarnedIds(doc, "Careful"));
+        var both = new[] { "Caller", "Node" };
+        Assert.Equal(new[] { both, both, new string[0], both, new string[0] }, seen);
+    }
+
+    [Theory]
+    [InlineData(1, new[] { "Node" })]
+    [InlineData(0, new string[0])]
+    public void WarnDepthLimitsTheIds(int depth, string[] expected)
+    {
+        using var appHost = Host.Setup();
+        var doc = Guid.NewGuid().ToString("N");
+        var warn = Warn_P.Create(Nested(appHost, doc), "Deep", "", "", MessageSeverity.Error, depth);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        warn = warn.Update(true);
+        Assert.Equal(expected, WarnedIds(doc, "Deep"));
+        ((IDisposable)warn).Dispose();
     }
 }

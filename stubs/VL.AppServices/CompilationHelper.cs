@@ -20,22 +20,11 @@ namespace VL.AppServices
             return instanceBeingConstructed;
         }
 
-        /// <summary>Disposes every disposable instance field of the object, shielding the caller from their exceptions.</summary>
+        /// <summary>Disposes a managed field's value, shielding the caller from its exceptions.</summary>
         public static void ShieldedDisposeForManagedFields(object instance)
         {
-            if (instance is null) return;
-            for (var t = instance.GetType(); t != null && t != typeof(object); t = t.BaseType)
-            {
-                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (f.FieldType.IsValueType && !typeof(IDisposable).IsAssignableFrom(f.FieldType)) continue;
-                    if (f.GetValue(instance) is IDisposable d && !ReferenceEquals(d, instance))
-                    {
-                        try { d.Dispose(); }
-                        catch (Exception e) { Console.Error.WriteLine(e); }
-                    }
-                }
-            }
+            try { (instance as IDisposable)?.Dispose(); }
+            catch (Exception e) { Console.Error.WriteLine(e); }
         }
 
         /// <summary>Reads a property from a With dictionary; the existing value where the dictionary has none.</summary>
