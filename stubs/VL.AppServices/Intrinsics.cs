@@ -25,11 +25,10 @@ namespace VL.AppServices.CompilerServices.Intrinsics
 
         public void DisposeOutputs() => DisposeValue(Outputs);
 
-        /// <summary>Stores new inputs, state and outputs; in an immutable context a new manager is returned.</summary>
+        /// <summary>Stores new inputs, state and outputs (the caller disposed the old outputs where it had to); in an immutable context a new manager is returned.</summary>
         public CacheManager<TIn, TOut> Update(TIn inputs, bool isImmutable, bool disposeOutputs, object state, TOut outputs)
         {
             var target = isImmutable ? new CacheManager<TIn, TOut>(this) : this;
-            if (disposeOutputs && !EqualityComparer<TOut>.Default.Equals(outputs, Outputs)) DisposeValue(Outputs);
             target.hasInputs = true; target.Inputs = inputs; target.State = state; target.Outputs = outputs;
             return target;
         }
