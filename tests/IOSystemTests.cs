@@ -173,4 +173,17 @@ public class IOSystemTests : IDisposable
         Assert.Equal(expected, WarnedIds(doc, "Deep"));
         ((IDisposable)warn).Dispose();
     }
+
+    [Fact]
+    public void TheStartRunsTheseDocumentsApplicationPatches()
+    {
+        using var appHost = Host.Setup();
+        var patches = Host.CreateApplications(appHost);
+        var expected = new[] { typeof(_Attributes_.System.AttributesApplication_P), typeof(_Audio_.Audio.AudioApplication_P), typeof(_System_Memory_.System.System_MemoryApplication_P), typeof(_System_Reflection_.System.Reflection.System_ReflectionApplication_P), typeof(_VL_Imaging_.Graphics.Imaging.VL_ImagingApplication_P), typeof(_VL_Threading_.System.Threading.VL_ThreadingApplication_P), typeof(_Video_.Video.VideoApplication_P), typeof(_PublicAPI_.VL.PublicAPIApplication_P) };
+        for (int i = 0; i < 3; i++)
+            Host.Frame(appHost, patches);
+        Assert.All(expected, t => Assert.Single(patches, p => p.GetType() == t));
+        foreach (var p in patches.OfType<IDisposable>())
+            p.Dispose();
+    }
 }
