@@ -1,4 +1,4 @@
-// Stand-in for the runtime's resource provider combinators: a provider from a factory, a provider that runs an action
+// Stand-in for the runtime's resource provider combinators: a provider of one resource, a provider that runs an action
 // on each resource it hands out, serial sharing (one handle out at a time) and parallel sharing (one shared handle,
 // released a delay after its last user let go).
 using System;
@@ -24,13 +24,9 @@ namespace VL.Lib.Basics.Resources
             public IResourceHandle<T> GetHandle() => getHandle();
         }
 
-        /// <summary>Each handle holds a new resource, disposed (where disposable) when the handle is.</summary>
-        public static IResourceProvider<T> New<T>(Func<T> factory)
-            => new Provider<T>(() =>
-            {
-                var resource = factory();
-                return new Handle<T>(resource, () => (resource as IDisposable)?.Dispose());
-            });
+        /// <summary>Every handle holds the one given resource; releasing a handle disposes nothing.</summary>
+        public static IResourceProvider<T> Return<T>(T resource)
+            => new Provider<T>(() => new Handle<T>(resource, () => { }));
 
         /// <summary>Runs the action on the resource of each handle before handing it out.</summary>
         public static IResourceProvider<T> Do<T>(this IResourceProvider<T> provider, Action<T> action)

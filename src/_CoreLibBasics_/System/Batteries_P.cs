@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using VL.Lib.IO;
 using VL.Lib.Collections;
 using VL.Lib.Reactive;
-using VL.Lib.Diagnostics;
 
 namespace _CoreLibBasics_.System
 {

@@ -197,7 +197,7 @@ namespace _CoreLibBasics_.VL
         {
             // Throws InsufficientExecutionStackException before deeply nested creation can
             // overflow the stack.
-            System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
+            global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var self = this;
             // A new instance starts with no cache, so the first Update always counts as changed
             // and builds the defaults.

@@ -3,15 +3,11 @@ using global::System.Collections.Generic;
 using global::System.Text.Json;
 using VL.Core;
 using VL.Core.CompilerServices;
-using VL.Core.Styling;
 using VL.Core.Utils;
-using VL.Core.Serialization;
-using VL.Core.Diagnostics;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 using VL.Lang;
 using VL.Lang.PublicAPI;
-using VL.Runtime;
 
 namespace _VL_CoreLib_Experimental_.Primitive
 {

@@ -53,7 +53,7 @@ public sealed class KeepAlive_P<T, T2> : global::VL.Core.PatchedObject<KeepAlive
     // The context is tagged with this definition's ids before the instance is built, so the
     // sub-contexts derived from it carry this node's identity.
     Node_Context = Node_Context.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "I2lrBxdrl5RQX5Bd46FmJv");
-    var instance = new KeepAlive_P<T, T2>(Node_Context, VL.Core.PatchedObject.NewIdentity());
+    var instance = new KeepAlive_P<T, T2>(Node_Context, global::VL.Core.PatchedObject.NewIdentity());
     return instance.__Create__<AdM>(Node_Context, It_In, Ping_in_Seconds_In, Delay_Disposal_In_Seconds_In, Owner_In);
   }
   /// <summary>
@@ -73,7 +73,7 @@ public sealed class KeepAlive_P<T, T2> : global::VL.Core.PatchedObject<KeepAlive
       return CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
     try
     {
-      __instanceBeingConstructed__ = new KeepAlive_P<T, T2>(NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "I2lrBxdrl5RQX5Bd46FmJv"), VL.Core.PatchedObject.NewIdentity());
+      __instanceBeingConstructed__ = new KeepAlive_P<T, T2>(NodeContext.CurrentRoot.WithDefinitionId("Of1O6bGyfkeP2GcHemIYTM", "I2lrBxdrl5RQX5Bd46FmJv"), global::VL.Core.PatchedObject.NewIdentity());
       return __instanceBeingConstructed__.__CreateDefault__<AdM>();
     }
     finally
@@ -96,7 +96,7 @@ public sealed class KeepAlive_P<T, T2> : global::VL.Core.PatchedObject<KeepAlive
     RuntimeHelpers.EnsureSufficientExecutionStack();
     
     global::System.Func<
-      VL.Core.NodePath,
+      global::VL.Core.NodePath,
       T> getIt = (
                   Arg_In_1) =>
     {
@@ -116,16 +116,16 @@ public sealed class KeepAlive_P<T, T2> : global::VL.Core.PatchedObject<KeepAlive
     global::_CoreLibBasics_.Primitive.Integer32._Operations_.OperatorMultiply(Delay_Disposal_In_Seconds_In, 1000, out int disposalDelayMs);
     // Owner is cast to IVLObject (the T2 constraint guarantees this) so its context, and then its
     // node path, can be read.
-    global::_System_Reflection_.System.Reflection.IVLObject._Operations_.Context(((VL.Core.IVLObject)(Owner_In)), out VL.Core.NodeContext ownerContext);
-    global::_System_Reflection_.System.Reflection.NodeContext._Operations_.Path(ownerContext, out VL.Core.NodePath ownerPath);
+    global::_System_Reflection_.System.Reflection.IVLObject._Operations_.Context(((global::VL.Core.IVLObject)(Owner_In)), out global::VL.Core.NodeContext ownerContext);
+    global::_System_Reflection_.System.Reflection.NodeContext._Operations_.Path(ownerContext, out global::VL.Core.NodePath ownerPath);
     var lfo = this.__p_HBnRCGWK0I3MpDKiMUeXzC;
     // Each child node gets a sub-context keyed by its own id, so its identity and path stay
     // distinct from this node's.
     var lfoContext = (
-                      VL.Core.NodeContext
+                      global::VL.Core.NodeContext
                      )(Node_Context.CreateSubContext("Of1O6bGyfkeP2GcHemIYTM", "HBhCAKER7L0XuMTePVnEnJ"));
     // A default frame clock drives the LFO, so it advances with the application's frames.
-    VL.Lib.Animation.IFrameClock frameClock
+    global::VL.Lib.Animation.IFrameClock frameClock
       = global::_CoreLibBasics_.Animation.IFrameClock._Operations_.CreateDefault();
     lfo = 
       global::_CoreLibBasics_.Animation.LFO_P.Create(
@@ -135,7 +135,7 @@ public sealed class KeepAlive_P<T, T2> : global::VL.Core.PatchedObject<KeepAlive
     var onOpen = this.__p_PSOZD40Y9fYLuFD4W0W513;
     onOpen = 
       global::_CoreLibBasics_.Control.OnOpen_P.Create(
-       (VL.Core.NodeContext)Node_Context.CreateSubContext("Of1O6bGyfkeP2GcHemIYTM", "PSPWJ29S8aVNlBV8O6T263")
+       (global::VL.Core.NodeContext)Node_Context.CreateSubContext("Of1O6bGyfkeP2GcHemIYTM", "PSPWJ29S8aVNlBV8O6T263")
       );
     var instance = this;
     instance.__slot_JtIB1g2QuYcQUKHQ6k2lIO = getIt;
@@ -165,7 +165,7 @@ public sealed class KeepAlive_P<T, T2> : global::VL.Core.PatchedObject<KeepAlive
     instance.__slot_B1DzQHucrMXPhIeDQ06VB9 = default;
     // Default getter, built through the AdM adaptive default for T, so it yields a default T
     // rather than null.
-    instance.__slot_JtIB1g2QuYcQUKHQ6k2lIO = global::_CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1._Operations_.CreateDefault<VL.Core.NodePath, T, AdM>();
+    instance.__slot_JtIB1g2QuYcQUKHQ6k2lIO = global::_CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1._Operations_.CreateDefault<global::VL.Core.NodePath, T, AdM>();
     instance.__slot_LeotbhHfeNWMgKPQRHCZUj = default;
     instance.__slot_IT3o6qeHOI4PB5ww2PzhDt = default;
     instance.__p_HBnRCGWK0I3MpDKiMUeXzC = global::_CoreLibBasics_.Animation.LFO_P.CreateDefault();
@@ -238,7 +238,7 @@ public sealed class KeepAlive_P<T, T2> : global::VL.Core.PatchedObject<KeepAlive
   /// <summary>
   /// Shallow copy: the child nodes and the cache are shared with the original, not duplicated.
   /// </summary>
-  public KeepAlive_P(KeepAlive_P<T, T2> other) : base((VL.Core.PatchedObject)other)
+  public KeepAlive_P(KeepAlive_P<T, T2> other) : base((global::VL.Core.PatchedObject)other)
   {
     this.__slot_B1DzQHucrMXPhIeDQ06VB9 = other.__slot_B1DzQHucrMXPhIeDQ06VB9;
     this.__slot_JtIB1g2QuYcQUKHQ6k2lIO = other.__slot_JtIB1g2QuYcQUKHQ6k2lIO;
@@ -290,7 +290,7 @@ public sealed class KeepAlive_P<T, T2> : global::VL.Core.PatchedObject<KeepAlive
       // Every incoming value is compared with the current one. If all match, the same instance is
       // returned and no clone is made, so unchanged updates keep their reference identity.
       if (
-          EqualityComparer<VL.Core.NodePath>.Default.Equals(__slot_B1DzQHucrMXPhIeDQ06VB9, this.__slot_B1DzQHucrMXPhIeDQ06VB9) &&
+          EqualityComparer<global::VL.Core.NodePath>.Default.Equals(__slot_B1DzQHucrMXPhIeDQ06VB9, this.__slot_B1DzQHucrMXPhIeDQ06VB9) &&
           object.Equals(__slot_JtIB1g2QuYcQUKHQ6k2lIO, this.__slot_JtIB1g2QuYcQUKHQ6k2lIO) &&
           __slot_LeotbhHfeNWMgKPQRHCZUj == this.__slot_LeotbhHfeNWMgKPQRHCZUj &&
           __slot_IT3o6qeHOI4PB5ww2PzhDt == this.__slot_IT3o6qeHOI4PB5ww2PzhDt &&

@@ -6,7 +6,6 @@ using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.AppServices.CompilerServices.Intrinsics;
 using VL.Core.CompilerServices;
-using VL.Core.AppEvents;
 using VL.Core;
 using VL.Model;
 using _CoreLibBasics_;
@@ -197,7 +196,7 @@ namespace _CoreLibBasics_.System.Resources
         {
             // A key missing from values keeps the current cache, so a partial "with" leaves the
             // field unchanged.
-            return __WITH__(CompilationHelper.GetValueOrExisting(values, "__cache_Dg5skiOimdXQD7CYJN2Yzk", __cache_Dg5skiOimdXQD7CYJN2Yzk));
+            return __WITH__(CompilationHelper.GetValueOrExisting(values, "__cache_Dg5skiOimdXQD7CYJN2Yzk", ref __cache_Dg5skiOimdXQD7CYJN2Yzk));
         }
 
         internal SerialSharing_P<T2, T> __WITH__(CacheManager<global::System.ValueTuple<T2>, global::System.ValueTuple< global::VL.Lib.Basics.Resources.IResourceProvider<T>>> __cache_Dg5skiOimdXQD7CYJN2Yzk)
@@ -398,7 +397,7 @@ namespace _CoreLibBasics_.System.Resources
 
         protected override global::VL.Core.IVLObject __With__(IReadOnlyDictionary<string, object> values)
         {
-            return __WITH__(CompilationHelper.GetValueOrExisting(values, "__cache_NgTewgfsMKWPHJVUYAz5Vf", __cache_NgTewgfsMKWPHJVUYAz5Vf));
+            return __WITH__(CompilationHelper.GetValueOrExisting(values, "__cache_NgTewgfsMKWPHJVUYAz5Vf", ref __cache_NgTewgfsMKWPHJVUYAz5Vf));
         }
 
         internal ParallelSharing_P<T2, T> __WITH__(CacheManager<global::System.ValueTuple<T2>, global::System.ValueTuple< global::VL.Lib.Basics.Resources.IResourceProvider<T>>> __cache_NgTewgfsMKWPHJVUYAz5Vf)

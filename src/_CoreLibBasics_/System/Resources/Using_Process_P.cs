@@ -10,7 +10,6 @@ using VL.Lib.Reactive;
 using System.Reactive.Linq;
 using VL.Lib.Collections;
 using System.Reactive.Concurrency;
-using VL.Lib.Collections.Reactive;
 using VL.Lib.Basics.Resources;
 
 using VL.AppServices; // For CompilationHelper.ReportRecursive
@@ -97,7 +96,7 @@ namespace _CoreLibBasics_.System.Resources
     	if (__shared__)
     		__cache.DisposeOutputs();
     
-    	_Operations_.IsAssigned(__inputs__, out var __isAssigned__, out var __isNotAssigned__);
+    	Primitive.Object._Operations_.IsAssigned(__inputs__, out var __isAssigned__, out var __isNotAssigned__);
     	// An unassigned provider yields a null handle rather than a call on null, so GetResource
     	// later reports the empty value.
     	var __newOutput__ = __isAssigned__ ? __inputs__.GetHandle() : null;
@@ -137,8 +136,8 @@ namespace _CoreLibBasics_.System.Resources
  if (__cache == null) 
    __cache = new CacheManager<ValueTuple<IResourceProvider<T>>, ValueTuple<IResourceHandle<T>>>((default)); 
  var __handle__ = __cache.Outputs.Item1;
- _Operations_.IsAssigned(__handle__, out var __isAssigned__, out var __isNotAssigned__);
- _Operations_.NULL<T>(out var __null__);
+ Primitive.Object._Operations_.IsAssigned(__handle__, out var __isAssigned__, out var __isNotAssigned__);
+ Primitive.Object._Operations_.NULL<T>(out var __null__);
  // A null handle, before the first Update or after an unassigned input, gives the empty value of T
  // instead of throwing.
  Resource_Out = __isAssigned__ ? __handle__.Resource : __null__;

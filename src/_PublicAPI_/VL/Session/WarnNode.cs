@@ -14,7 +14,6 @@ namespace _PublicAPI_.VL.Session
     using global::System.Reactive.Subjects;
     using global::VL.Lang;
     using global::VL.Core.CompilerServices;
-    using global::VL.Core.Operations;
     using _VL_Collections_.Collections;
     
     [global::System.Serializable]
