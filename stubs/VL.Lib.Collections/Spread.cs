@@ -49,7 +49,7 @@ namespace VL.Lib.Collections
         public override string ToString() => $"Spread<{typeof(T).Name}>[{array.Length}]";
     }
 
-    public static partial class Spread
+    public static partial class SpreadExtensions // not "Spread": the runtime has a namespace VL.Lib.Collections.Spread
     {
         public static Spread<T> Create<T>(params T[] items) => Spread<T>.Create(items);
         public static Spread<T> ToSpread<T>(this IEnumerable<T> items) => items as Spread<T> ?? Spread<T>.Create(items);
