@@ -38,18 +38,9 @@ namespace VL.AppServices
             }
         }
 
-        /// <summary>Reads a property from a With dictionary; returns whether it was the same as the existing value.</summary>
-        public static bool GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
-        {
-            if (values != null && values.TryGetValue(key, out var v))
-            {
-                var newValue = v is T t ? t : default;
-                if (EqualityComparer<T>.Default.Equals(newValue, existing)) return true;
-                existing = newValue;
-                return false;
-            }
-            return true;
-        }
+        /// <summary>Reads a property from a With dictionary; the existing value where the dictionary has none.</summary>
+        public static T GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
+            => values != null && values.TryGetValue(key, out var v) ? (v is T t ? t : default) : existing;
 
         public static T Restore<T>(object state, NodeContext context) where T : class, new()
             => state as T ?? new T();

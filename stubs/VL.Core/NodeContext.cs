@@ -59,7 +59,7 @@ namespace VL.Core
         public NodeContext CreateSubContext(string documentId, string persistentId)
             => new NodeContext(AppHost, new NodePath(Path.Stack.Push(new UniqueId(documentId, persistentId))), DefinitionId, IsImmutable);
 
-        public NodeContext CreateSubContext(string documentId, string persistentId, uint tracingId)
+        public NodeContext CreateSubContext(string documentId, string persistentId, uint? tracingId)
             => CreateSubContext(documentId, persistentId);
 
         public NodeContext CreateSubContext(DocumentId documentId, string persistentId)

@@ -74,7 +74,7 @@ namespace _VL_Collections_.Collections.Spread
         [ShowCategory(true)]
         [Smell(SymbolSmell.Internal)]
         [return: Pin(Name = "State Output", IsState = true)]
-        public GridSpread__3D_P Update([Pin(Name = "Center")] Stride.Core.Mathematics.Vector3 Center_In, [SerializedDefaultValue("1, 1", false)] [Pin(Name = "Width")] Stride.Core.Mathematics.Vector3 Width_In, [Pin(Name = "Alignment")] global::VL.Lib.Collections.Spread.SpreadGenerators.LinearSpreadAlignment Alignment_In, [Pin(Name = "Phase")] Stride.Core.Mathematics.Vector3 Phase_In, [SerializedDefaultValue("1, 1", false)] [Pin(Name = "Count")] Stride.Core.Mathematics.Int3 Count_In, [Pin(Name = "Output")] out global::VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Output_Out)
+        public GridSpread__3D_P Update([Pin(Name = "Center")] Stride.Core.Mathematics.Vector3 Center_In, [SerializedDefaultValue("1, 1, 1", false)] [Pin(Name = "Width")] Stride.Core.Mathematics.Vector3 Width_In, [Pin(Name = "Alignment")] global::VL.Lib.Collections.Spread.SpreadGenerators.LinearSpreadAlignment Alignment_In, [Pin(Name = "Phase")] Stride.Core.Mathematics.Vector3 Phase_In, [SerializedDefaultValue("1, 1, 1", false)] [Pin(Name = "Count")] Stride.Core.Mathematics.Int3 Count_In, [Pin(Name = "Output")] out global::VL.Lib.Collections.Spread<Stride.Core.Mathematics.Vector3> Output_Out)
         {
             var __this_clone__ = this;
             var context = __GetContext__();

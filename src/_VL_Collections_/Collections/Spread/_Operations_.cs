@@ -157,18 +157,19 @@ namespace _VL_Collections_.Collections.Spread
 
         /// <summary>
         /// Count.X by Count.Y points, row by row, each axis spaced as LinearSpread over Width around Center.
-        /// The builder is cleared and refilled; FillSpread turns it into the output.
+        /// The builder (a new one where none is given) is cleared and refilled; FillSpread turns it into the output.
         /// </summary>
         [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "G0ft0BqcKvIOeVxz6rI0Hl")]
         public static void CreateGridSpread__2D([Pin(Name = "Center")] Vector2 Center_In, [Pin(Name = "Width")] Vector2 Width_In, [Pin(Name = "Alignment")] LinearSpreadAlignment Alignment_In, [Pin(Name = "Phase")] Vector2 Phase_In, [Pin(Name = "Builder To Fill")] SpreadBuilder<Vector2> Builder_To_Fill_In, [Pin(Name = "Fill Spread")] bool Fill_Spread_In, [Pin(Name = "Count")] Int2 Count_In, [Pin(Name = "Output")] out Spread<Vector2> Output_Out)
         {
-            Builder_To_Fill_In.Clear();
+            var builder = Builder_To_Fill_In ?? new SpreadBuilder<Vector2>();
+            builder.Clear();
             for (int y = 0; y < Count_In.Y; y++)
                 for (int x = 0; x < Count_In.X; x++)
-                    Builder_To_Fill_In.Add(new Vector2(
+                    builder.Add(new Vector2(
                         Center_In.X + Width_In.X * (LinearPosition(Alignment_In, Phase_In.X, x, Count_In.X) - 0.5f),
                         Center_In.Y + Width_In.Y * (LinearPosition(Alignment_In, Phase_In.Y, y, Count_In.Y) - 0.5f)));
-            Output_Out = Fill_Spread_In ? Builder_To_Fill_In.ToSpread() : Spread<Vector2>.Empty;
+            Output_Out = Fill_Spread_In ? builder.ToSpread() : Spread<Vector2>.Empty;
         }
 
         /// <summary>
@@ -177,15 +178,16 @@ namespace _VL_Collections_.Collections.Spread
         [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "Jz2f9s2vt0cBwHWWknpS3a")]
         public static void CreateGridSpread__3D([Pin(Name = "Center")] Vector3 Center_In, [Pin(Name = "Width")] Vector3 Width_In, [Pin(Name = "Alignment")] LinearSpreadAlignment Alignment_In, [Pin(Name = "Phase")] Vector3 Phase_In, [Pin(Name = "Builder To Fill")] SpreadBuilder<Vector3> Builder_To_Fill_In, [Pin(Name = "Fill Spread")] bool Fill_Spread_In, [Pin(Name = "Count")] Int3 Count_In, [Pin(Name = "Output")] out Spread<Vector3> Output_Out)
         {
-            Builder_To_Fill_In.Clear();
+            var builder = Builder_To_Fill_In ?? new SpreadBuilder<Vector3>();
+            builder.Clear();
             for (int z = 0; z < Count_In.Z; z++)
                 for (int y = 0; y < Count_In.Y; y++)
                     for (int x = 0; x < Count_In.X; x++)
-                        Builder_To_Fill_In.Add(new Vector3(
+                        builder.Add(new Vector3(
                             Center_In.X + Width_In.X * (LinearPosition(Alignment_In, Phase_In.X, x, Count_In.X) - 0.5f),
                             Center_In.Y + Width_In.Y * (LinearPosition(Alignment_In, Phase_In.Y, y, Count_In.Y) - 0.5f),
                             Center_In.Z + Width_In.Z * (LinearPosition(Alignment_In, Phase_In.Z, z, Count_In.Z) - 0.5f)));
-            Output_Out = Fill_Spread_In ? Builder_To_Fill_In.ToSpread() : Spread<Vector3>.Empty;
+            Output_Out = Fill_Spread_In ? builder.ToSpread() : Spread<Vector3>.Empty;
         }
 
         /// <summary>
