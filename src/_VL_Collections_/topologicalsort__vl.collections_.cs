@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VL.Lib.Collections;
-using VL.Lib.Iterables;
-using VL.Lib.Language;
 using _VL_Collections_.Collections.Spread;
 
 namespace _VL_Collections_

@@ -199,8 +199,8 @@ namespace _VL_Collections_.Collections.Spread
             var ____n = this;
             // These default delegates stand in for the real pairing and key lambdas that
             // __Create__ sets up.
-            __slot_QDcjzz2xMSCNa6arMulu19 = Delegate__1_MG_1._Operations_.CreateDefault<KeyValuePair<T, int>, T, AdM>();
-            __slot_EZNu6IAbhlgMbzZeKEdCNF = Delegate__2_MG_1._Operations_.CreateDefault<T, int, KeyValuePair<T, int>, AdM>();
+            __slot_QDcjzz2xMSCNa6arMulu19 = _CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1._Operations_.CreateDefault<KeyValuePair<T, int>, T, AdM>();
+            __slot_EZNu6IAbhlgMbzZeKEdCNF = _CoreLibBasics_.Primitive.Delegates.Delegate__2_MG_1._Operations_.CreateDefault<T, int, KeyValuePair<T, int>, AdM>();
             __cp_ATPK9A4iDCUMdqQujZnlgK = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<T>();
             __cp_UEyPtNTYBoBLXEM2BM7xtc = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
             return ____n;

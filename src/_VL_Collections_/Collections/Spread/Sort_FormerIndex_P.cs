@@ -4,7 +4,6 @@ using System.Linq;
 using VL.Lib.Animation;
 using VL.Lib.Basics.Imaging;
 using VL.Lib.Basics.Resources;
-using VL.Lib.Reactive;
 using VL.Model;
 using VL.Core;
 using VL.Core.Import;

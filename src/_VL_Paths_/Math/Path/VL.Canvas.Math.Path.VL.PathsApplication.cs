@@ -5,7 +5,6 @@ using VL.Core.CompilerServices;
 using VL.Lib.Animation;
 using VL.Lib.Collections;
 using VL.Lib.Mathematics;
-using VL.Lib.Reactive;
 
 #pragma warning disable 219, 162
 
