@@ -14,6 +14,17 @@ public class CollectionsTests
     const float Eps = 1e-5f;
 
     [Fact]
+    public void StartCreatesThePartsApplicationPatches()
+    {
+        using var appHost = Host.Setup();
+        var patches = Host.CreateApplications(appHost);
+        Host.Frame(appHost, patches);
+        Assert.Contains(patches, p => p is _VL_Collections_.__auto.VL_CollectionsApplication_P);
+        Assert.Contains(patches, p => p is _VL_Algorithms_.Main.VL_AlgorithmsApplication_P);
+        Assert.Contains(patches, p => p is _GaussianSpread_.Collections.Spread.GaussianSpreadApplication_P);
+    }
+
+    [Fact]
     public void ISpreadCountsUpFromStartAndKeepsItsSpread()
     {
         using var appHost = Host.Setup();
