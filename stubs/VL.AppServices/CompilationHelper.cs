@@ -14,14 +14,14 @@ namespace VL.AppServices
     public static partial class CompilationHelper
     {
         /// <summary>A default that depends on itself: reported, and the half-built instance is handed back.</summary>
-        public static T ReportRecursive<T>(T instanceBeingConstructed)
+        public static T ReportRecursive<T>(this T instanceBeingConstructed)
         {
             Console.Error.WriteLine($"Recursive default of {typeof(T).Name}.");
             return instanceBeingConstructed;
         }
 
         /// <summary>Disposes a managed field's value, shielding the caller from its exceptions.</summary>
-        public static void ShieldedDisposeForManagedFields(object instance)
+        public static void ShieldedDisposeForManagedFields(this object instance)
         {
             try { (instance as IDisposable)?.Dispose(); }
             catch (Exception e) { Console.Error.WriteLine(e); }
