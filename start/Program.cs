@@ -18,7 +18,7 @@ public static class Host
     /// <summary>Makes a new app host current and configures the project's IStartup classes on it.</summary>
     public static AppHost Setup()
     {
-        var appHost = new AppHost();
+        var appHost = new AppHost { SynchronizationContext = new FrameSynchronizationContext() };
         appHost.MakeCurrent();
         foreach (var type in Library.GetTypes().Where(t => typeof(IStartup).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface))
         {
@@ -37,10 +37,11 @@ public static class Host
             .Select(m => m.Invoke(null, new object[] { appHost.RootContext }))
             .ToList();
 
-    /// <summary>One frame: the frame clock advances, then each patch is updated.</summary>
+    /// <summary>One frame: the frame clock advances, work posted to the main loop runs, then each patch is updated.</summary>
     public static void Frame(AppHost appHost, List<object> patches, double seconds = FrameSeconds)
     {
         appHost.FrameClock.Advance(seconds);
+        FrameSynchronizationContext.Pump(appHost);
         for (int i = 0; i < patches.Count; i++)
         {
             var update = patches[i].GetType().GetMethod("Update", Type.EmptyTypes);
