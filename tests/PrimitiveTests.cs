@@ -10,6 +10,12 @@ using ManageProcessOps = _CoreLibBasics_.Primitive.ManageProcess__1_Output._Oper
 // The primitive operations as their callers use them.
 public class PrimitiveTests
 {
+    struct Defaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>
+    {
+        public static void CreateDefault(out string value) => _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic(out value);
+        public static void CreateDefault(out float value) => _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic(out value);
+    }
+
     sealed class State : IDisposable
     {
         public int Steps;
@@ -92,6 +98,8 @@ public class PrimitiveTests
         Assert.Equal("", s);
         Assert.Same(Spread<int>.Empty, spread);
         Assert.Equal(0f, f);
+        Assert.Equal(Tuple.Create("", "", 0f), _CoreLibBasics_.Primitive.Tuple__3_Items._Operations_.CreateDefault<string, string, float, Defaults>());
+        Assert.Equal("", _CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1._Operations_.CreateDefault<int, string, Defaults>()(5));
 
         _CoreLibBasics_.Primitive.Object._Operations_.CastAs<ushort>((object)"87", 5, out var percentage, out var success);
         Assert.Equal((5, false), (percentage, success));
