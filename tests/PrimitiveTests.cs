@@ -48,6 +48,34 @@ public class PrimitiveTests
         Assert.True(created[1].Disposed);
     }
 
+    // The region node ManageProcess: its body is created on the first frame, updated every frame, and created anew
+    // (the old one disposed) on Restart; the body's outputs become the region's outputs.
+    [Fact]
+    public void ManageProcessRegionRunsItsBodyUntilRestart()
+    {
+        using var appHost = Host.Setup();
+        var node = _CoreLibBasics_.Primitive.ManageProcess_P.Create(appHost.RootContext);
+        int created = 0, disposed = 0;
+        var region = new VL.AppServices.CompilerServices.CustomRegion.CustomRegion();
+        region.BeginChanges();
+        region.AddOutput("", typeof(int), 0, false);
+        region.EndChanges();
+        region.PatchCreator = (IReadOnlyList<object> inputs, out object state, out Spread<object> outputs) => { created++; state = 0; outputs = Spread<object>.Empty; };
+        region.PatchUpdator = (object s, IReadOnlyList<object> inputs, IReadOnlyList<object> links, out object state, out Spread<object> outputs) => { state = (int)s + 1; outputs = Spread<object>.Create(state); };
+        region.PatchDisposer = (s, inputs) => disposed++;
+        var results = new List<object>();
+        foreach (var restart in new[] { false, false, true, false })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            node = node.Update(region, true, VL.Lib.Primitive.ProcessLifespan.Long, restart);
+            results.Add(region.OutputValues[0]);
+        }
+        Assert.Equal(new object[] { 1, 2, 1, 2 }, results);
+        Assert.Equal((2, 1), (created, disposed));
+        ((IDisposable)node).Dispose();
+        Assert.Equal(2, disposed);
+    }
+
     // Greater/GreaterThan and Less/LessThan are strict for every type (callers document equal inputs as false).
     [Theory]
     [InlineData(1, 1, false, false)]
