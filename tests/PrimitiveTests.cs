@@ -10,6 +10,12 @@ using ManageProcessOps = _CoreLibBasics_.Primitive.ManageProcess__1_Output._Oper
 // The primitive operations as their callers use them.
 public class PrimitiveTests
 {
+    struct Defaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>
+    {
+        public static void CreateDefault(out string value) => _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic(out value);
+        public static void CreateDefault(out float value) => _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic(out value);
+    }
+
     sealed class State : IDisposable
     {
         public int Steps;
@@ -40,6 +46,34 @@ public class PrimitiveTests
         Assert.False(created[1].Disposed);
         process.Dispose();
         Assert.True(created[1].Disposed);
+    }
+
+    // The region node ManageProcess: its body is created on the first frame, updated every frame, and created anew
+    // (the old one disposed) on Restart; the body's outputs become the region's outputs.
+    [Fact]
+    public void ManageProcessRegionRunsItsBodyUntilRestart()
+    {
+        using var appHost = Host.Setup();
+        var node = _CoreLibBasics_.Primitive.ManageProcess_P.Create(appHost.RootContext);
+        int created = 0, disposed = 0;
+        var region = new VL.AppServices.CompilerServices.CustomRegion.CustomRegion();
+        region.BeginChanges();
+        region.AddOutput("", typeof(int), 0, false);
+        region.EndChanges();
+        region.PatchCreator = (IReadOnlyList<object> inputs, out object state, out Spread<object> outputs) => { created++; state = 0; outputs = Spread<object>.Empty; };
+        region.PatchUpdator = (object s, IReadOnlyList<object> inputs, IReadOnlyList<object> links, out object state, out Spread<object> outputs) => { state = (int)s + 1; outputs = Spread<object>.Create(state); };
+        region.PatchDisposer = (s, inputs) => disposed++;
+        var results = new List<object>();
+        foreach (var restart in new[] { false, false, true, false })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            node = node.Update(region, true, VL.Lib.Primitive.ProcessLifespan.Long, restart);
+            results.Add(region.OutputValues[0]);
+        }
+        Assert.Equal(new object[] { 1, 2, 1, 2 }, results);
+        Assert.Equal((2, 1), (created, disposed));
+        ((IDisposable)node).Dispose();
+        Assert.Equal(2, disposed);
     }
 
     // Greater/GreaterThan and Less/LessThan are strict for every type (callers document equal inputs as false).
@@ -92,6 +126,8 @@ public class PrimitiveTests
         Assert.Equal("", s);
         Assert.Same(Spread<int>.Empty, spread);
         Assert.Equal(0f, f);
+        Assert.Equal(Tuple.Create("", "", 0f), _CoreLibBasics_.Primitive.Tuple__3_Items._Operations_.CreateDefault<string, string, float, Defaults>());
+        Assert.Equal("", _CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1._Operations_.CreateDefault<int, string, Defaults>()(5));
 
         _CoreLibBasics_.Primitive.Object._Operations_.CastAs<ushort>((object)"87", 5, out var percentage, out var success);
         Assert.Equal((5, false), (percentage, success));
