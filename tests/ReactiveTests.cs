@@ -24,6 +24,12 @@ struct AdSpread : IAdaptiveCreateDefault<VL.Lib.Collections.Spread<IObservable<i
     public static void CreateDefault(out VL.Lib.Collections.Spread<IObservable<int>> output) => output = VL.Lib.Collections.Spread<IObservable<int>>.Empty;
 }
 
+struct AdInt : IAdaptiveCreateDefault<int>, _CoreLibBasics_.Math.IAdaptiveNE<int>
+{
+    public static void CreateDefault(out int output) => output = 0;
+    public static void NE(int a, int b, out bool result) => result = a != b;
+}
+
 [Flags] enum Xyz { None = 0, X = 1, Y = 2, Z = 4 }
 
 struct AdXyz : IAdaptiveCreateDefault<Xyz>, _CoreLibBasics_.Math.IAdaptiveNE<Xyz>, _CoreLibBasics_.System.BitsAndBytes.IAdaptiveOperatorBitwiseAnd<Xyz>,
@@ -164,5 +170,26 @@ public class ReactiveTests
         Assert.Equal("3", b.Value);
         b.Value = "12";
         Assert.Equal(12, a.Value);
+    }
+
+    [Fact]
+    public void SelectByPathCoreSeedsAndLinksTheSubChannel()
+    {
+        using var appHost = Host.Setup();
+        var node = _VL_Reactive_.Reactive.Channel.Select_ByPath_Core_P<Rec, int>.Create<AdInt>(appHost.RootContext);
+        IChannel<Rec> main = Channel.Create(new Rec { X = 1 });
+        IChannel<int> sub = Channel.Create(0);
+        node = node.Update<AdInt>(main, sub, "X");
+        Assert.Equal(1, sub.Value);
+        sub.Value = 5;
+        Assert.Equal(5, main.Value.X);
+        main.Value = new Rec { X = 8 };
+        Assert.Equal(8, sub.Value);
+
+        // A path that is not there hands nothing on.
+        IChannel<int> other = Channel.Create(3);
+        node = node.Update<AdInt>(main, other, "Nope");
+        main.Value = new Rec { X = 9 };
+        Assert.Equal(0, other.Value);
     }
 }

@@ -29,7 +29,7 @@ namespace _VL_Reactive_.Reactive.Channel
         /// <summary>Creates a new instance of the type.</summary>
         /// <param name="Node_Context">Internal information for evaluating a node.</param>
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = @"AeLw27X3UZTPbUKzkJqoag", PersistentId = @"Emxxf6z7FP1M3Uy3jDUV6o")]
-        [return: global::VL.Core.Import.PinAttribute(IsState = (bool?)true)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.Core.CompilerServices.CreateNewAttribute]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
@@ -44,7 +44,7 @@ namespace _VL_Reactive_.Reactive.Channel
         
         /// <summary>Creates a new instance of the type setting all the fields to their default value.</summary>
         [global::VL.AppServices.CompilerServices.ElementAttribute]
-        [return: global::VL.Core.Import.PinAttribute(IsState = (bool?)true)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.Core.CompilerServices.CreateDefaultAttribute]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
@@ -82,7 +82,7 @@ namespace _VL_Reactive_.Reactive.Channel
         /// <param name="Path_In">The path used to resolve the data of the sub channel.</param>
         #nullable restore
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [return: global::VL.Core.Import.PinAttribute(IsState = (bool?)true)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = @"AeLw27X3UZTPbUKzkJqoag", PersistentId = @"Q959OewLKNMPdVCh1qp5ZP")]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
         public Select_ByPath_Core_P<A, B> Update<AdM>(
@@ -185,7 +185,7 @@ namespace _VL_Reactive_.Reactive.Channel
         /// <param name="Node_Context">Internal information for evaluating a node.</param>
         #nullable enable annotations
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
-        [return: global::VL.Core.Import.PinAttribute(IsState = (bool?)true)]
+        [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Select_ByPath_Core_P<A, B> __Create__<AdM>([global::VL.Core.Import.PinAttribute(Name = @"Node Context", Visibility = global::VL.Model.PinVisibility.Optional)] global::VL.Core.NodeContext Node_Context)where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<B>
         {
             // Guards against stack overflow when created instances nest deeply.
