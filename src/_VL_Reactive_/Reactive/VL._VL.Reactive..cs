@@ -53,7 +53,7 @@ namespace _VL_Reactive_.Reactive {
             var __local_p_V1JGkFmlTipM4mtQvWn3oE = __p_V1JGkFmlTipM4mtQvWn3oE;
             // The change detector is updated first, because its flag decides whether the switch
             // factory below rebuilds the protected stream.
-            __local_p_V1JGkFmlTipM4mtQvWn3oE = __local_p_V1JGkFmlTipM4mtQvWn3oE.Update(Source_S0, out var S0, out var Changed_Out1);
+            __local_p_V1JGkFmlTipM4mtQvWn3oE = __local_p_V1JGkFmlTipM4mtQvWn3oE.Update(Source_S0, out var Changed_Out1, out var S0);
             // Input_4 is captured by the factory closure, so the stream used is the Value seen on
             // the frame the rebuild happens.
             System.IObservable<T> Input_4 = Source_S0;
