@@ -20,34 +20,20 @@ namespace VL.AppServices
             return instanceBeingConstructed;
         }
 
-        /// <summary>Disposes every disposable instance field of the object, shielding the caller from their exceptions.</summary>
+        /// <summary>Disposes a managed field's value, shielding the caller from its exceptions.</summary>
         public static void ShieldedDisposeForManagedFields(object instance)
         {
-            if (instance is null) return;
-            for (var t = instance.GetType(); t != null && t != typeof(object); t = t.BaseType)
-            {
-                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (f.FieldType.IsValueType && !typeof(IDisposable).IsAssignableFrom(f.FieldType)) continue;
-                    if (f.GetValue(instance) is IDisposable d && !ReferenceEquals(d, instance))
-                    {
-                        try { d.Dispose(); }
-                        catch (Exception e) { Console.Error.WriteLine(e); }
-                    }
-                }
-            }
+            try { (instance as IDisposable)?.Dispose(); }
+            catch (Exception e) { Console.Error.WriteLine(e); }
         }
 
-        /// <summary>Reads a property from a With dictionary: its value there, else the existing value.</summary>
+        /// <summary>Reads a property from a With dictionary; the existing value where the dictionary has none.</summary>
         public static T GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
-        {
-            if (values != null && values.TryGetValue(key, out var v))
-                return v is T t ? t : default;
-            return existing;
-        }
+            => values != null && values.TryGetValue(key, out var v) ? (v is T t ? t : default) : existing;
 
+        /// <summary>The state of a patch as its type; null when there is none yet (the caller then builds it).</summary>
         public static T Restore<T>(object state, NodeContext context) where T : class, new()
-            => state as T ?? new T();
+            => state as T;
 
         public static object Store<T>(T state) => state;
 
