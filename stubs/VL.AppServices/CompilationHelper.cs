@@ -31,8 +31,8 @@ namespace VL.AppServices
         public static T GetValueOrExisting<T>(this IReadOnlyDictionary<string, object> values, string key, ref T existing)
             => values != null && values.TryGetValue(key, out var v) ? (v is T t ? t : default) : existing;
 
-        /// <summary>The state of a patch as its type; null when there is none yet (the caller then builds it).</summary>
-        public static T Restore<T>(object state, NodeContext context) where T : class, new()
+        /// <summary>The state kept by a cache or a loop, or null where there is none yet.</summary>
+        public static T Restore<T>(object state, NodeContext context) where T : class
             => state as T;
 
         public static object Store<T>(T state) => state;
