@@ -147,6 +147,27 @@ namespace _VL_Collections_.Collections.Spread
         }
 
         /// <summary>
+        /// Count values from Range.From to Range.To, placed as LinearSpread places them over its Width (per Alignment, shifted by Phase).
+        /// </summary>
+        [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "Ac2DjUdmNlJgI1P1KGVuTs")]
+        public static void CreateLinearSpread_Range<T, AdM>([Pin(Name = "Range")] VL.Lib.Mathematics.Range<T> Range_In, [Pin(Name = "Alignment")] LinearSpreadAlignment Alignment_In, [Pin(Name = "Phase")] float Phase_In, [Pin(Name = "Count")] int Count_In, [Pin(Name = "Output")] out Spread<T> Output_Out)
+            where AdM : struct, _CoreLibBasics_.Math.IAdaptiveLerp<T>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Spread<T>>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply_Scale<T>, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>
+        {
+            if (Count_In <= 0)
+            {
+                AdM.CreateDefault(out Output_Out);
+                return;
+            }
+            var builder = new SpreadBuilder<T>(Count_In);
+            for (int i = 0; i < Count_In; i++)
+            {
+                AdM.Lerp(Range_In.From, Range_In.To, LinearPosition(Alignment_In, Phase_In, i, Count_In), out var value);
+                builder.Add(value);
+            }
+            Output_Out = builder.ToSpread();
+        }
+
+        /// <summary>
         /// Start, Start + 1, ... Count integers.
         /// </summary>
         [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "Y0iRjRq0pTn3bfZP8sGt3y")]
