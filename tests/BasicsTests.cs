@@ -138,4 +138,5 @@ public class BasicsTests
         Assert.Equal(2, value);
         second.Dispose();
     }
+
 }

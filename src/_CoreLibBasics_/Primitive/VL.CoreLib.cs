@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using VL.Core;
 using VL.Core.CompilerServices;
+using VL.Core.Import;
 using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.Model;
