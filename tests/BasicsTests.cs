@@ -138,5 +138,4 @@ public class BasicsTests
         Assert.Equal(2, value);
         second.Dispose();
     }
-
 }
