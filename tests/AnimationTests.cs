@@ -1,7 +1,10 @@
 using System;
+using System.Linq;
 using _CoreLibBasics_.Animation;
 using VL.Core;
 using VL.Lib.Animation;
+using _CoreLibBasics_.Animation.FrameBased;
+using _CoreLibBasics_.Animation.Functions;
 using Xunit;
 
 // The animation nodes as the host runs them: created through their own Create, the frame clock advanced once a
@@ -43,7 +46,7 @@ public class AnimationTests
     public void AdsrRisesFallsToSustainAndReleasesToOff()
     {
         using var appHost = Host.Setup();
-        var adsr = ADSR_P.Create(appHost.RootContext, appHost.FrameClock);
+        var adsr = _CoreLibBasics_.Animation.ADSR_P.Create(appHost.RootContext, appHost.FrameClock);
         adsr = adsr.SetParams(ADSRSettings_R.Create(appHost.RootContext, 0.1f, 0.1f, 0.5f, 0.2f));
         float level = 0, peak = 0;
         ADSRStage stage = ADSRStage.Off;
@@ -85,5 +88,45 @@ public class AnimationTests
         }
         Assert.Equal(new[] { 1 / 3f, 2 / 3f, 1f, 0.75f, 0.5f, 0.5f, 0.25f, 0f, 0f }, levels);
         Assert.Equal(new[] { ADSRStage.Attack, ADSRStage.Attack, ADSRStage.Attack, ADSRStage.Decay, ADSRStage.Decay, ADSRStage.Sustain, ADSRStage.Release, ADSRStage.Release, ADSRStage.Off }, stages);
+    }
+
+    [Fact]
+    public void StopwatchOldAddsFrameTimeWhileEnabled()
+    {
+        using var appHost = Host.Setup();
+        var stopwatch = Stopwatch_Old_P.Create(appHost.RootContext, appHost.FrameClock).Reset(2f);
+        for (int frame = 0; frame < 5; frame++)
+        {
+            appHost.FrameClock.Advance(0.016);
+            stopwatch = stopwatch.Step(frame < 3);
+        }
+        stopwatch.GetValue(out var time);
+        Assert.Equal(2.048f, time, 5);
+    }
+
+    [Fact]
+    public void NumericDerivativeSamplesTheForwardDifference()
+    {
+        using var appHost = Host.Setup();
+        var square = new Square();
+        var node = NumericDerivative_P<Square, float>.Create(appHost.RootContext);
+        node = node.Update<FloatOps>(square, 0.001f, out var sampler);
+        Assert.Equal(9f, sampler.Sample(3f));
+        Assert.Equal(6.001f, sampler.SampleDerivative(3f), 2);
+        node = node.Update<FloatOps>(square, 0.001f, out var same);
+        node.Update<FloatOps>(square, 0.5f, out var coarse);
+        Assert.Same(sampler, same);
+        Assert.Equal(6.5f, coarse.SampleDerivative(3f), 4);
+    }
+
+    sealed class Square : IFunctionSampler<float, float>
+    {
+        public float Sample(float x) => x * x;
+    }
+
+    struct FloatOps : _CoreLibBasics_.Math.IAdaptiveOperatorMinus<float>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide_Scale<float>
+    {
+        public static void OperatorMinus(float a, float b, out float result) => result = a - b;
+        public static void OperatorDivide_Scale(float a, float scalar, out float result) => result = a / scalar;
     }
 }
