@@ -91,6 +91,89 @@ public class AnimationTests
     }
 
     [Fact]
+    public void CounterCountsUpDownAndResetsToDefault()
+    {
+        using var appHost = Host.Setup();
+        var counter = Counter_P.Create(appHost.RootContext);
+        var values = new int[5];
+        for (int frame = 0; frame < 5; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            counter = counter.Update(1, 0);
+            counter = frame < 3 ? counter.Up() : frame == 3 ? counter.Down() : counter.Reset();
+            counter = counter.GetValue(out values[frame]);
+        }
+        Assert.Equal(new[] { 1, 2, 3, 2, 0 }, values);
+    }
+
+    [Theory]
+    [InlineData(true, 15, false, true)]
+    [InlineData(false, 0, true, false)]
+    public void CounterClampStopsAtTheBoundAndFlagsIt(bool up, int expected, bool underflow, bool overflow)
+    {
+        using var appHost = Host.Setup();
+        var counter = CounterClamp_P.Create(appHost.RootContext);
+        bool u = false, o = false;
+        int value = 0;
+        for (int frame = 0; frame < 20; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            counter = counter.Update(1, 3, 0, 15);
+            if (frame == 0)
+                counter = counter.Reset();
+            counter = (up ? counter.Up() : counter.Down()).GetValue(out value, out u, out o);
+        }
+        Assert.Equal((expected, underflow, overflow), (value, u, o));
+    }
+
+    [Fact]
+    public void CounterWrapGoesOnFromTheOtherBound()
+    {
+        using var appHost = Host.Setup();
+        var counter = CounterWrap_P.Create(appHost.RootContext);
+        var steps = new[] { true, true, true, true, false };
+        var results = steps.Select(up =>
+        {
+            appHost.FrameClock.Advance(Dt);
+            counter = counter.Update(1, 0, 0, 3);
+            counter = (up ? counter.Up() : counter.Down()).GetValue(out var v, out var u, out var o);
+            return (v, u, o);
+        }).ToArray();
+        Assert.Equal(new[] { (1, false, false), (2, false, false), (3, false, false), (0, false, true), (3, true, false) }, results);
+    }
+
+    [Fact]
+    public void CounterMirrorBouncesAndTurnsReverse()
+    {
+        using var appHost = Host.Setup();
+        var counter = CounterMirror_P.Create(appHost.RootContext);
+        var values = new int[7];
+        var reverse = new bool[7];
+        for (int frame = 0; frame < 7; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            counter = counter.Update(1, 0, 0, 3).Up().GetValue(out values[frame], out _, out _, out reverse[frame]);
+        }
+        Assert.Equal(new[] { 1, 2, 3, 2, 1, 0, 1 }, values);
+        Assert.Equal(new[] { false, false, false, true, true, true, false }, reverse);
+    }
+
+    [Fact]
+    public void FrameCounterCountsCallsAndResetsToZero()
+    {
+        using var appHost = Host.Setup();
+        var counter = FrameCounter_P.Create(appHost.RootContext);
+        for (int frame = 0; frame < 5; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            counter = counter.Count();
+        }
+        counter.GetValue(out var counted);
+        counter.Reset().GetValue(out var reset);
+        Assert.Equal((5, 0), (counted, reset));
+    }
+
+    [Fact]
     public void StopwatchOldAddsFrameTimeWhileEnabled()
     {
         using var appHost = Host.Setup();
@@ -102,6 +185,22 @@ public class AnimationTests
         }
         stopwatch.GetValue(out var time);
         Assert.Equal(2.048f, time, 5);
+    }
+
+    [Fact]
+    public void LfoMinMaxMapsThePhaseOntoMinMaxAndCountsCycles()
+    {
+        using var appHost = Host.Setup();
+        var lfo = LFO_MinMax_P.Create(appHost.RootContext, appHost.FrameClock);
+        var results = Enumerable.Range(0, 5).Select(frame =>
+        {
+            appHost.FrameClock.Advance(0.25);
+            lfo = lfo.Update(1f, frame == 2).GetValues(10f, 20f, out var phase, out var onNewCycle, out var cycles);
+            return (phase, onNewCycle, cycles);
+        }).ToArray();
+        Assert.Equal(new[] { (12.5f, false, 0), (15f, false, 0), (15f, false, 0), (17.5f, false, 0), (10f, true, 1) }, results);
+        lfo.Reset().GetValues(10f, 20f, out var resetPhase, out _, out var resetCycles);
+        Assert.Equal((10f, 0), (resetPhase, resetCycles));
     }
 
     [Fact]
