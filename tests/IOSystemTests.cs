@@ -9,6 +9,11 @@ using Xunit;
 using _CoreLibBasics_.IO;
 using _CoreLibBasics_.System;
 using _CoreLibBasics_.System.Application;
+using _CoreLibBasics_.System.Resources;
+using _CoreLibBasics_.VL;
+using VL.AppServices.CompilerServices.CustomRegion;
+using VL.Lib.Basics.Resources;
+using VL.Lib.Collections;
 using _PublicAPI_.VL.Session;
 using VL.Lang;
 using VL.Lang.PublicAPI;
@@ -175,6 +180,216 @@ public class IOSystemTests : IDisposable
     }
 
     [Fact]
+    public void DirListsFilesOnRefreshAndHoldsThem()
+    {
+        using var appHost = Host.Setup();
+        MakeFile("a.txt"); MakeFile("b.png");
+        var dirNode = _CoreLibBasics_.IO.Path.Dir_P.Create(appHost.RootContext);
+        var lists = new List<string[]>();
+        foreach (var refresh in new[] { false, true, false, true })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            dirNode = dirNode.Update(new LibPath(dir), "*.txt", false, false, refresh, out var files);
+            lists.Add(files.Select(f => Path.GetFileName(f.Name)).ToArray());
+            if (refresh)
+                MakeFile("c.txt");
+        }
+        Assert.Equal(new[] { new string[0], new[] { "a.txt" }, new[] { "a.txt" }, new[] { "a.txt", "c.txt" } }, lists);
+    }
+
+    [Theory]
+    [InlineData(false, false, "a.txt", "sub")]
+    [InlineData(true, false, "a.txt|sub/c.txt", "sub|sub/deeper")]
+    [InlineData(false, true, ".h.txt|a.txt", ".hid|sub")]
+    [InlineData(true, true, ".h.txt|.hid/d.txt|a.txt|sub/c.txt", ".hid|sub|sub/deeper")]
+    public void DirAndSubDirHonourSubdirectoriesAndHidden(bool subdirectories, bool hidden, string files, string folders)
+    {
+        using var appHost = Host.Setup();
+        MakeFile("a.txt"); MakeFile(".h.txt"); MakeFile("sub/c.txt"); MakeFile(".hid/d.txt");
+        Directory.CreateDirectory(Path.Combine(dir, "sub", "deeper"));
+        var dirNode = _CoreLibBasics_.IO.Path.Dir_P.Create(appHost.RootContext);
+        var subDirNode = _CoreLibBasics_.IO.Path.SubDir_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        dirNode = dirNode.Update(new LibPath(dir), "*.txt", subdirectories, hidden, true, out var fileList);
+        subDirNode = subDirNode.Update(new LibPath(dir), "*", subdirectories, hidden, true, out var folderList);
+        string Relative(Spread<LibPath> list) => string.Join("|", list.Select(p => Path.GetRelativePath(dir, p.Name)).OrderBy(x => x, StringComparer.Ordinal));
+        Assert.Equal(files, Relative(fileList));
+        Assert.Equal(folders, Relative(folderList));
+    }
+
+    // The adaptive implementation a host passes for ConfigItem<int>.
+    struct IntAdaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<int>, _CoreLibBasics_.System.Conversion.IAdaptiveTryParse<int>
+    {
+        public static void CreateDefault(out int Output_Out) => Output_Out = 0;
+        public static void TryParse(string String_In, out int Value_Out, out bool Success_Out) => Success_Out = int.TryParse(String_In, out Value_Out);
+    }
+
+    [Theory]
+    [InlineData("Port", 8080)]
+    [InlineData("Host", 80)]
+    [InlineData("Name", 80)]
+    public void ConfigItemParsesAKeyElseDefault(string key, int expected)
+    {
+        using var appHost = Host.Setup();
+        appHost.Configuration = new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string> { ["Net:Port"] = "8080", ["Net:Name"] = "local" })
+            .Build();
+        var section = ConfigSection_P.Create(appHost.RootContext);
+        var item = ConfigItem_P<int>.Create<IntAdaptive>(appHost.RootContext);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        section = section.Update("Net", out var net);
+        item = item.Update<IntAdaptive>(net, key, 80, out var value);
+        Assert.Equal(expected, value);
+    }
+
+    [Fact]
+    public void OtherRunningInstancesListsProcessesOfTheSameName()
+    {
+        using var appHost = Host.Setup();
+        var name = Process.GetCurrentProcess().ProcessName;
+        var twin = Path.Combine(dir, name);
+        File.Copy("/bin/sleep", twin);
+        File.SetUnixFileMode(twin, UnixFileMode.UserRead | UnixFileMode.UserExecute);
+        using var other = Process.Start(twin, "30");
+        var node = OtherRunningInstances_P.Create(appHost.RootContext);
+        var seen = new List<bool>();
+        foreach (var update in new[] { true, false, true })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            node = node.Update(update, out var ids);
+            seen.Add(ids.Contains(other.Id));
+            Assert.DoesNotContain(Environment.ProcessId, ids);
+            if (!other.HasExited) { other.Kill(); other.WaitForExit(); }
+        }
+        Assert.Equal(new[] { true, true, false }, seen);
+    }
+
+    // A resource provider that counts the handles it hands out and the ones released.
+    sealed class Counting : IResourceProvider<string>
+    {
+        public readonly string Name;
+        public int Taken, Released;
+        public Counting(string name) { Name = name; }
+        public IResourceHandle<string> GetHandle() { Taken++; return new Handle(this); }
+        sealed class Handle : IResourceHandle<string>
+        {
+            readonly Counting owner;
+            public Handle(Counting owner) { this.owner = owner; }
+            public string Resource => owner.Name;
+            public void Dispose() => owner.Released++;
+        }
+    }
+
+    struct StringAdaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>
+    {
+        public static void CreateDefault(out string Output_Out) => Output_Out = "";
+    }
+
+    [Fact]
+    public void UsingProcessHoldsAHandleUntilTheProviderChangesOrDispose()
+    {
+        using var appHost = Host.Setup();
+        var a = new Counting("a");
+        var b = new Counting("b");
+        var node = Using_Process_P<string>.Create(appHost.RootContext);
+        var resources = new List<string>();
+        foreach (var provider in new IResourceProvider<string>[] { null, a, a, b })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            node = node.Update(provider).GetResource(out var resource);
+            resources.Add(resource);
+        }
+        Assert.Equal(new[] { null, "a", "a", "b" }, resources);
+        Assert.Equal((1, 1, 1, 0), (a.Taken, a.Released, b.Taken, b.Released));
+        ((IDisposable)node).Dispose();
+        Assert.Equal(1, b.Released);
+    }
+
+    [Fact]
+    public void SerialSharingHandsOutOneHandleAtATime()
+    {
+        using var appHost = Host.Setup();
+        var source = new Counting("r");
+        var node = SerialSharing_P<Counting, string>.Create<StringAdaptive>(appHost.RootContext);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update<StringAdaptive>(source, out var shared);
+        var first = shared.GetHandle();
+        var second = System.Threading.Tasks.Task.Run(() => shared.GetHandle());
+        Assert.False(second.Wait(100));
+        first.Dispose();
+        Assert.True(second.Wait(5000));
+        Assert.Equal("r", second.Result.Resource);
+        second.Result.Dispose();
+        Assert.Equal((2, 2), (source.Taken, source.Released));
+    }
+
+    [Theory]
+    [InlineData(0)]
+    [InlineData(200)]
+    public void ParallelSharingSharesOneHandleReleasedAfterTheDelay(int delay)
+    {
+        using var appHost = Host.Setup();
+        var source = new Counting("r");
+        var node = ParallelSharing_P<Counting, string>.Create<StringAdaptive>(appHost.RootContext);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update<StringAdaptive>(source, delay, out var shared);
+        var h1 = shared.GetHandle();
+        var h2 = shared.GetHandle();
+        h1.Dispose();
+        h2.Dispose();
+        Assert.Equal((1, delay == 0 ? 1 : 0), (source.Taken, source.Released));
+        var h3 = shared.GetHandle();
+        h3.Dispose();
+        System.Threading.Thread.Sleep(delay + 300);
+        Assert.Equal((delay == 0 ? 2 : 1, source.Taken), (source.Released, source.Taken));
+    }
+
+    [Fact]
+    public void InitializeOutputsGivesOneDefaultPerOutput()
+    {
+        using var appHost = Host.Setup();
+        var region = new CustomRegion();
+        var node = InitializeOutputs_P.Create(appHost.RootContext);
+        var results = new List<(bool, object[])>();
+        foreach (var types in new[] { new[] { typeof(float), typeof(string) }, new[] { typeof(float), typeof(string) }, new[] { typeof(Spread<int>) } })
+        {
+            region.BeginChanges();
+            for (int i = 0; i < types.Length; i++)
+                region.AddOutput("o" + i, types[i], i, false);
+            region.EndChanges();
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            node = node.Update(region, false, out var useThem, out var outputs);
+            results.Add((useThem, outputs.ToArray()));
+        }
+        Assert.Equal(new[] { (true, new object[] { 0f, "" }), (false, new object[] { 0f, "" }), (true, new object[] { Spread<int>.Empty }) }, results);
+    }
+
+    [Fact]
+    public void WarnLazyCallsTheProducerOnlyWhileWarning()
+    {
+        using var appHost = Host.Setup();
+        var doc = Guid.NewGuid().ToString("N");
+        var calls = 0;
+        MessageInfoProducer producer = (out string what, out string why, out string how, out string docText) =>
+        {
+            calls++;
+            what = "Lazy"; why = ""; how = ""; docText = "";
+        };
+        var warn = Warn_Lazy_P.Create(Nested(appHost, doc), MessageSeverity.Warning, 9999);
+        var seen = new List<string[]>();
+        foreach (var on in new[] { false, true, true, false })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            warn = warn.Update(on, producer);
+            seen.Add(WarnedIds(doc, "Lazy"));
+        }
+        var both = new[] { "Caller", "Node" };
+        Assert.Equal(new[] { new string[0], both, both, new string[0] }, seen);
+        Assert.Equal(2, calls);
+        ((IDisposable)warn).Dispose();
+    }
+
+    [Fact]
     public void TheStartRunsTheseDocumentsApplicationPatches()
     {
         using var appHost = Host.Setup();
@@ -185,5 +400,22 @@ public class IOSystemTests : IDisposable
         Assert.All(expected, t => Assert.Single(patches, p => p.GetType() == t));
         foreach (var p in patches.OfType<IDisposable>())
             p.Dispose();
+    }
+
+    [Fact]
+    public void WarnNodeAddsItsMessagesOnEveryWarnedFrame()
+    {
+        using var appHost = Host.Setup();
+        var doc = Guid.NewGuid().ToString("N");
+        var warn = WarnNode.Create(Nested(appHost, doc), "Region", "", "", "", 9999);
+        var seen = new List<string[]>();
+        foreach (var on in new[] { true, true, false })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            warn = warn.Update(on);
+            seen.Add(WarnedIds(doc, "Region"));
+        }
+        var all = new[] { "App", "Caller", "Node" };
+        Assert.Equal(new[] { all, all, new string[0] }, seen);
     }
 }
