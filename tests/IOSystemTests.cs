@@ -418,4 +418,21 @@ public class IOSystemTests : IDisposable
         var all = new[] { "App", "Caller", "Node" };
         Assert.Equal(new[] { all, all, new string[0] }, seen);
     }
+
+    [Fact]
+    public void BatteriesGivesEmptySpreadsWhereThereIsNoWmi()
+    {
+        using var appHost = Host.Setup();
+        var node = Batteries_P.Create(appHost.RootContext);
+        Spread<string> ids = null, status = null;
+        Spread<float> percentage = null;
+        for (int i = 0; i < 10; i++)
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            node = node.Update(true, out ids, out status, out percentage);
+            System.Threading.Thread.Sleep(10);
+        }
+        Assert.Equal((0, 0, 0), (ids.Count, status.Count, percentage.Count));
+        ((IDisposable)node).Dispose();
+    }
 }
