@@ -174,6 +174,27 @@ public class AnimationTests
     }
 
     [Fact]
+    public void IntegratorClampIntegratesFrameTimeClampsAndResets()
+    {
+        using var appHost = Host.Setup();
+        var integrator = IntegratorClamp_P.Create(appHost.RootContext, appHost.FrameClock);
+        appHost.FrameClock.Advance(0.016);
+        integrator = integrator.Update(0, 1, -1, 1, 1, 0, false, out var first, out _, out var firstOverflow);
+        Assert.Equal((0.016f, false), (first, firstOverflow));
+        float value = 0;
+        bool overflow = false;
+        for (int frame = 0; frame < 100; frame++)
+        {
+            appHost.FrameClock.Advance(0.016);
+            integrator = integrator.Update(0, 1, -1, 1, 1, 0, false, out value, out _, out overflow);
+        }
+        Assert.Equal((1f, true), (value, overflow));
+        appHost.FrameClock.Advance(0.016);
+        integrator.Update(0, 1, -1, 1, 1, 0.5f, true, out var reset, out var underflow, out overflow);
+        Assert.Equal((0.5f, false, false), (reset, underflow, overflow));
+    }
+
+    [Fact]
     public void StopwatchOldAddsFrameTimeWhileEnabled()
     {
         using var appHost = Host.Setup();
@@ -185,6 +206,33 @@ public class AnimationTests
         }
         stopwatch.GetValue(out var time);
         Assert.Equal(2.048f, time, 5);
+    }
+
+    [Theory]
+    [InlineData(false, 0f, 10f, 3, 0.096f)]
+    [InlineData(true, 0f, 10f, 400, 2.8f)]
+    [InlineData(true, 4f, 2f, 3, 4f)]
+    public void PlayheadMovesBySpeedAndLoops(bool loop, float loopStart, float loopEnd, int frames, float expected)
+    {
+        using var appHost = Host.Setup();
+        var playhead = Playhead_P.Create(appHost.RootContext, appHost.FrameClock);
+        float position = 0;
+        for (int frame = 0; frame < frames; frame++)
+        {
+            appHost.FrameClock.Advance(0.016);
+            playhead = playhead.Step(true, loop, loopStart, loopEnd, 2f, out position);
+        }
+        Assert.Equal(expected, position, 3);
+    }
+
+    [Fact]
+    public void PlayheadSeeks()
+    {
+        using var appHost = Host.Setup();
+        var playhead = Playhead_P.Create(appHost.RootContext, appHost.FrameClock);
+        appHost.FrameClock.Advance(0.016);
+        playhead.SetTime(5f, true).Step(false, false, 0, 10, 1, out var position);
+        Assert.Equal(5f, position);
     }
 
     [Fact]
