@@ -98,8 +98,8 @@ public class ControlTests
         Assert.Equal(new[] { 3, 5, 7, 7 }, ltpOut);
         Assert.Equal(new[] { -1, 1, 5, 5 }, delayOut);
 
-        merge = merge.Value(out var initial).SetValue2(2).SetValue(1).SetValue3(3).Value(out var merged);
-        Assert.Equal((0, 3), (initial, merged));
+        merge = merge.Value(out var initial).SetValue3(3).SetValue2(2).SetValue(1).Value(out var merged);
+        Assert.Equal((0, 1), (initial, merged));
 
         sph = sph.SetValue(3, true).SetValue(9, false).GetValue(out var held);
         Assert.Equal(3, held);
