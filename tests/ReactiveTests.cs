@@ -192,4 +192,213 @@ public class ReactiveTests
         main.Value = new Rec { X = 9 };
         Assert.Equal(0, other.Value);
     }
+
+    [Fact]
+    public void WhereFiltersAndRebuildsOnlyOnANewInput()
+    {
+        using var appHost = Host.Setup();
+        var node = Where_P<IObservable<int>, int>.Create<Ad>(appHost.RootContext);
+        var a = new Subject<int>();
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update<Ad>(a, x => x % 2 == 0, out var result, out var changed);
+        Assert.True(changed);
+        var got = Collect(result, out var sub);
+        foreach (var i in new[] { 1, 2, 3, 4, 5 }) a.OnNext(i);
+        Assert.Equal(new[] { 2, 4 }, got);
+
+        // Same input: no rebuild, the same Result; a new predicate takes effect through the proxy.
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update<Ad>(a, x => x > 4, out var result2, out changed);
+        Assert.False(changed);
+        Assert.Same(result, result2);
+        a.OnNext(6); a.OnNext(3);
+        Assert.Equal(new[] { 2, 4, 6 }, got);
+
+        // A new input instance: Result switches to the new pipeline.
+        var b = new Subject<int>();
+        node = node.Update<Ad>(b, x => x > 4, out _, out changed);
+        Assert.True(changed);
+        a.OnNext(7); b.OnNext(8);
+        Assert.Equal(new[] { 2, 4, 6, 8 }, got);
+        sub.Dispose();
+        node.Dispose();
+    }
+
+    [Fact]
+    public void ScanAccumulatesFromTheSeed()
+    {
+        using var appHost = Host.Setup();
+        var node = Scan_P<IObservable<int>, int, int>.Create<Ad>(appHost.RootContext);
+        var source = new Subject<int>();
+        node = node.Update<Ad>(source, 0, (acc, x) => acc + x, out var result);
+        var got = Collect(result, out _);
+        source.OnNext(1); source.OnNext(2); source.OnNext(3);
+        Assert.Equal(new[] { 1, 3, 6 }, got);
+    }
+
+    [Fact]
+    public void DelayPushesAfterTheDueTime()
+    {
+        using var appHost = Host.Setup();
+        var node = Delay_P<IObservable<int>, int>.Create<Ad>(appHost.RootContext);
+        var source = new Subject<int>();
+        node = node.Update<Ad>(source, TimeSpan.FromMilliseconds(100), out var result, out _);
+        var arrived = new ManualResetEventSlim();
+        result.Subscribe(_ => arrived.Set());
+        source.OnNext(1);
+        Assert.False(arrived.IsSet);
+        Assert.True(arrived.Wait(TimeSpan.FromSeconds(5)));
+    }
+
+    [Fact]
+    public void TimerOnAVirtualScheduler()
+    {
+        using var appHost = Host.Setup();
+        var node = Timer_Scheduler_P.Create(appHost.RootContext);
+        var scheduler = new HistoricalScheduler();
+        node = node.Update(TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(0.5), scheduler, out var result, out var changed);
+        Assert.True(changed);
+        var got = Collect(result, out _);
+        scheduler.AdvanceBy(TimeSpan.FromSeconds(2));
+        Assert.Equal(new long[] { 0, 1, 2 }, got);
+    }
+
+    [Fact]
+    public void CombineLatestUsesTheLatestOfBoth()
+    {
+        using var appHost = Host.Setup();
+        var node = CombineLatest_P<IObservable<int>, int, IObservable<string>, string, string>.Create<Ad>(appHost.RootContext);
+        var a = new Subject<int>();
+        var b = new Subject<string>();
+        node = node.Update<Ad>(a, b, (x, y) => x + y, out var result);
+        var got = Collect(result, out _);
+        a.OnNext(1); b.OnNext("x"); a.OnNext(2);
+        Assert.Equal(new[] { "1x", "2x" }, got);
+    }
+
+    [Fact]
+    public void HoldLatestErrorHoldsTheErrorUntilReset()
+    {
+        using var appHost = Host.Setup();
+        var node = HoldLatestError_P<int>.Create<Ad>(appHost.RootContext, null);
+        var failing = Observable.Throw<int>(new InvalidOperationException("boom"));
+        node = node.Update(failing, false, out var exception, out var message, out var onError);
+        Assert.IsType<InvalidOperationException>(exception);
+        Assert.Equal("boom", message);
+        Assert.True(onError);
+        node = node.Update(failing, true, out exception, out _, out onError);
+        Assert.Null(exception);
+        Assert.False(onError);
+    }
+
+    [Fact]
+    public void ToMainThreadDeliversOnTheFrameLoop()
+    {
+        using var appHost = Host.Setup();
+        FrameSynchronizationContext.Pump(appHost);
+        var node = ToMainThread_P<int>.Create<Ad>(appHost.RootContext);
+        var source = new Subject<int>();
+        node = node.Update<Ad>(source, appHost, out var result);
+        var got = Collect(result, out _);
+        var worker = new Thread(() => source.OnNext(7));
+        worker.Start();
+        worker.Join();
+        Assert.Empty(got);
+        appHost.FrameClock.Advance(Dt);
+        FrameSynchronizationContext.Pump(appHost);
+        Assert.Equal(new[] { 7 }, got);
+    }
+
+    [Fact]
+    public void ChannelPushesOnlyOnAChangedValue()
+    {
+        using var appHost = Host.Setup();
+        var node = Channel_P<int>.Create<Ad>(appHost.RootContext, 5);
+        node = node.Value(out var value).Channel_(out var channel);
+        Assert.Equal(5, value);
+        var got = Collect(channel, out _);
+        node = node.SetValue(7, "me");
+        node = node.SetValue(7, "me");
+        Assert.Equal(new[] { 7 }, got);
+        Assert.Equal("me", channel.LatestAuthor);
+    }
+
+    [Fact]
+    public void StartEagerlyEmitsTheCurrentValueFirst()
+    {
+        using var appHost = Host.Setup();
+        var node = StartEagerly_P<int>.Create(appHost.RootContext);
+        IChannel<int> channel = Channel.Create(5);
+        node = node.Update(channel, out var output);
+        var got = Collect(output, out _);
+        channel.Value = 6;
+        Assert.Equal(new[] { 5, 6 }, got);
+    }
+
+    [Fact]
+    public void SelectEnumFlagBindsOneFlagToABool()
+    {
+        using var appHost = Host.Setup();
+        var node = _VL_Reactive_.Reactive.Channel.SelectEnumFlag_P<Xyz>.Create(appHost.RootContext);
+        IChannel<Xyz> a = Channel.Create(Xyz.X | Xyz.Z);
+        IChannel<bool> b = Channel.Create(false);
+        node = node.Update<AdXyz>(a, b, ChannelMergeInitialization.UseA, ChannelSelection.Both, Xyz.Z, false, out var value);
+        Assert.True(b.Value);
+        b.Value = false;
+        Assert.Equal(Xyz.X, a.Value);
+
+        var onlyOne = _VL_Reactive_.Reactive.Channel.SelectEnumFlag_P<Xyz>.Create(appHost.RootContext);
+        IChannel<bool> yes = Channel.Create(false);
+        onlyOne = onlyOne.Update<AdXyz>(a, yes, ChannelMergeInitialization.UseA, ChannelSelection.Both, Xyz.Y, true, out _);
+        yes.Value = true;
+        Assert.Equal(Xyz.Y, a.Value);
+    }
+
+    [Fact]
+    public void ForEachChannelRunsTheRegionWhenAnInputPushes()
+    {
+        using var appHost = Host.Setup();
+        var region = new VL.AppServices.CompilerServices.CustomRegion.CustomRegion
+        {
+            PatchCreator = (IReadOnlyList<object> inputs, out object state, out VL.Lib.Collections.Spread<object> outputs) => { state = null; outputs = VL.Lib.Collections.Spread<object>.Empty; },
+            PatchUpdator = (object state, IReadOnlyList<object> inputs, IReadOnlyList<object> links, out object stateOut, out VL.Lib.Collections.Spread<object> outputs) =>
+            {
+                stateOut = state;
+                outputs = VL.Lib.Collections.Spread<object>.Create((int)inputs[0] + (int)inputs[1]);
+            },
+        };
+        IChannel<int> a = Channel.Create(1), b = Channel.Create(2);
+        region.BeginChanges();
+        region.AddInput("a", typeof(IChannel<object>), 0, false);
+        region.AddInput("b", typeof(IChannel<object>), 1, false);
+        region.AddOutput("sum", typeof(int), 2, false);
+        region.SetInputValues(new object[] { a.ChannelOfObject, b.ChannelOfObject });
+        region.EndChanges();
+        var node = _VL_Reactive_.Reactive.Channel.ForEach_Channel_P.Create(appHost.RootContext);
+        node = node.Update(region, true, false);
+        var sum = (IChannel<object>)region.OutputValues[0];
+        Assert.Equal(3, sum.Object);
+        a.Value = 5;
+        Assert.Equal(7, sum.Object);
+        node.Dispose();
+    }
+
+    [Fact]
+    public void OneSnapshotPerFramePushesOncePerFrame()
+    {
+        using var appHost = Host.Setup();
+        var node = _VL_Reactive_.Reactive.Channel.OneSnapshotPerFrameDocumentedNamespace.OneSnapshotPerFrame_P<IChannel<int>>.Create<Ad>(appHost.RootContext);
+        IChannel<int> channel = Channel.Create(0);
+        var got = Collect(channel, out _);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update<Ad>(channel, out _);
+        channel.Value = 1; channel.Value = 2; channel.Value = 3;
+        Assert.Empty(got);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update<Ad>(channel, out _);
+        Assert.Equal(new[] { 3 }, got);
+        channel.Value = 4;
+        node.Dispose_();
+        Assert.Equal(new[] { 3, 4 }, got);
+    }
 }
