@@ -176,8 +176,9 @@ namespace _VL_Reactive_.Reactive.Channel
               // set, so the result depends on the list at the moment of the call.
               _Operations_.Value<VL.Lib.Collections.Spread<A>>(Input_0, out var _Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_25, out var _Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_26);_VL_Collections_.Collections.Spread._Operations_.IndexOf<A>(_Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_26, _Operators_Disambiguate_A_V6Y3InExkT5PW4sPYaexGD_In_56, out var _Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_28);
               var _Nullable_from_Spread_OutN_7BYcZAZ32OOOU6QQkqM38t_Pin_25 = new VL.Core.Optional<System.Int32>(_Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_28);
-              // The position found is accepted only when it is greater than zero.
-              var _Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_31 = (System.Int32)(0);_CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(_Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_28,_Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_31,out var _Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_32);
+              // The position found is accepted only when the element was found (IndexOf gives -1
+              // otherwise).
+              var _Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_31 = (System.Int32)(-1);_CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(_Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_28,_Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_31,out var _Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_32);
               // When the comparison is false, the default, empty Optional is returned, so the
               // index channel is not written for that element.
               _CoreLibBasics_.Control._Operations_.Switch_Boolean<VL.Core.Optional<System.Int32>>(_Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_32, default(VL.Core.Optional<System.Int32>), _Nullable_from_Spread_OutN_7BYcZAZ32OOOU6QQkqM38t_Pin_25, out var _Process_Regular_7XBfeJ9LKyYQql7XLmwTxU_Pin_30);
