@@ -401,4 +401,16 @@ public class ReactiveTests
         node.Dispose_();
         Assert.Equal(new[] { 3, 4 }, got);
     }
+
+    [Fact]
+    public void SetAttributesWritesTheAttributesChannel()
+    {
+        using var appHost = Host.Setup();
+        var node = _VL_Reactive_.Reactive.Channel.SetAttributes_P<int>.Create(appHost.RootContext);
+        IChannel<int> input = Channel.Create(1);
+        var attributes = VL.Lib.Collections.Spread<Attribute>.Create(new System.ComponentModel.DescriptionAttribute("x"));
+        node = node.Update(input, attributes, out var output);
+        Assert.Same(input, output);
+        Assert.Contains(input.Attributes.Value, a => a is System.ComponentModel.DescriptionAttribute d && d.Description == "x");
+    }
 }
