@@ -435,4 +435,31 @@ public class IOSystemTests : IDisposable
         Assert.Equal((0, 0, 0), (ids.Count, status.Count, percentage.Count));
         ((IDisposable)node).Dispose();
     }
+
+    struct IntDefault : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<int>
+    {
+        public static void CreateDefault(out int Output_Out) => Output_Out = 0;
+    }
+
+    [Fact]
+    public void PersistentStateFollowsStateUpdateAndStores()
+    {
+        using var appHost = Host.Setup();
+        var doc = Guid.NewGuid().ToString("N");
+        var context = Nested(appHost, doc);
+        var node = _VL_CoreLib_Experimental_.Primitive.PersistentState_P<int>.Create<IntDefault>(context);
+        var next = 7;
+        var outputs = new List<int>();
+        foreach (var (run, store, recall) in new[] { (false, false, false), (true, false, false), (false, true, false), (false, false, true) })
+        {
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            node = node.Update(run, () => next++, 5, store, recall, out var output);
+            outputs.Add(output);
+        }
+        Assert.Equal(new[] { 5, 7, 7, 5 }, outputs);
+        var solution = Assert.IsType<Solution>(SessionNodes.CurrentSolution);
+        Assert.True(solution.TryGetPinValue(new UniqueId(doc, "Node"), "State", out var stored));
+        Assert.Equal(7, stored);
+        ((IDisposable)node).Dispose();
+    }
 }
