@@ -138,4 +138,44 @@ public class BasicsTests
         Assert.Equal(2, value);
         second.Dispose();
     }
+
+    [Fact]
+    public void ChannelSenderS()
+    {
+        using var appHost = Host.Setup();
+        var node = _CoreLibBasics_.Primitive.ChannelNode.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update(42, "speed", out var active);
+        SenderOps.Receive<object, object>(appHost.RootContext, "speed", true, out var value, out var success);
+        Assert.True(active);
+        Assert.Equal((42, true), (value, success));
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update(43, "speed", out active);
+        SenderOps.Receive<object, object>(appHost.RootContext, "speed", true, out value, out _);
+        Assert.Equal(43, value);
+        ((IDisposable)node).Dispose();
+        SenderOps.Receive<object, object>(appHost.RootContext, "speed", false, out _, out success);
+        Assert.False(success);
+    }
+
+    // A new channel closes the old one; the value moves to the new channel on the same frame.
+    [Fact]
+    public void ChannelSenderObjectChannelSwitch()
+    {
+        using var appHost = Host.Setup();
+        var node = _CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY.Create(appHost.RootContext);
+        var key1 = new object();
+        var key2 = Tuple.Create("b", 2);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update("a", key1, out var active);
+        Assert.True(active);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        node = node.Update("b", Tuple.Create("b", 2), out active);
+        SenderOps.Receive<object, object>(appHost.RootContext, key1, false, out _, out var oldSuccess);
+        SenderOps.Receive<object, object>(appHost.RootContext, key2, false, out var value, out var success);
+        Assert.True(active);
+        Assert.False(oldSuccess);
+        Assert.Equal(("b", true), (value, success));
+        ((IDisposable)node).Dispose();
+    }
 }
