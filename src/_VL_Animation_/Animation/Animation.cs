@@ -7,8 +7,6 @@ using VL.Lib.Collections;
 using VL.Core;
 using VL.Core.Import;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
-using VL.Core.Operations;
 using VL.Model;
 using VL.AppServices.CompilerServices;
 using LVector2 = Stride.Core.Mathematics.Vector2;

@@ -376,7 +376,7 @@ namespace _VL_Animation_.Animation
             [Pin(Name = "Acceleration")] out T Acceleration_Out,
             out IOscillatorFunction_I<T> Function_Out,
             [Pin(Name = "Has Changed")] out bool Has_Changed_Out)
-            where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveAvoidNaN<T>, _CoreLibBasics_.Math.IAdaptiveZero_Component<T>, _CoreLibBasics_.Math.IAdaptiveIsNaN<T>
+            where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Math.IAdaptiveAvoidNaN<T>, _CoreLibBasics_.Math.IAdaptiveZero_Component<T>, _CoreLibBasics_.Math.IAdaptiveIsNaN<T>, IAdaptiveCreateOscillator<T>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<T>, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<T>, _CoreLibBasics_.Math.IAdaptiveRound_Float<T>
         {
             // All motion state lives in the oscillator; this node only forwards the inputs along
             // with the fixed value above and then keeps the oscillator state it returns.

@@ -61,7 +61,7 @@ namespace _VL_Animation_.Animation
         {
             // The definition id is attached before constructing, so the instance and the
             // sub-context made in __Create__ carry this node's identity.
-            Node_Context = Node_Context.WithDefinitionId(DocumentId: "U2O4IiXgnrTMwv9Zd92a14", PersistentId: "Qhw7aQNplhrMCum2sxpG8z");
+            Node_Context = Node_Context.WithDefinitionId(documentId: "U2O4IiXgnrTMwv9Zd92a14", persistentId: "Qhw7aQNplhrMCum2sxpG8z");
             var instance = new Damper_P(Node_Context, PatchedObject.NewIdentity());
             return instance.__Create__(Node_Context, Clock_In);
         }
@@ -85,7 +85,7 @@ namespace _VL_Animation_.Animation
                 // CreateDefault on this thread is not wrongly reported as recursive.
                 try
                 {
-                    return (__instanceBeingConstructed__ = new Damper_P(NodeContext.CurrentRoot.WithDefinitionId(DocumentId: "U2O4IiXgnrTMwv9Zd92a14", PersistentId: "Qhw7aQNplhrMCum2sxpG8z"), PatchedObject.NewIdentity())).__CreateDefault__();
+                    return (__instanceBeingConstructed__ = new Damper_P(NodeContext.CurrentRoot.WithDefinitionId(documentId: "U2O4IiXgnrTMwv9Zd92a14", persistentId: "Qhw7aQNplhrMCum2sxpG8z"), PatchedObject.NewIdentity())).__CreateDefault__();
                 }
                 finally
                 {
@@ -371,7 +371,7 @@ namespace _VL_Animation_.Animation
             VL.Lib.Animation.IClock Clock_In
         )
         {
-            Node_Context = Node_Context.WithDefinitionId(DocumentId: "U2O4IiXgnrTMwv9Zd92a14", PersistentId: "SSikkhLCtlgLWqNuUJ8Odr");
+            Node_Context = Node_Context.WithDefinitionId(documentId: "U2O4IiXgnrTMwv9Zd92a14", persistentId: "SSikkhLCtlgLWqNuUJ8Odr");
             var instance = new Damper__2D_P(Node_Context, PatchedObject.NewIdentity());
             return instance.__Create__(Node_Context, Clock_In);
         }
@@ -394,7 +394,7 @@ namespace _VL_Animation_.Animation
                 // The finally clears the marker even on failure.
                 try
                 {
-                    return (__instanceBeingConstructed__ = new Damper__2D_P(NodeContext.CurrentRoot.WithDefinitionId(DocumentId: "U2O4IiXgnrTMwv9Zd92a14", PersistentId: "SSikkhLCtlgLWqNuUJ8Odr"), PatchedObject.NewIdentity())).__CreateDefault__();
+                    return (__instanceBeingConstructed__ = new Damper__2D_P(NodeContext.CurrentRoot.WithDefinitionId(documentId: "U2O4IiXgnrTMwv9Zd92a14", persistentId: "SSikkhLCtlgLWqNuUJ8Odr"), PatchedObject.NewIdentity())).__CreateDefault__();
                 }
                 finally
                 {

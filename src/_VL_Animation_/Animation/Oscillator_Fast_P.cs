@@ -69,13 +69,13 @@ namespace _VL_Animation_.Animation
 			// Stiffness scales inversely with filter time, so 12 / 1 gives 12 and 12 / 2 gives 6.
 			// A Filter Time of 0 makes this a float division by zero, which gives infinity or NaN
 			// rather than an exception.
-			Float32._Operations_.OperatorDivide(k, ft, out var ks);
+			_CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(k, ft, out var ks);
 			_CoreLibBasics_.Animation.IFrameClock._Operations_.TimeDifference_Float32(clock, out var dt);
 			// The clock delta is capped so that a stalled frame cannot overshoot the spring. For
 			// example, ks = 12 with dt = 0.016 gives c ≈ 0.19, while dt = 3 is capped to 1 and
 			// gives c = 12.
-			Generic._Operations_.Min<float,__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(dt, t2c, out var frameTime);
-			Float32._Operations_.OperatorMultiply(ks, frameTime, out var c);
+			_CoreLibBasics_.Math.Ranges.Generic._Operations_.Min<float,__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(dt, t2c, out var frameTime);
+			_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(ks, frameTime, out var c);
 			var d = Damping_In;
 			MassSpring_P<T> massSpring;
 			// The spring is stepped before the immutability branch, so Position and Velocity are

@@ -1,6 +1,7 @@
 using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
+using VL.Core.Import;
 using VL.Model;
 
 namespace _VL_Animation_.Animation.Functions.OscillatorFunction

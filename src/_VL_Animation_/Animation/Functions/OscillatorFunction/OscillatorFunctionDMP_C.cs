@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
+using VL.Core.Import;
 using VL.Model;
 
 namespace _VL_Animation_.Animation.Functions.OscillatorFunction
@@ -85,24 +86,23 @@ namespace _VL_Animation_.Animation.Functions.OscillatorFunction
         public override OscillatorFunctionDMP_C<TDomain, TCoDomain> Construct_(TCoDomain p0_In, TCoDomain p1_In, float damping_In, float squaredDampingMinusEnergy_In, TCoDomain v0_In, float energy_In)
         {
             __GetContext__();
-            var ops = default(AdC);
-            ops.OperatorMinus(p0_In, p1_In, out var offset);
+            AdC.OperatorMinus(p0_In, p1_In, out var offset);
             Anchor = p1_In;
-            ops.OperatorMultiply_Scale(offset, damping_In, out var scaledOffset);
+            AdC.OperatorMultiply_Scale(offset, damping_In, out var scaledOffset);
             damping = damping_In;
             // diffv must be formed before OptimizedVelocity and opta31, because both are built
             // from it.
-            ops.OperatorPlus(scaledOffset, v0_In, out var difference);
-            ops.OperatorMultiply_Scale(difference, damping_In, out var optimized);
+            AdC.OperatorPlus(scaledOffset, v0_In, out var difference);
+            AdC.OperatorMultiply_Scale(difference, damping_In, out var optimized);
             Velocity = v0_In;
-            ops.OperatorMultiply_Scale(v0_In, damping_In, out var scaledVelocity);
+            AdC.OperatorMultiply_Scale(v0_In, damping_In, out var scaledVelocity);
             // sum mixes the optimized term with damping·v0. Only its negation is stored, as
             // opta32.
-            ops.OperatorPlus(optimized, scaledVelocity, out var sum);
+            AdC.OperatorPlus(optimized, scaledVelocity, out var sum);
             OptimizedVelocity = optimized;
-            ops.OperatorMultiply_Scale(optimized, damping_In, out var accelerationFactor);
+            AdC.OperatorMultiply_Scale(optimized, damping_In, out var accelerationFactor);
             opta31 = accelerationFactor;
-            ops.OperatorMinus_Negate(sum, out var negatedSum);
+            AdC.OperatorMinus_Negate(sum, out var negatedSum);
             opta32 = negatedSum;
             diffv = difference;
             Offset = offset;
@@ -121,7 +121,6 @@ namespace _VL_Animation_.Animation.Functions.OscillatorFunction
         public override OscillatorFunctionDMP_C<TDomain, TCoDomain> Sample_(TDomain t_In, out TCoDomain p_Out, out TCoDomain v_Out, out TCoDomain a_Out)
         {
             __GetContext__();
-            var ops = default(AdC);
             float dampingValue = damping;
             TCoDomain velocity = Velocity;
             TCoDomain optimizedVelocity = OptimizedVelocity;
@@ -133,27 +132,27 @@ namespace _VL_Animation_.Animation.Functions.OscillatorFunction
             // The exponent is −damping·t, scaled in the time type first. That way any TDomain that
             // can scale and convert to a double works here.
             float negatedDamping = -dampingValue;
-            ops.OperatorMultiply_Scale(t_In, negatedDamping, out var exponentTime);
-            ops.ToFloat64(exponentTime, out var exponent);
+            AdC.OperatorMultiply_Scale(t_In, negatedDamping, out var exponentTime);
+            AdC.ToFloat64(exponentTime, out var exponent);
             // The exponent is computed in double but the factor is narrowed to float. For large
             // damping·t it underflows to 0, which freezes the output at Anchor with zero velocity
             // and zero acceleration.
             float decay = VL.Lib.Primitive.IntegerConversions.ToFloat32(System.Math.Exp(exponent));
             // Time is also needed as a float, because the polynomial coefficients are scaled by a
             // float.
-            ops.ToFloat32(t_In, out var time);
-            ops.OperatorMultiply_Scale(optimizedVelocity, time, out var velocityChange);
-            ops.OperatorMinus(velocity, velocityChange, out var velocityTerm);
-            ops.OperatorMultiply_Scale(velocityTerm, decay, out var velocityResult);
-            ops.OperatorMultiply_Scale(difference, time, out var positionChange);
-            ops.OperatorPlus(offset, positionChange, out var positionTerm);
+            AdC.ToFloat32(t_In, out var time);
+            AdC.OperatorMultiply_Scale(optimizedVelocity, time, out var velocityChange);
+            AdC.OperatorMinus(velocity, velocityChange, out var velocityTerm);
+            AdC.OperatorMultiply_Scale(velocityTerm, decay, out var velocityResult);
+            AdC.OperatorMultiply_Scale(difference, time, out var positionChange);
+            AdC.OperatorPlus(offset, positionChange, out var positionTerm);
             // Only the displacement decays. Anchor is added afterwards so that the motion settles
             // on p1 rather than on zero.
-            ops.OperatorMultiply_Scale(positionTerm, decay, out var decayedPosition);
-            ops.OperatorPlus(anchor, decayedPosition, out var positionResult);
-            ops.OperatorMultiply_Scale(accelerationFactor, time, out var accelerationChange);
-            ops.OperatorPlus(accelerationChange, accelerationOffset, out var accelerationTerm);
-            ops.OperatorMultiply_Scale(accelerationTerm, decay, out var accelerationResult);
+            AdC.OperatorMultiply_Scale(positionTerm, decay, out var decayedPosition);
+            AdC.OperatorPlus(anchor, decayedPosition, out var positionResult);
+            AdC.OperatorMultiply_Scale(accelerationFactor, time, out var accelerationChange);
+            AdC.OperatorPlus(accelerationChange, accelerationOffset, out var accelerationTerm);
+            AdC.OperatorMultiply_Scale(accelerationTerm, decay, out var accelerationResult);
             p_Out = positionResult;
             v_Out = velocityResult;
             a_Out = accelerationResult;
@@ -200,21 +199,20 @@ namespace _VL_Animation_.Animation.Functions.OscillatorFunction
             // InsufficientExecutionStackException instead of letting the process crash on
             // overflow.
             RuntimeHelpers.EnsureSufficientExecutionStack();
-            var ops = default(AdM);
-            ops.CreateDefault(out var defaultOffset);
+            AdM.CreateDefault(out var defaultOffset);
             Offset = defaultOffset;
-            ops.CreateDefault(out var defaultAnchor);
+            AdM.CreateDefault(out var defaultAnchor);
             Anchor = defaultAnchor;
             damping = 0f;
-            ops.CreateDefault(out var defaultVelocity);
+            AdM.CreateDefault(out var defaultVelocity);
             Velocity = defaultVelocity;
-            ops.CreateDefault(out var defaultOptimizedVelocity);
+            AdM.CreateDefault(out var defaultOptimizedVelocity);
             OptimizedVelocity = defaultOptimizedVelocity;
-            ops.CreateDefault(out var defaultDifference);
+            AdM.CreateDefault(out var defaultDifference);
             diffv = defaultDifference;
-            ops.CreateDefault(out var defaultAccelerationOffset);
+            AdM.CreateDefault(out var defaultAccelerationOffset);
             opta32 = defaultAccelerationOffset;
-            ops.CreateDefault(out var defaultAccelerationFactor);
+            AdM.CreateDefault(out var defaultAccelerationFactor);
             opta31 = defaultAccelerationFactor;
             Offset = p10_In;
             Anchor = p1_In;
@@ -235,21 +233,20 @@ namespace _VL_Animation_.Animation.Functions.OscillatorFunction
         public override OscillatorFunctionDMP_C<TDomain, TCoDomain> __CreateDefault__<AdM>()
         {
             _ = NodeContext.Default;
-            var ops = default(AdM);
-            ops.CreateDefault(out var defaultOffset);
+            AdM.CreateDefault(out var defaultOffset);
             Offset = defaultOffset;
-            ops.CreateDefault(out var defaultAnchor);
+            AdM.CreateDefault(out var defaultAnchor);
             Anchor = defaultAnchor;
             damping = 0f;
-            ops.CreateDefault(out var defaultVelocity);
+            AdM.CreateDefault(out var defaultVelocity);
             Velocity = defaultVelocity;
-            ops.CreateDefault(out var defaultOptimizedVelocity);
+            AdM.CreateDefault(out var defaultOptimizedVelocity);
             OptimizedVelocity = defaultOptimizedVelocity;
-            ops.CreateDefault(out var defaultDifference);
+            AdM.CreateDefault(out var defaultDifference);
             diffv = defaultDifference;
-            ops.CreateDefault(out var defaultAccelerationOffset);
+            AdM.CreateDefault(out var defaultAccelerationOffset);
             opta32 = defaultAccelerationOffset;
-            ops.CreateDefault(out var defaultAccelerationFactor);
+            AdM.CreateDefault(out var defaultAccelerationFactor);
             opta31 = defaultAccelerationFactor;
             return this;
         }

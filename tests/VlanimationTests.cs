@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using Stride.Core.Mathematics;
+using VL.Core;
+using VL.Lib.Animation;
+using _VL_Animation_;
+using _VL_Animation_.Animation;
+using Xunit;
+
+// The animation document's nodes as the host runs them: created through their own Create, the frame
+// clock advanced once a frame, then Update.
+public class VlanimationTests
+{
+    const double Dt = 1.0 / 60;
+
+    // Runs the damper toward 10 and returns its position 0.5 s after the first frame.
+    static float DamperAtHalfSecond(AppHost appHost, float cycles)
+    {
+        var oscillator = Oscillator_P.Create(appHost.RootContext, appHost.FrameClock);
+        float position = 0;
+        for (int frame = 0; frame <= 30; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            oscillator = oscillator.Update(10f, 1f, cycles, false, false, false, out position, out _, out _, out _, out _);
+        }
+        return position;
+    }
+
+    [Fact]
+    public void OscillatorMovesTowardGotoPositionCriticallyDampedOrOscillating()
+    {
+        using var appHost = Host.Setup();
+        // Damping 2π / Filter Time: p = 10 − 10·(1 + π)·e^(−π) after half the filter time.
+        Assert.Equal(10 - 10 * (1 + Math.PI) * Math.Exp(-Math.PI), DamperAtHalfSecond(appHost, 0), 3);
+        // One cycle per filter time overshoots: p = 10 − 10·e^(−π)·cos π.
+        Assert.Equal(10 + 10 * Math.Exp(-Math.PI), DamperAtHalfSecond(appHost, 1), 3);
+    }
+
+    [Fact]
+    public void DamperFunctionSamplesCriticallyDampedMotion()
+    {
+        using var appHost = Host.Setup();
+        var damper = Damper_P.Create(appHost.RootContext, appHost.FrameClock);
+        appHost.FrameClock.Advance(Dt);
+        damper = damper.Update(1f, 1f, false, false, false, out _, out _, out _, out var function, out var changed);
+        Assert.True(changed);
+        function.Construct(0, 10f, 0f, 2f, 0f, 0f, 4f).Sample(1, out var p, out var v, out var a);
+        Assert.Equal(4.0601f, p, 3);
+        Assert.Equal(-5.4134f, v, 3);
+        Assert.Equal(5.4134f, a, 3);
+    }
+
+    [Theory]
+    [InlineData(false, 0.9f, 0.1f)]   // straight from 0.9 to 0.1
+    [InlineData(true, 0.9f, 1.1f)]    // the short way around the cycle ends at 1.1
+    public void DamperJumpAndCyclicTarget(bool cyclic, float start, float end)
+    {
+        using var appHost = Host.Setup();
+        var damper = Damper_P.Create(appHost.RootContext, appHost.FrameClock);
+        appHost.FrameClock.Advance(Dt);
+        damper = damper.Update(start, 1f, false, true, false, out var position, out var velocity, out _, out _, out _);
+        Assert.Equal(start, position);
+        Assert.Equal(0f, velocity);
+        for (int frame = 0; frame < 600; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            damper = damper.Update(0.1f, 1f, cyclic, false, false, out position, out _, out _, out _, out _);
+        }
+        Assert.Equal(end, position, 3);
+    }
+
+    [Fact]
+    public void FastDamperSpringsTowardGotoAndJumps()
+    {
+        using var appHost = Host.Setup();
+        var damper = Damper_Fast_P<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext, appHost.FrameClock);
+        float position = 0, velocity = 0, first = 0;
+        for (int frame = 0; frame < 60; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            damper = damper.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(5f, 1f, out position, out velocity);
+            if (frame == 0)
+                first = position;
+        }
+        // c = 12·(1/60) = 0.2, damping 2: the first step moves 5·0.04/1.44.
+        Assert.Equal(5f * 0.04f / 1.44f, first, 5);
+        Assert.InRange(position, 4.9f, 5f);
+        var spring = damper.Jump().__p_OZc5kACWL6mPqPJzAo3HBm;
+        Assert.Equal((5f, 0f), (spring.Position, spring.Velocity));
+    }
+
+    [Fact]
+    public void FastSpringStaysStableAfterAStall()
+    {
+        using var appHost = Host.Setup();
+        var spring = Oscillator_Fast_P<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext, appHost.FrameClock);
+        // Filter Time 0.5 and a 3 s stall: dt is capped to 1, c = 24, no overshoot.
+        appHost.FrameClock.Advance(3);
+        spring = spring.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(1f, 0.5f, 2f, out var position, out _);
+        Assert.Equal(576f / 625f, position, 5);
+    }
+}
