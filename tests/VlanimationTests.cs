@@ -99,4 +99,31 @@ public class VlanimationTests
         spring = spring.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(1f, 0.5f, 2f, out var position, out _);
         Assert.Equal(576f / 625f, position, 5);
     }
+
+    [Fact]
+    public void DelayOutputsTheValueInsertedDurationAgo()
+    {
+        using var appHost = Host.Setup();
+        var delay = Delay_P<string>.Create<DelayDefaults>(appHost.RootContext, appHost.FrameClock);
+        string output;
+        int count;
+        foreach (var (time, value) in new[] { (8.5, "a"), (8.9, "b"), (9.4, "c") })
+        {
+            appHost.FrameClock.Advance(time - appHost.FrameClock.Time.Seconds);
+            delay = delay.Update(value, true, 1f, null, false, out output, out count);
+            Assert.Null(output);
+        }
+        appHost.FrameClock.Advance(0.6);
+        delay = delay.Update("x", false, 1f, null, false, out output, out count);
+        Assert.Equal(("b", 3), (output, count));
+        appHost.FrameClock.Advance(0.5);
+        delay = delay.Update("x", false, 1f, null, false, out output, out count);
+        Assert.Equal(("c", 1), (output, count));
+    }
+}
+
+public struct DelayDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<double>
+{
+    public static void CreateDefault(out string Output_Out) => Output_Out = null;
+    public static void CreateDefault(out double Output_Out) => Output_Out = 0;
 }
