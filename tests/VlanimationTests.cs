@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using VL.Lib.Collections;
 using Stride.Core.Mathematics;
 using VL.Core;
 using VL.Lib.Animation;
@@ -120,10 +122,45 @@ public class VlanimationTests
         delay = delay.Update("x", false, 1f, null, false, out output, out count);
         Assert.Equal(("c", 1), (output, count));
     }
+
+    [Fact]
+    public void TrackRecordsKeyframesFromRecordStart()
+    {
+        using var appHost = Host.Setup();
+        var track = Track_P<float>.Create(appHost.RootContext, appHost.FrameClock);
+        appHost.FrameClock.Advance(12.5);
+        track = track.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(3f, false, true, false, default, out _, out _);
+        appHost.FrameClock.Advance(0.1);
+        track = track.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(4f, false, true, false, default, out var keyframes, out var duration);
+        Assert.Equal(new[] { (0f, 3f), (12.6f - 12.5f, 4f) }, keyframes.Select(k => (k.Key, k.Value)));
+        Assert.Equal(12.6f - 12.5f, duration);
+    }
+
+    [Fact]
+    public void SequencerPlaysInitialKeyframesAtSeekTime()
+    {
+        using var appHost = Host.Setup();
+        var sequencer = Sequencer_P<float>.Create(appHost.RootContext);
+        var keys = Spread<KeyValuePair<float, float>>.Create(new KeyValuePair<float, float>(0, 0), new KeyValuePair<float, float>(1, 10));
+        appHost.FrameClock.Advance(Dt);
+        sequencer = sequencer.Update<SequencerFloat>(0f, keys, true, false, 1f, true, 0.25f, false, false, out var value, out var keyframes, out var duration, out var position);
+        Assert.Equal((2.5f, 2, 1f, 0.25f), (value, keyframes.Count, duration, position));
+    }
 }
 
 public struct DelayDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<double>
 {
     public static void CreateDefault(out string Output_Out) => Output_Out = null;
     public static void CreateDefault(out double Output_Out) => Output_Out = 0;
+}
+
+public struct SequencerFloat : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>, _CoreLibBasics_.Math.IAdaptiveOperatorGreater<float>, _CoreLibBasics_.Math.IAdaptiveLerp<float>,
+    _CoreLibBasics_.Math.IAdaptiveOperatorLessThan<float>, _CoreLibBasics_.Math.IAdaptiveOperatorLess<float>, _CoreLibBasics_.Math.IAdaptiveOperatorGreaterThan<float>
+{
+    public static void CreateDefault(out float Output_Out) => Output_Out = 0;
+    public static void OperatorGreater(float a, float b, out bool r) => _CoreLibBasics_.Primitive.Float32._Operations_.OperatorGreater(a, b, out r);
+    public static void OperatorGreaterThan(float a, float b, out bool r) => _CoreLibBasics_.Primitive.Float32._Operations_.OperatorGreaterThan(a, b, out r);
+    public static void OperatorLess(float a, float b, out bool r) => _CoreLibBasics_.Primitive.Float32._Operations_.OperatorLess(a, b, out r);
+    public static void OperatorLessThan(float a, float b, out bool r) => _CoreLibBasics_.Primitive.Float32._Operations_.OperatorLessThan(a, b, out r);
+    public static void Lerp(float a, float b, float s, out float r) => _CoreLibBasics_.Primitive.Float32._Operations_.Lerp(a, b, s, out r);
 }

@@ -240,11 +240,7 @@ namespace _VL_Animation_.Animation
         /// </summary>
         protected override VL.Core.IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values)
 		{
-			VL.AppServices.CompilationHelper.GetValueOrExisting(values, nameof(Spread), ref Spread);
-			VL.AppServices.CompilationHelper.GetValueOrExisting(values, nameof(Clock), ref Clock);
-			VL.AppServices.CompilationHelper.GetValueOrExisting(values, nameof(@__p_SecIa53DwHiLjqisfdWs2y), ref @__p_SecIa53DwHiLjqisfdWs2y);
-			VL.AppServices.CompilationHelper.GetValueOrExisting(values, nameof(@__p_D1KjpEafVEVNsxsTWgdPUp), ref @__p_D1KjpEafVEVNsxsTWgdPUp);
-            return this.@__WITH__(Spread, Clock, @__p_SecIa53DwHiLjqisfdWs2y, @__p_D1KjpEafVEVNsxsTWgdPUp);
+            return this.@__WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting(values, nameof(Spread), ref Spread), VL.AppServices.CompilationHelper.GetValueOrExisting(values, nameof(Clock), ref Clock), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_SeqLa38CvXhGkrckmjAa3s", ref @__p_SecIa53DwHiLjqisfdWs2y), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_D1OqrPenYKTIvghDDdlIUd", ref @__p_D1KjpEafVEVNsxsTWgdPUp));
         }
         
         internal Track_P<T> @__WITH__(VL.Lib.Collections.SpreadBuilder<System.Collections.Generic.KeyValuePair<float, T>> Spread, VL.Lib.Animation.IClock Clock, _CoreLibBasics_.Control.TogEdge_P @__p_SecIa53DwHiLjqisfdWs2y, _CoreLibBasics_.Control.SPH_P<float> @__p_D1KjpEafVEVNsxsTWgdPUp)
