@@ -146,6 +146,25 @@ public class VlanimationTests
         sequencer = sequencer.Update<SequencerFloat>(0f, keys, true, false, 1f, true, 0.25f, false, false, out var value, out var keyframes, out var duration, out var position);
         Assert.Equal((2.5f, 2, 1f, 0.25f), (value, keyframes.Count, duration, position));
     }
+
+    [Fact]
+    public void WandererStepsSpeedLongAndResetsIntoTheRange()
+    {
+        using var appHost = Host.Setup();
+        var wanderer = _VL_Animation_.Animation.FrameBased.Wanderer__3D_P.Create(appHost.RootContext, new Vector3(0.5f, 0, 0), appHost.FrameClock);
+        var previous = new Vector3(0.5f, 0, 0);
+        for (int frame = 0; frame < 10; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            wanderer = wanderer.Update(Vector3.Zero, new Vector3(2), VL.Lib.Mathematics.RangeMapping.Mirror, Vector3.UnitX, 0f, new Vector3(0.5f), 0.01f, 1f, false, true, out var position);
+            Assert.Equal(0.01f, (position - previous).Length(), 4);
+            previous = position;
+        }
+        // Reset moves to Start clamped into Center ± Width / 2.
+        var outside = _VL_Animation_.Animation.FrameBased.Wanderer__3D_P.Create(appHost.RootContext, new Vector3(5, 0, 0), appHost.FrameClock);
+        outside.Update(Vector3.Zero, new Vector3(2), VL.Lib.Mathematics.RangeMapping.Mirror, Vector3.UnitX, 0f, new Vector3(0.5f), 0.01f, 1f, true, true, out var reset);
+        Assert.Equal(new Vector3(1, 0, 0), reset);
+    }
 }
 
 public struct DelayDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<double>

@@ -15,7 +15,6 @@ using VL.Core.Utils;
 using VL.Lib.Animation;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Mathematics;
-using VL.Core.Diagnostics;
 using VL.Model;
 
 #pragma warning disable CS0108 // Member hides inherited member; missing new keyword
