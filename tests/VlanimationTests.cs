@@ -165,6 +165,18 @@ public class VlanimationTests
         outside.Update(Vector3.Zero, new Vector3(2), VL.Lib.Mathematics.RangeMapping.Mirror, Vector3.UnitX, 0f, new Vector3(0.5f), 0.01f, 1f, true, true, out var reset);
         Assert.Equal(new Vector3(1, 0, 0), reset);
     }
+
+    [Fact]
+    public void BezierSegmentsLerpPointByPoint()
+    {
+        using var appHost = Host.Setup();
+        _VL_Bezier_Cubic_.__AdaptiveImplementations__Ve9QvEWam1QMhGjejnDn64.CreateDefault(out _VL_Bezier_Cubic_.Math.BezierSegment_R<Vector3> zero);
+        var target = zero.Join(new Vector3(4, 8, 0), new Vector3(8, 0, 0), new Vector3(0, 4, 0), new Vector3(4, 4, 4));
+        _VL_Bezier_Cubic_.__AdaptiveImplementations__Ve9QvEWam1QMhGjejnDn64.Lerp(zero, target, 0.25f, out var quarter);
+        quarter.Split(out var p0, out var p1, out var p2, out var p3);
+        Assert.Equal(new[] { new Vector3(1, 2, 0), new Vector3(2, 0, 0), new Vector3(0, 1, 0), new Vector3(1) }, new[] { p0, p1, p2, p3 });
+        Assert.Equal(Vector3.Zero, zero.P3);
+    }
 }
 
 public struct DelayDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<double>
