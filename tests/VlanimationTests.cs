@@ -177,6 +177,27 @@ public class VlanimationTests
         Assert.Equal(new[] { new Vector3(1, 2, 0), new Vector3(2, 0, 0), new Vector3(0, 1, 0), new Vector3(1) }, new[] { p0, p1, p2, p3 });
         Assert.Equal(Vector3.Zero, zero.P3);
     }
+
+    [Fact]
+    public void RandomValuesFollowTheSeedWithinTheirRange()
+    {
+        using var appHost = Host.Setup();
+        _VL_Random_.__AdaptiveNodeLookup__UNEp0IfLnzzQSREnB6DIOD.CreateDefault(out var generator);
+        var range = new Optional<VL.Lib.Mathematics.Range<Vector3>>(new VL.Lib.Mathematics.Range<Vector3>(new Vector3(-1), new Vector3(1, 2, 3)));
+        var (a, b) = (new Random(7), new Random(7));
+        var units = new System.Collections.Generic.HashSet<int>();
+        for (int i = 0; i < 50; i++)
+        {
+            _VL_Random_.__AdaptiveNodeLookup__UNEp0IfLnzzQSREnB6DIOD.NextValue(a, range, out Vector3 v);
+            _VL_Random_.__AdaptiveNodeLookup__UNEp0IfLnzzQSREnB6DIOD.NextValue(b, range, out Vector3 w);
+            Assert.Equal(v, w);
+            Assert.True(v.X is >= -1 and <= 1 && v.Y is >= -1 and <= 2 && v.Z is >= -1 and <= 3);
+            // Without a range the unit range 0..1 is used; both ends come up for whole numbers.
+            _VL_Random_.__AdaptiveNodeLookup__UNEp0IfLnzzQSREnB6DIOD.NextValue(generator.Random, default(Optional<VL.Lib.Mathematics.Range<int>>), out int unit);
+            units.Add(unit);
+        }
+        Assert.Equal(new[] { 0, 1 }, units.OrderBy(u => u));
+    }
 }
 
 public struct DelayDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<double>

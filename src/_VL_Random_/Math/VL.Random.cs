@@ -58,7 +58,7 @@ namespace _VL_Random_.Math
                 // looping until the stack overflows.
                 if (__instanceBeingConstructed__ is not null)
                 {
-                    return ReportRecursive(__instanceBeingConstructed__);
+                    return VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
                 }
 
                 try
@@ -82,8 +82,8 @@ namespace _VL_Random_.Math
                 {
                     // Disposal of the managed fields sits in finally so it runs even if earlier
                     // disposal steps throw; the generator goes before the cache.
-                    ShieldedDisposeForManagedFields(__p_NQQRdEyFLkyQMBVoIcFWLP);
-                    ShieldedDisposeForManagedFields(__cache_IaB1eVgwXANMayrmHur2nU);
+                    VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_NQQRdEyFLkyQMBVoIcFWLP);
+                    VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__cache_IaB1eVgwXANMayrmHur2nU);
                 }
             }
 
@@ -123,9 +123,9 @@ namespace _VL_Random_.Math
             protected override IVLObject __With__(IReadOnlyDictionary<string, object> values)
             {
                 return __WITH__(
-                GetValueOrExisting(values, "Last", ref Last),
-                GetValueOrExisting(values, "__p_NQQRdEyFLkyQMBVoIcFWLP", ref __p_NQQRdEyFLkyQMBVoIcFWLP),
-                GetValueOrExisting(values, "__cache_IaB1eVgwXANMayrmHur2nU", ref __cache_IaB1eVgwXANMayrmHur2nU));
+                VL.AppServices.CompilationHelper.GetValueOrExisting(values, "Last", ref Last),
+                VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_NQQRdEyFLkyQMBVoIcFWLP", ref __p_NQQRdEyFLkyQMBVoIcFWLP),
+                VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__cache_IaB1eVgwXANMayrmHur2nU", ref __cache_IaB1eVgwXANMayrmHur2nU));
             }
 
             internal Random_P<T> __WITH__(T Last, RandomGenerator_R __p_NQQRdEyFLkyQMBVoIcFWLP, CacheManager<ValueTuple, ValueTuple<T>> __cache_IaB1eVgwXANMayrmHur2nU)
@@ -209,7 +209,7 @@ namespace _VL_Random_.Math
             {
                 if (__instanceBeingConstructed__ is not null)
                 {
-                    return ReportRecursive(__instanceBeingConstructed__);
+                    return VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
                 }
 
                 try

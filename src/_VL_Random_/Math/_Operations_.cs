@@ -1,0 +1,144 @@
+using System;
+using Stride.Core.Mathematics;
+using VL.AppServices.CompilerServices;
+using VL.Core;
+using VL.Core.CompilerServices;
+using VL.Core.Import;
+using VL.Lib.Mathematics;
+
+namespace _VL_Random_.Math
+{
+    /// <summary>
+    /// NextValue draws the next value from the generator within the range, both ends included for
+    /// whole numbers; without a range it uses the type's unit range. Vectors, integer tuples and
+    /// colors draw each component within the matching components of the range.
+    /// </summary>
+    public static class _Operations_
+    {
+        static int I(Random r, int a, int b) => r.Next(global::System.Math.Min(a, b), global::System.Math.Max(a, b) + 1);
+
+        static long L(Random r, long a, long b) => r.NextInt64(global::System.Math.Min(a, b), global::System.Math.Max(a, b) + 1);
+
+        static float F(Random r, float a, float b) => a + (b - a) * r.NextSingle();
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Ab1cDe2FgH3iJk4LmN5oPq")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<int>> Range_In, [Pin(Name = "Result")] out int Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<int> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = I(r, a, b);
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Bc2dEf3GhI4jKl5MnO6pQr")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<long>> Range_In, [Pin(Name = "Result")] out long Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<long> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = L(r, a, b);
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Cd3eFg4HiJ5kLm6NoP7qRs")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<float>> Range_In, [Pin(Name = "Result")] out float Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<float> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = F(r, a, b);
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "De4fGh5IjK6lMn7OpQ8rSt")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<byte>> Range_In, [Pin(Name = "Result")] out byte Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<byte> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = (byte)I(r, a, b);
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Ef5gHi6JkL7mNo8PqR9sTu")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Int2>> Range_In, [Pin(Name = "Result")] out Int2 Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<Int2> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = new Int2(I(r, a.X, b.X), I(r, a.Y, b.Y));
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Fg6hIj7KlM8nOp9QrS1tUv")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<double>> Range_In, [Pin(Name = "Result")] out double Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<double> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = a + (b - a) * r.NextDouble();
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Gh7iJk8LmN9oPq1RsT2uVw")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Int3>> Range_In, [Pin(Name = "Result")] out Int3 Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<Int3> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = new Int3(I(r, a.X, b.X), I(r, a.Y, b.Y), I(r, a.Z, b.Z));
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Hi8jKl9MnO1pQr2StU3vWx")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Int4>> Range_In, [Pin(Name = "Result")] out Int4 Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<Int4> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = new Int4(I(r, a.X, b.X), I(r, a.Y, b.Y), I(r, a.Z, b.Z), I(r, a.W, b.W));
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Ij9kLm1NoP2qRs3TuV4wXy")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Vector2>> Range_In, [Pin(Name = "Result")] out Vector2 Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<Vector2> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = new Vector2(F(r, a.X, b.X), F(r, a.Y, b.Y));
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Jk1lMn2OpQ3rSt4UvW5xYz")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Vector3>> Range_In, [Pin(Name = "Result")] out Vector3 Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<Vector3> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = new Vector3(F(r, a.X, b.X), F(r, a.Y, b.Y), F(r, a.Z, b.Z));
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Kl2mNo3PqR4sTu5VwX6yZa")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Vector4>> Range_In, [Pin(Name = "Result")] out Vector4 Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<Vector4> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = new Vector4(F(r, a.X, b.X), F(r, a.Y, b.Y), F(r, a.Z, b.Z), F(r, a.W, b.W));
+        }
+
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Lm3nOp4QrS5tUv6WxY7zAb")]
+        [Name("Random")]
+        public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Color4>> Range_In, [Pin(Name = "Result")] out Color4 Result_Out)
+        {
+            __AdaptiveImplementations__UNEp0IfLnzzQSREnB6DIOD.UnitRange(out Range<Color4> unit);
+            var r = Input_In;
+            var (a, b) = Range_In.TryGetValue(unit);
+            Result_Out = new Color4(F(r, a.R, b.R), F(r, a.G, b.G), F(r, a.B, b.B), F(r, a.A, b.A));
+        }
+    }
+}
