@@ -198,6 +198,24 @@ public class VlanimationTests
         }
         Assert.Equal(new[] { 0, 1 }, units.OrderBy(u => u));
     }
+
+    static Spread<Spread<float>> Grid(params float[][] rows) => Spread<Spread<float>>.Create(rows.Select(r => Spread<float>.Create(r)).ToArray());
+
+    [Fact]
+    public void BSplineSurfaceSamplesTheControlPointGrid()
+    {
+        using var appHost = Host.Setup();
+        var surface = _VallaTix_.Math.Surfaces.BSplineSurface_P<float>.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        // Degree 1 on 2 × 2 control points, laid out [y][x]: bilinear.
+        surface = surface.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(new Int2(2, 2), new Int2(3, 3), new Int2(1, 1), Grid(new[] { 0f, 1f }, new[] { 2f, 3f }), out var bilinear);
+        Assert.Equal(new[] { 0f, 0.5f, 1f, 1f, 1.5f, 2f, 2f, 2.5f, 3f }, bilinear.SelectMany(row => row));
+        // Cubic on 4 × 4 equal control points: the weights sum to 1, so every sample is that value.
+        var sevens = Grid(Enumerable.Repeat(Enumerable.Repeat(7f, 4).ToArray(), 4).ToArray());
+        surface = surface.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(new Int2(4, 4), new Int2(5, 3), new Int2(3, 3), sevens, out var flat);
+        Assert.Equal(3, flat.Count);
+        Assert.All(flat, row => { Assert.Equal(5, row.Count); Assert.All(row, v => Assert.Equal(7f, v, 5)); });
+    }
 }
 
 public struct DelayDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<double>

@@ -4,7 +4,6 @@ namespace _VallaTix_.Math.Surfaces
   using System;
   using System.Runtime.CompilerServices;
   using VL.Core;
-  using VL.Core.Diagnostics;
   using VL.Core.CompilerServices;
   using VL.Lib.Collections;
   using _VL_Collections_.Collections;
