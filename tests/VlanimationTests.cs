@@ -216,6 +216,28 @@ public class VlanimationTests
         Assert.Equal(3, flat.Count);
         Assert.All(flat, row => { Assert.Equal(5, row.Count); Assert.All(row, v => Assert.Equal(7f, v, 5)); });
     }
+
+    [Fact]
+    public void DeNiroMovesWithinAccelerationAndMaxVelocityAndArrivesAtRest()
+    {
+        using var appHost = Host.Setup();
+        var deNiro = DeNiro_P.Create(appHost.RootContext, appHost.FrameClock);
+        float position = 0, velocity = 0, maxVelocity = 0;
+        for (int frame = 1; frame <= 180; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            deNiro = deNiro.Update(VL.Lib.Animation.TMUpdateFilterGraph.OnAnyConditionsChanged, 1f, true, 0f, 0f, false, false, VL.Lib.Animation.TMDeNiroInputSelect.nisInput, 0, 1, false, 0, 1, false, out position, out velocity, out var acceleration);
+            Assert.InRange(acceleration, -1.0001f, 1.0001f);
+            maxVelocity = Math.Max(maxVelocity, velocity);
+            if (frame == 60)
+                Assert.Equal(0.5f, position, 1);
+        }
+        // Accelerating at 1 to the middle and braking at 1: a top speed of 1 after 1 s, at rest on the goal after 2 s.
+        Assert.InRange(maxVelocity, 0.95f, 1f);
+        Assert.Equal((1f, 0f), (position, velocity));
+        deNiro.Update(VL.Lib.Animation.TMUpdateFilterGraph.OnAnyConditionsChanged, 1f, true, 3f, 0f, false, false, VL.Lib.Animation.TMDeNiroInputSelect.nisInput, 0, 1, false, 0, 1, true, out position, out _, out _);
+        Assert.Equal(3f, position);
+    }
 }
 
 public struct DelayDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<double>
