@@ -7,6 +7,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Logging;
 using VL.Core;
 
 public static class Host
@@ -15,16 +17,28 @@ public static class Host
 
     public static Assembly Library => typeof(_Audio_.Audio.AudioApplication_P).Assembly;
 
-    /// <summary>Makes a new app host current and configures the project's IStartup classes on it.</summary>
+    /// <summary>Makes a new app host current and runs the project's IStartup classes on it: configuration,
+    /// logging, then Configure.</summary>
     public static AppHost Setup()
     {
         var appHost = new AppHost { SynchronizationContext = new FrameSynchronizationContext() };
         appHost.MakeCurrent();
-        foreach (var type in Library.GetTypes().Where(t => typeof(IStartup).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface))
+        var startups = Library.GetTypes()
+            .Where(t => typeof(IStartup).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface)
+            .Select(t => (IStartup)Activator.CreateInstance(t))
+            .ToList();
+        var configuration = new ConfigurationBuilder();
+        foreach (var startup in startups)
+            startup.SetupConfiguration(appHost, configuration);
+        appHost.Configuration = configuration.Build();
+        appHost.LoggerFactory.Dispose();
+        appHost.LoggerFactory = LoggerFactory.Create(logging =>
         {
-            var startup = (IStartup)Activator.CreateInstance(type);
+            foreach (var startup in startups)
+                startup.SetupLogging(appHost, logging);
+        });
+        foreach (var startup in startups)
             startup.Configure(appHost);
-        }
         return appHost;
     }
 
