@@ -2,12 +2,8 @@ using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
 using VL.Lib.Basics.Imaging;
-using VL.Lib.Basics.Interaction;
-using VL.Lib.Basics.Video;
-using VL.Serialization.Raw;
 
 using global::VL.Lib.Collections;
-using global::VL.Lib.Basics.Video;
 using global::System;
 // Disable warning about unused variables, global import e.g. for non-existing namespaces.
 #pragma warning disable CS0105

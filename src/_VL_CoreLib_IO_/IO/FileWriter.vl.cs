@@ -5,7 +5,6 @@ using VL.Lib.Basics.Resources;
 using VL.Core;
 using VL.Lib.Collections;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
 using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.Model;

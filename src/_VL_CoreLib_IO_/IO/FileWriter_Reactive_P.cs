@@ -82,7 +82,7 @@ public sealed class FileWriter_Reactive_P : VL.Core.PatchedObject<FileWriter_Rea
   ///<param name="Node_Context" Visibility="Internal">Compiler internal parameter. Do not use.</param>
   [VL.Core.CompilerServices.CreateNew()]
   [VL.AppServices.CompilerServices.Element(DocumentId = "PcdEIeqrXeZQCL5lc35ctR", PersistentId = "OvnR7zP9Jh2QX6SJJinA2Z")]
-  [VL.Core.CompilerServices.ShowCategory(visible: true)]
+  [VL.Core.CompilerServices.ShowCategory(value: true)]
   [VL.Core.Import.Smell(SymbolSmell.Internal)]
   [return: VL.Core.Import.Pin(IsState = true)]
   public static FileWriter_Reactive_P Create([VL.Core.Import.Pin(Name = "Node Context", Visibility = PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
@@ -95,7 +95,7 @@ public sealed class FileWriter_Reactive_P : VL.Core.PatchedObject<FileWriter_Rea
   }
   
   [VL.AppServices.CompilerServices.Element]
-  [VL.Core.CompilerServices.ShowCategory(visible: true)]
+  [VL.Core.CompilerServices.ShowCategory(value: true)]
   [VL.Core.CompilerServices.CreateDefault()]
   [VL.Core.Import.Smell(SymbolSmell.Internal)]
   [return: VL.Core.Import.Pin(IsState = true)]
@@ -120,7 +120,7 @@ public sealed class FileWriter_Reactive_P : VL.Core.PatchedObject<FileWriter_Rea
   }
   
   [VL.AppServices.CompilerServices.Element(DocumentId = "PcdEIeqrXeZQCL5lc35ctR", PersistentId = "HsbsxANt2TsOqtGQpvU3MW")]
-  [VL.Core.CompilerServices.ShowCategory(visible: true)]
+  [VL.Core.CompilerServices.ShowCategory(value: true)]
   [VL.Core.Import.Smell(SymbolSmell.Internal)]
   [return: VL.Core.Import.Pin(IsState = true)]
   public FileWriter_Reactive_P Update([VL.Core.Import.Pin(Name = "File Path")] global::VL.Lib.IO.Path File_Path_In, 

@@ -225,7 +225,7 @@ namespace _VL_CoreLib_IO_.IO.Net
                 // for the lookup if none is.
                 using var frame = __GetAppHost__().MakeCurrentIfNone();
                 var endPoints = default(global::System.IObservable<global::System.Net.IPEndPoint>);
-                _Operations_.GetIPEndPointAsync(Host_Name_Or_Address_0, Port_1, out endPoints);
+                IPEndPoint._Operations_.GetIPEndPointAsync(Host_Name_Or_Address_0, Port_1, out endPoints);
                 return endPoints;
             }, on, out var V);
             Output_Out = V;

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Core.Import;
 using VL.Model;
-using VL.Lib.Basics.Video;
 using VL.Lib.Collections;
 using VL.Core.CompilerServices;
 using VL.AppServices.CompilerServices;
@@ -112,7 +110,7 @@ namespace _VL_CoreLib_IO_.IO
 			var _4 = __p_Vb7dQTEpEMyOxQm0qstjAr;
 			// Copy gates the read: the From file's stream provider is only pushed into the
 			// pipeline while Copy is true, so the file is not opened when Copy stays false.
-			ToObservable._Operations_.Update_H(_4, /* Read (Bytes) */ _2, _3, out _4, out var _5);
+			_VL_Reactive_.Reactive.ToObservable._Operations_.Update_H(_4, /* Read (Bytes) */ _2, _3, out _4, out var _5);
 			var _6 = __p_SU8PlXQohhnLl6LUz2jE0H;
 			var _7 = _6.Update(_5 /* ToObservable (Reactive) */);
 			var _8 = __p_Tq02xp6fpLvOFtEtoheLv3;
@@ -198,7 +196,7 @@ namespace _VL_CoreLib_IO_.IO
 			var _2 = __p_SU8PlXQohhnLl6LUz2jE0H;
 			_2 = new AsyncByteReader(__context__.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "SU4NyJUfwgfYz6PPr3xM5Y"));
 			var _3 = __p_Vb7dQTEpEMyOxQm0qstjAr;
-			ToObservable._Operations_.Create_H(__context__.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "Vb5aQAJvCObWsZv0qodyVh"), out _3);
+			_VL_Reactive_.Reactive.ToObservable._Operations_.Create_H(__context__.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "Vb5aQAJvCObWsZv0qodyVh"), out _3);
 			var _4 = __p_Tq02xp6fpLvOFtEtoheLv3;
 			_4 = new FileNode(__context__.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "Tq61mf0irTmLOaEfieqEt8"));
 			var _5 = __p_JmlOdDMpjBtLxc6jECBPYe;

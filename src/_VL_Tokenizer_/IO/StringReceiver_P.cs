@@ -10,7 +10,6 @@ using _VL_Reactive_.Reactive;
 using VL.Core;
 using VL.Lib.Collections;
 using VL.Lib.Text;
-using VL.ReactiveX.Internal;
 
 namespace _VL_Tokenizer_.IO
 {

@@ -8,7 +8,6 @@ using _VL_Collections_.Collections;
 using VL.Core;
 using VL.Lib.Collections;
 using VL.Lib.Text;
-using VL.ReactiveX.Internal;
 
 namespace _VL_Tokenizer_.IO
 {

@@ -10,11 +10,9 @@ using VL.Lib.Basics.Imaging;
 using VL.Lib.Basics.Resources;
 using VL.Core;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
 using VL.Core.Import;
 using VL.Lib.Collections;
 using VL.Lib.IO;
-using VL.Lib.Basics.Video;
 using VL.AppServices.CompilerServices;
 using VL.Model;
 #pragma warning disable CS0169, CS0649, CS8019, CS0105

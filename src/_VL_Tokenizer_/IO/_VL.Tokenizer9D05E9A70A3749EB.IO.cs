@@ -9,14 +9,12 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Text.Json;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Core.Import;
 using VL.Lib.Animation;
 using VL.Lib.Basics.Imaging;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 using VL.Lib.IO;
-using VL.Lib.IO.Notifications;
 
 #pragma warning disable 219, 162
 

@@ -101,7 +101,7 @@ namespace _VL_CoreLib_IO_.IO.Socket
         [ShowCategory(true)]
         [Smell(SymbolSmell.Internal)]
         [return: Pin(IsState = true)]
-        public UdpClient_Reactive_P Update([Pin(Name = "Datagrams")] IObservable<Datagram> Datagrams_In, [SerializedDefaultValue("0.0.0.0", false)] string Multicast_Address_In, [SerializedDefaultValue("True", false)][Pin(Name = "Enabled")] bool Enabled_In, [Pin(Name = "Is Open")] out bool Is_Open_Out)
+        public UdpClient_Reactive_P Update([Pin(Name = "Datagrams")] IObservable<VL.Lib.IO.Socket.Datagram> Datagrams_In, [SerializedDefaultValue("0.0.0.0", false)] string Multicast_Address_In, [SerializedDefaultValue("True", false)][Pin(Name = "Enabled")] bool Enabled_In, [Pin(Name = "Is Open")] out bool Is_Open_Out)
         {
             var context = this.__GetContext__();
 
@@ -139,7 +139,7 @@ namespace _VL_CoreLib_IO_.IO.Socket
             if (getCache.InputsChanged(inputs_))
             {
                 IResourceProvider<NetSocket> outputBind;
-                ObjectHelpers.IsAssigned((object)socketProvider, out var isAssigned, out var _);
+                VL.Lib.Primitive.Object.ObjectHelpers.IsAssigned((object)socketProvider, out var isAssigned, out var _);
                 // If no socket provider is assigned, there is nothing to attach the join to. The
                 // value is forwarded as is and the sender receives the same unassigned provider.
                 if (isAssigned)
