@@ -2,7 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Net;
+using System.Net.Sockets;
 using _VL_CoreLib_IO_.IO;
+using _VL_CoreLib_IO_.IO.Net;
+using _VL_CoreLib_IO_.IO.Socket;
 using VL.Lib.Collections;
 using VL.Lib.Text;
 using Xunit;
@@ -123,5 +127,102 @@ public class VlioTests : IDisposable
         });
         copier.Dispose();
         Assert.Equal("12345fghij", File.ReadAllText(PathOf("b")));
+    }
+
+    static int FreePort()
+    {
+        using var s = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+        return ((IPEndPoint)s.LocalEndPoint).Port;
+    }
+
+    [Theory]
+    [InlineData("127.0.0.1", "127.0.0.1", true)]
+    [InlineData("no address", "0.0.0.0", false)]
+    public void IPAddressParsesOrFallsBackToAny(string input, string expected, bool valid)
+    {
+        using var appHost = Host.Setup();
+        var node = IPAddress_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update(input, out var result, out var isValid);
+        Assert.Equal(IPAddress.Parse(expected), result);
+        Assert.Equal(valid, isValid);
+    }
+
+    [Fact]
+    public void IPsListsUpAdaptersWithoutLoopback()
+    {
+        using var appHost = Host.Setup();
+        var node = IPs_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update(false, false, out var addresses, out var names, out _, out var types, out var isUp);
+        var expected = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()
+            .Where(n => n.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up
+                && n.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Ethernet
+                && n.GetIPProperties().UnicastAddresses.Any(a => a.Address.AddressFamily == AddressFamily.InterNetwork))
+            .Select(n => n.Name);
+        Assert.Equal(expected, names);
+        Assert.Equal(names.Count, addresses.Count);
+        Assert.All(isUp, Assert.True);
+        Assert.DoesNotContain("lo", names);
+    }
+
+    [Theory]
+    [InlineData("127.0.0.1", "127.0.0.1")]
+    [InlineData("nowhere", "0.0.0.0")]
+    public void ToDatagramAddressesThePayload(string address, string expected)
+    {
+        using var appHost = Host.Setup();
+        var node = ToDatagram_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update(new byte[] { 1, 2, 3 }, address, 4444, out var datagram);
+        Assert.Equal(new IPEndPoint(IPAddress.Parse(expected), 4444), datagram.RemoteEndPoint);
+        Assert.Equal(new byte[] { 1, 2, 3 }, datagram.Payload.ToArray());
+    }
+
+    [Fact]
+    public void UdpClientSendsToTheRemoteAddress()
+    {
+        using var appHost = Host.Setup();
+        using var peer = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        peer.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+        peer.ReceiveTimeout = 5000;
+        var port = ((IPEndPoint)peer.LocalEndPoint).Port;
+        var client = UdpClient_P.Create(appHost.RootContext);
+        bool isOpen = false;
+        for (int frame = 1; frame <= 3; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            client = client.Update(Encoding.ASCII.GetBytes("abc"), frame == 2, "127.0.0.1", port, true, out isOpen);
+        }
+        var buffer = new byte[100];
+        var n = peer.Receive(buffer);
+        client.Dispose();
+        Assert.True(isOpen);
+        Assert.Equal("abc", Encoding.ASCII.GetString(buffer, 0, n));
+    }
+
+    [Fact]
+    public void UdpServerReceivesTheNewestDatagram()
+    {
+        using var appHost = Host.Setup();
+        var port = FreePort();
+        var server = UdpServer_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        server = server.Update("127.0.0.1", port, "0.0.0.0", true, out _, out var before, out var onDataBefore);
+        using var peer = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        peer.SendTo(Encoding.ASCII.GetBytes("abc"), new IPEndPoint(IPAddress.Loopback, port));
+        Spread<byte> output = null;
+        IPAddress address = null;
+        Frames(appHost, () =>
+        {
+            server = server.Update("127.0.0.1", port, "0.0.0.0", true, out output, out address, out var onData);
+            return onData;
+        });
+        server.Dispose();
+        Assert.Null(before);
+        Assert.False(onDataBefore);
+        Assert.Equal(new byte[] { 97, 98, 99 }, output.ToArray());
+        Assert.Equal(IPAddress.Loopback, address);
     }
 }

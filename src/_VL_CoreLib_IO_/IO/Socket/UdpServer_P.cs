@@ -97,9 +97,9 @@ public sealed class UdpServer_P : global::VL.Core.PatchedObject<UdpServer_P>, gl
         _VL_CoreLib_IO_.IO.Socket.Datagram._Operations_.Split(data_Out, out remote_endpoint_Out, out output_Out);
         var __local_Output_Out__ = output_Out;
         var __local_On_Data_Out__ = new_data_packet_Out;
-        // Before any datagram arrives, this reads from the default datagram that HoldLatest was
-        // created with in __Create__.
-        var __local_Address_Out__ = remote_endpoint_Out.Address;
+        // Before any datagram arrives, HoldLatest gives the default datagram created in __Create__,
+        // which has no end point, so Address stays null until the first datagram.
+        var __local_Address_Out__ = remote_endpoint_Out?.Address;
         
         global::_VL_CoreLib_IO_.IO.Socket.UdpServer_P newVar4;
         newVar4 = this;

@@ -5,7 +5,7 @@ using VL.Lib.Collections;
 namespace _VL_CoreLib_IO_.IO.Socket.Datagram
 {
     /// <summary>
-    /// Datagram: builds a datagram from a remote end point and a payload, and takes one apart.
+    /// Datagram: builds a datagram from a remote end point and a payload, and takes one apart (the default datagram has no end point and no payload).
     /// </summary>
     public static class _Operations_
     {
@@ -16,12 +16,12 @@ namespace _VL_CoreLib_IO_.IO.Socket.Datagram
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "PcdEIeqrXeZQCL5lc35ctR", PersistentId = "QRLEKsYdjHPh85DSnZrALA")]
         public static void Split(global::VL.Lib.IO.Socket.Datagram Input, out IPEndPoint Remote_End_Point, out Spread<byte> Payload)
         {
-            Remote_End_Point = Input.RemoteEndPoint;
-            Payload = Input.Payload;
+            Remote_End_Point = Input?.RemoteEndPoint;
+            Payload = Input?.Payload ?? Spread<byte>.Empty;
         }
 
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "PcdEIeqrXeZQCL5lc35ctR", PersistentId = "tILcFeMuxoxI20hsT9QVRz")]
         public static void RemoteEndPoint(global::VL.Lib.IO.Socket.Datagram Input, out IPEndPoint Remote_End_Point)
-            => Remote_End_Point = Input.RemoteEndPoint;
+            => Remote_End_Point = Input?.RemoteEndPoint;
     }
 }
