@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Net;
 using System.Net.Sockets;
@@ -224,5 +225,52 @@ public class VlioTests : IDisposable
         Assert.False(onDataBefore);
         Assert.Equal(new byte[] { 97, 98, 99 }, output.ToArray());
         Assert.Equal(IPAddress.Loopback, address);
+    }
+
+    [DllImport("libc")] static extern int posix_openpt(int flags);
+    [DllImport("libc")] static extern int grantpt(int fd);
+    [DllImport("libc")] static extern int unlockpt(int fd);
+    [DllImport("libc")] static extern IntPtr ptsname(int fd);
+    [DllImport("libc")] static extern nint write(int fd, byte[] buffer, nint count);
+    [DllImport("libc")] static extern nint read(int fd, byte[] buffer, nint count);
+    [DllImport("libc")] static extern int close(int fd);
+
+    [Fact]
+    public void SerialPortReceivesAndSendsOverAPseudoTerminal()
+    {
+        using var appHost = Host.Setup();
+        int master = posix_openpt(2 | 0x100); // O_RDWR | O_NOCTTY
+        Assert.True(master >= 0 && grantpt(master) == 0 && unlockpt(master) == 0);
+        var port = new VL.Lib.IO.Ports.ComPort(Marshal.PtrToStringAnsi(ptsname(master)));
+        var serial = SerialPort_P.Create(appHost.RootContext);
+        Spread<byte> output = null;
+        bool isOpen = false, send = false;
+        var input = Spread<byte>.Create(1, 2);
+        void Frame(out bool onData)
+        {
+            appHost.FrameClock.Advance(Dt);
+            serial = serial.Update(input, send, 8, System.IO.Ports.StopBits.One, System.IO.Ports.Parity.None, System.IO.Ports.Handshake.None,
+                false, false, false, 115200, port, true, out output, out onData, out isOpen);
+        }
+        try
+        {
+            Frame(out _);
+            Frame(out _);
+            write(master, new byte[] { 65, 84, 13 }, 3);
+            Frames(appHost, () => { Frame(out var onData); return onData; });
+            Assert.True(isOpen);
+            Assert.Equal(new byte[] { 65, 84, 13 }, output.ToArray());
+            send = true;
+            Frame(out _);
+            var received = new byte[16];
+            var n = System.Threading.Tasks.Task.Run(() => read(master, received, received.Length));
+            Assert.True(n.Wait(5000));
+            Assert.Equal(new byte[] { 1, 2 }, received.Take((int)n.Result).ToArray());
+        }
+        finally
+        {
+            serial.Dispose();
+            close(master);
+        }
     }
 }
