@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reactive.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Net;
@@ -272,5 +273,65 @@ public class VlioTests : IDisposable
             serial.Dispose();
             close(master);
         }
+    }
+
+    [Fact]
+    public void FileWriterReactiveWritesEachPushedSpread()
+    {
+        using var appHost = Host.Setup();
+        var data = new System.Reactive.Subjects.Subject<Spread<byte>>();
+        var writer = FileWriter_Reactive_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        writer = writer.Update(PathOf("r.bin"), data, false, out _, out _, out _);
+        data.OnNext(Spread<byte>.Create(1, 2, 3));
+        float progress = 0;
+        Frames(appHost, () =>
+        {
+            writer = writer.Update(PathOf("r.bin"), data, false, out progress, out _, out var onCompleted);
+            return onCompleted;
+        });
+        Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(PathOf("r.bin")));
+        Assert.Equal(1f, progress);
+    }
+
+    [Fact]
+    public void FileStringReactiveWriterAndReaderRoundTrip()
+    {
+        using var appHost = Host.Setup();
+        var text = new System.Reactive.Subjects.Subject<string>();
+        var writer = FileWriter_String_Reactive_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        writer = writer.Update(PathOf("t.txt"), text, Utf8, false, out _, out _, out _);
+        text.OnNext("héllo");
+        Frames(appHost, () =>
+        {
+            writer = writer.Update(PathOf("t.txt"), text, Utf8, false, out _, out _, out var onCompleted);
+            return onCompleted;
+        });
+        writer.Dispose();
+
+        var reader = FileReader_String_Reactive_P.Create(appHost.RootContext);
+        var received = new System.Collections.Concurrent.ConcurrentQueue<string>();
+        IDisposable subscription = null;
+        int frame = 0;
+        Frames(appHost, () =>
+        {
+            reader = reader.Update(PathOf("t.txt"), Utf8, ++frame == 2, out var output, out _, out _, out var onCompleted);
+            subscription ??= output.Subscribe(received.Enqueue);
+            return frame > 2 && !received.IsEmpty;
+        });
+        subscription.Dispose();
+        Assert.Equal(new[] { "héllo" }, received);
+    }
+
+    [Fact]
+    public void IPEndPointResolverLooksUpTheHost()
+    {
+        using var appHost = Host.Setup();
+        var resolver = IPEndPointResolver_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        resolver = resolver.Update("127.0.0.1", 8080, out var endPoints);
+        var first = endPoints.Timeout(TimeSpan.FromSeconds(5)).FirstAsync().Wait();
+        Assert.Equal(new IPEndPoint(IPAddress.Loopback, 8080), first);
     }
 }
