@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using _VL_CoreLib_IO_.IO;
 using _VL_CoreLib_IO_.IO.Net;
 using _VL_CoreLib_IO_.IO.Socket;
+using _VL_Tokenizer_.IO;
 using VL.Lib.Collections;
 using VL.Lib.Text;
 using Xunit;
@@ -333,5 +334,72 @@ public class VlioTests : IDisposable
         resolver = resolver.Update("127.0.0.1", 8080, out var endPoints);
         var first = endPoints.Timeout(TimeSpan.FromSeconds(5)).FirstAsync().Wait();
         Assert.Equal(new IPEndPoint(IPAddress.Loopback, 8080), first);
+    }
+
+    [Theory]
+    [InlineData(10, new[] { 4, 4 }, 2)]
+    [InlineData(8, new[] { 4 }, 4)] // strictly more than Length bytes are needed for a cut
+    public void TokenizerFixedLengthCutsPackets(int count, int[] tokenLengths, int buffered)
+    {
+        using var appHost = Host.Setup();
+        var tokenizer = Tokenizer_FixedLength_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        var data = Enumerable.Range(1, count).Select(i => (byte)i).ToArray();
+        tokenizer = tokenizer.Update(data, 4, false, out var result, out var bufferSize, out _);
+        Assert.Equal(tokenLengths, result.Select(t => t.Count));
+        Assert.Equal(data.Take(4), result[0]);
+        Assert.Equal(buffered, bufferSize);
+    }
+
+    [Fact]
+    public void TokenizerFixedLengthDropsTheBufferWhenLengthChanges()
+    {
+        using var appHost = Host.Setup();
+        var tokenizer = Tokenizer_FixedLength_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        tokenizer = tokenizer.Update(new byte[] { 1, 2, 3 }, 4, false, out _, out var before, out _);
+        appHost.FrameClock.Advance(Dt);
+        tokenizer = tokenizer.Update(new byte[] { 4, 5, 6 }, 2, false, out var result, out var after, out _);
+        Assert.Equal(3, before);
+        Assert.Equal(new byte[] { 4, 5 }, result.Single());
+        Assert.Equal(1, after);
+    }
+
+    struct TextAsBytes : VL.Reactive.IAdaptiveAsBytes<string>
+    {
+        public static void AsBytes(string input, Encodings encoding, out ReadOnlyMemory<byte> output) => output = Encodings.Get(encoding).GetBytes(input);
+    }
+
+    [Fact]
+    public void StringReceiverGivesTheLastMessageOfTheFrame()
+    {
+        using var appHost = Host.Setup();
+        var input = new System.Reactive.Subjects.Subject<string>();
+        var receiver = StringReceiver_P<string>.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out _, out var onDataBefore, out _);
+        input.OnNext("ab\r\ncd\r\nef");
+        appHost.FrameClock.Advance(Dt);
+        receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out var result, out var onData, out var bufferSize);
+        Assert.False(onDataBefore);
+        Assert.Equal(("cd", true, 2), (result, onData, bufferSize));
+    }
+
+    [Fact]
+    public void StringReceiverQueuedGivesOneMessageAFrame()
+    {
+        using var appHost = Host.Setup();
+        var input = new System.Reactive.Subjects.Subject<string>();
+        var receiver = StringReceiver_Queued_P<string>.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out _, out _, out _);
+        input.OnNext("ab\r\ncd\r\nef");
+        var frames = Enumerable.Range(0, 3).Select(_ =>
+        {
+            appHost.FrameClock.Advance(Dt);
+            receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out var result, out var queueLength, out _);
+            return (result, queueLength);
+        }).ToArray();
+        Assert.Equal(new[] { ("ab", 1), ("cd", 0), ("", 0) }, frames);
     }
 }

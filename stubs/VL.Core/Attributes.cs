@@ -108,6 +108,7 @@ namespace VL.AppServices.CompilerServices
     public sealed class SerializedDefaultValueAttribute : Attribute
     {
         public SerializedDefaultValueAttribute(string value, bool isCompound = false) { Value = value; }
+        public bool FromInitialPin { get; set; }
         public string Value { get; }
     }
 

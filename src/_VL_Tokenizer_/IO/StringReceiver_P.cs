@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using _VL_Tokenizer_.__StringReceiver__GwtzrCcDa6uL2tyjBJ0NTO;
-using _VL_Tokenizer_.__StringReceiver_Queued__JcOJy40j2RiN1B2Un1x7qv;
-using _VL_Tokenizer_.__StringReceiver_Reactive__RWtztGnIIQVNarlQGskMD9;
 using _VL_Collections_.Collections;
 using _VL_Reactive_.Reactive;
 using VL.Core;
@@ -210,7 +207,7 @@ namespace _VL_Tokenizer_.IO
                     __p_RWtztGnIIQVNarlQGskMD9 = __p_RWtztGnIIQVNarlQGskMD9,
                     __p_FYJQXxJ4T76P57Z2mEMEK7 = __p_FYJQXxJ4T76P57Z2mEMEK7
                 } :
-                (this.__p_RWtztGnIIQVNarlQGskMD9 = __p_RWtztGnIIQVNarlQGskMD9, this.__p_FYJQXxJ4T76P57Z2mEMEK7 = __p_FYJQXxJ4T76P57Z2mEMEK7, this);
+                (this.__p_RWtztGnIIQVNarlQGskMD9 = __p_RWtztGnIIQVNarlQGskMD9, this.__p_FYJQXxJ4T76P57Z2mEMEK7 = __p_FYJQXxJ4T76P57Z2mEMEK7, this).Item3;
 
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using _VL_Tokenizer_.__StringReceiver__GwtzrCcDa6uL2tyjBJ0NTO;
-using _VL_Tokenizer_.__StringReceiver_Queued__JcOJy40j2RiN1B2Un1x7qv;
 using _VL_Reactive_.Reactive;
 using _VL_Collections_.Collections;
 using VL.Core;
@@ -203,7 +201,7 @@ namespace _VL_Tokenizer_.IO
                     __p_LkdK2rynqGoO9LEYlbMMbb = __p_LkdK2rynqGoO9LEYlbMMbb,
                     __p_Fu3DSIgXEk2NwKsJHRdGDs = __p_Fu3DSIgXEk2NwKsJHRdGDs
                 } :
-                (this.__p_Nu7bi7Wzp2gPqGBLmduU8K = __p_Nu7bi7Wzp2gPqGBLmduU8K, this.__p_LkdK2rynqGoO9LEYlbMMbb = __p_LkdK2rynqGoO9LEYlbMMbb, this.__p_Fu3DSIgXEk2NwKsJHRdGDs = __p_Fu3DSIgXEk2NwKsJHRdGDs, this);
+                (this.__p_Nu7bi7Wzp2gPqGBLmduU8K = __p_Nu7bi7Wzp2gPqGBLmduU8K, this.__p_LkdK2rynqGoO9LEYlbMMbb = __p_LkdK2rynqGoO9LEYlbMMbb, this.__p_Fu3DSIgXEk2NwKsJHRdGDs = __p_Fu3DSIgXEk2NwKsJHRdGDs, this).Item4;
 
 
 

@@ -163,7 +163,7 @@ namespace _VL_Tokenizer_.IO
                     // Strictly greater, not greater-or-equal, so a buffer holding exactly Length
                     // bytes yields no token in this pass. With Length 4, a count of 4 is kept and
                     // a count of 5 cuts one token.
-                    _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(count, minimumCount, out isLongEnough);
+                    _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(count, minimumCount, out isLongEnough);
                     #endregion Output
 
                     #region Result

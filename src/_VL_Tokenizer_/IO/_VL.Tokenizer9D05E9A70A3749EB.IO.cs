@@ -130,6 +130,32 @@ namespace _VL_Tokenizer_.IO
 		
 		
 		
+		/// <summary>
+		/// Appends the items to the queue (after emptying it when Clear is set) and takes out the first one; an empty
+		/// queue gives the default value.
+		/// </summary>
+		[VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "GwtzrCcDa6uL2tyjBJ0NTO", PersistentId = "2wdYTJv8ynFCG8MjcIDKeT")]
+		[VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+		[VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell.Definition))]
+		[return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
+		public Enqueue_P<T> Update<TColl, AdM>([VL.Core.Import.PinAttribute(Name = "Input")] TColl Input_In, [VL.Core.Import.PinAttribute(Name = "Clear")] bool Clear_In, [VL.Core.Import.PinAttribute(Name = "Output")] out T Output_Out, [VL.Core.Import.PinAttribute(Name = "Queue Length")] out int Queue_Length_Out)
+			where TColl : System.Collections.Generic.IEnumerable<T>
+			where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>
+		{
+			var builder = (Clear_In ? VL.Lib.Collections.Spread<T>.Empty : Buffer).ToBuilder();
+			if (Input_In != null)
+				builder.AddRange(Input_In);
+			if (builder.Count > 0)
+			{
+				Output_Out = builder[0];
+				builder.RemoveAt(0);
+			}
+			else
+				AdM.CreateDefault(out Output_Out);
+			Queue_Length_Out = builder.Count;
+			return __WITH__(builder.Commit(), __pin_group_Input_In_FByco4Tb6pXLPIcFKvDTFM);
+		}
+		
 		public void Dispose()
 		{
 		    
