@@ -96,11 +96,10 @@ public sealed class ClockSyncServer_P : VL.Core.PatchedObject<global::_VL_Sync_ 
             {
                 __local_JqeOyqtrHSUM4Oq2ea6MUO__.DisposeOutputs();
             }
-            // If parsing fails, Valid is false and the endpoint is still built from whatever
-            // address TryParse returned. That endpoint is only harmless because the AND below
-            // keeps the socket closed when Valid is false.
+            // If parsing fails, Valid is false and there is no endpoint; the AND below then keeps
+            // the socket closed.
             _VL_CoreLib_IO_ .IO.Net.IPAddress._Operations_.TryParse(Local_Address_In, out bool Valid_7, out System.Net.IPAddress Address_9);
-            System.Net.IPEndPoint LocalEndPoint_11 = new System.Net.IPEndPoint(Address_9,Local_Port_In);
+            System.Net.IPEndPoint LocalEndPoint_11 = Valid_7 ? new System.Net.IPEndPoint(Address_9,Local_Port_In) : null;
             __localoutput_JqeOyqtrHSUM4Oq2ea6MUO__ = (Valid_7, LocalEndPoint_11);
             __local_JqeOyqtrHSUM4Oq2ea6MUO__ = __local_JqeOyqtrHSUM4Oq2ea6MUO__.Update(__localinput_JqeOyqtrHSUM4Oq2ea6MUO__, nc_9.IsImmutable, __requestrecompute_JqeOyqtrHSUM4Oq2ea6MUO__, null, __localoutput_JqeOyqtrHSUM4Oq2ea6MUO__);
         }
@@ -112,7 +111,7 @@ public sealed class ClockSyncServer_P : VL.Core.PatchedObject<global::_VL_Sync_ 
         // The socket is opened only when the address string parsed and Enabled is true. An
         // unparsable address therefore keeps the socket closed even with Enabled on, and Socket is
         // Open reports false.
-        _CoreLibBasics_ .Primitive.Boolean._Operations_.AND(Valid_8, in Enabled_In, out bool Open_14);
+        _CoreLibBasics_ .Primitive.Boolean._Operations_.AND(Valid_8, Enabled_In, out bool Open_14);
         var __outcache_AhefVOhwt5vPyw8XnonFLb__ = true;
         int __inrevision_AhefVOhwt5vPyw8XnonFLb__ = 0;
         bool __requestrecompute_AhefVOhwt5vPyw8XnonFLb__ = false;

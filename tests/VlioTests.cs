@@ -10,6 +10,8 @@ using _VL_CoreLib_IO_.IO;
 using _VL_CoreLib_IO_.IO.Net;
 using _VL_CoreLib_IO_.IO.Socket;
 using _VL_Tokenizer_.IO;
+using _VL_Sync_.IO;
+using _VL_Sync_.IO.FramePlayer;
 using VL.Lib.Collections;
 using VL.Lib.Text;
 using Xunit;
@@ -401,5 +403,83 @@ public class VlioTests : IDisposable
             return (result, queueLength);
         }).ToArray();
         Assert.Equal(new[] { ("ab", 1), ("cd", 0), ("", 0) }, frames);
+    }
+
+    [Fact]
+    public void ClockSyncServerAnswersWithItsTimeAndTheClientOffset()
+    {
+        using var appHost = Host.Setup();
+        var port = FreePort();
+        var server = ClockSyncServer_P.Create(appHost.RootContext);
+        bool isOpen = false;
+        appHost.FrameClock.Advance(Dt);
+        server = server.Update("127.0.0.1", port, true, 0.5f, out isOpen, out _);
+        using var client = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        client.ReceiveTimeout = 5000;
+        var before = VL.Lib.Animation.Clocks.CurrentTime.Seconds;
+        client.SendTo(new byte[] { 120 }, new IPEndPoint(IPAddress.Loopback, port));
+        var reply = new byte[64];
+        int n = 0;
+        var receive = System.Threading.Tasks.Task.Run(() => n = client.Receive(reply));
+        Frames(appHost, () => { server = server.Update("127.0.0.1", port, true, 0.5f, out isOpen, out _); return receive.IsCompleted; });
+        server.Dispose();
+        Assert.True(isOpen);
+        Assert.Equal(12, n);
+        Assert.InRange(BitConverter.ToDouble(reply, 0), before, VL.Lib.Animation.Clocks.CurrentTime.Seconds);
+        Assert.Equal(0.5f, BitConverter.ToSingle(reply, 8));
+    }
+
+    [Fact]
+    public void ClockSyncServerWithoutOffsetAnswersWithItsTime()
+    {
+        using var appHost = Host.Setup();
+        var port = FreePort();
+        var server = ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV.Create(appHost.RootContext);
+        bool isOpen = false;
+        appHost.FrameClock.Advance(Dt);
+        server = server.Update("127.0.0.1", port, true, out isOpen, out _);
+        using var client = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        client.ReceiveTimeout = 5000;
+        client.SendTo(new byte[] { 120 }, new IPEndPoint(IPAddress.Loopback, port));
+        var reply = new byte[64];
+        int n = 0;
+        var receive = System.Threading.Tasks.Task.Run(() => n = client.Receive(reply));
+        Frames(appHost, () => { server = server.Update("127.0.0.1", port, true, out isOpen, out _); return receive.IsCompleted; });
+        server.Dispose();
+        Assert.True(isOpen);
+        Assert.Equal(8, n);
+    }
+
+    [Fact]
+    public void ClockSyncServerKeepsTheSocketClosedOnABadAddress()
+    {
+        using var appHost = Host.Setup();
+        var server = ClockSyncServer_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        server = server.Update("no address", FreePort(), true, 0f, out var isOpen, out _);
+        Assert.False(isOpen);
+    }
+
+    [Fact]
+    public void SyncFrameCounterCountsUpAndResets()
+    {
+        using var appHost = Host.Setup();
+        var counter = SyncFrameCounter_P.Create(appHost.RootContext);
+        int Frame(bool up, bool reset)
+        {
+            appHost.FrameClock.Advance(Dt);
+            counter = counter.Update(false, 1, 15, up, reset, 0, 0, false, out var value);
+            return value;
+        }
+        Assert.Equal(new[] { 1, 2, 3, 0 }, new[] { Frame(true, false), Frame(true, false), Frame(true, false), Frame(false, true) });
+    }
+
+    [Fact]
+    public void FrameControllerSplitsIntoItsFields()
+    {
+        using var appHost = Host.Setup();
+        var controller = FrameController_R.Create(appHost.RootContext, 1, true, 0, -1, 0, false, 1);
+        controller.Split(out var increment, out var loop, out var from, out var to, out var seekFrame, out var seek, out var nth);
+        Assert.Equal((1, true, 0, -1, 0, false, 1), (increment, loop, from, to, seekFrame, seek, nth));
     }
 }

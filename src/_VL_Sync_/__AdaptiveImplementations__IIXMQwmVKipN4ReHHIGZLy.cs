@@ -6,7 +6,6 @@ using System.Reactive.Linq;
 using VL.Core;
 using VL.Lib.IO;
 using VL.Lib.IO.Net;
-using VL.Lib.IO.Serial;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 using VL.Lib.Text;
@@ -15,7 +14,6 @@ using VL.Lib.Animation;
 using VL.Core.Import;
 using VL.Lib.Reactive;
 
-using static VL.Lib.Collections.CollectionsX;
 using Stride.Core.Mathematics;
 using _VL_Sync_.IO;
 

@@ -20,5 +20,10 @@ namespace _CoreLibBasics_.Animation
                 default: Output_Out = Off_In(); break;
             }
         }
+
+        /// <summary>The current time of the clock that all nodes share, in seconds.</summary>
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "QfqcvoAXzm7joktFHpJr2E", Name = "CurrentTime")]
+        public static void CurrentTime([global::VL.Core.Import.PinAttribute(Name = "Result")] out global::VL.Lib.Animation.Time Result_Out)
+            => Result_Out = global::VL.Lib.Animation.Clocks.CurrentTime;
     }
 }

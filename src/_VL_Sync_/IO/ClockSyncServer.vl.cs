@@ -9,6 +9,7 @@ using VL.AppServices.CompilerServices;
 using VL.AppServices.CompilerServices.Intrinsics;
 using VL.Core;
 using VL.Core.CompilerServices;
+using VL.Core.Import;
 using VL.Lib.IO.Socket;
 using VL.Lib.Reactive;
 using VL.Model;
@@ -137,7 +138,7 @@ public sealed class ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV: PatchedObject, IDisp
         // are overwritten in place.
         if (this.__GetContext__().IsImmutable)
         {
-            if (EqualityComparer<CacheManager<(string,int),(bool,IPEndPoint)>>.Default.Equals(PingCache_Node, this.PingCache) && EqualityComparer<UDPSocket>.Default.Equals(ServerSocket_Node, this.ServerSocket) && EqualityComparer<DatagramReceiver>.Default.Equals(Receiver_Node, this.Receiver) && EqualityComparer<ForEach<object,Datagram,Datagram>>.Default.Equals(ResponseMapper_Node, this.ResponseMapper) && EqualityComparer<DatagramSender>.Default.Equals(Sender_Node, this.Sender) && EqualityComparer<HoldLatest<Datagram>>.Default.Equals(LatestDatagram_Output, this.LatestDatagram))
+            if (EqualityComparer<CacheManager<(string,int),(bool,IPEndPoint)>>.Default.Equals(PingCache_Node, this.PingCache) && EqualityComparer<UdpSocket>.Default.Equals(ServerSocket_Node, this.ServerSocket) && EqualityComparer<DatagramReceiver>.Default.Equals(Receiver_Node, this.Receiver) && EqualityComparer<ForEach<object,Datagram,Datagram>>.Default.Equals(ResponseMapper_Node, this.ResponseMapper) && EqualityComparer<DatagramSender>.Default.Equals(Sender_Node, this.Sender) && EqualityComparer<HoldLatest<Datagram>>.Default.Equals(LatestDatagram_Output, this.LatestDatagram))
             {
                 @this = this;
             }
@@ -258,7 +259,7 @@ public sealed class ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV: PatchedObject, IDisp
         // Keys missing from values keep the existing field. __WITH__ then decides, by reference
         // equality, whether a new instance is needed.
         return this.__WITH__(CompilationHelper.GetValueOrExisting<CacheManager<(string,int),(bool,IPEndPoint)>>(values, "PingCache", ref PingCache)
-        , CompilationHelper.GetValueOrExisting<UDPSocket>(values, "ServerSocket", ref ServerSocket)
+        , CompilationHelper.GetValueOrExisting<UdpSocket>(values, "ServerSocket", ref ServerSocket)
         , CompilationHelper.GetValueOrExisting<DatagramReceiver>(values, "Receiver", ref Receiver)
         , CompilationHelper.GetValueOrExisting<ForEach<object,Datagram,Datagram>>(values, "ResponseMapper", ref ResponseMapper)
         , CompilationHelper.GetValueOrExisting<DatagramSender>(values, "Sender", ref Sender)
@@ -266,14 +267,14 @@ public sealed class ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV: PatchedObject, IDisp
         );
     }
 
-    internal ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV __WITH__(CacheManager<(string,int),(bool,IPEndPoint)> PingCache, UDPSocket ServerSocket, DatagramReceiver Receiver, ForEach<object,Datagram,Datagram> ResponseMapper, DatagramSender Sender, HoldLatest<Datagram> LatestDatagram)
+    internal ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV __WITH__(CacheManager<(string,int),(bool,IPEndPoint)> PingCache, UdpSocket ServerSocket, DatagramReceiver Receiver, ForEach<object,Datagram,Datagram> ResponseMapper, DatagramSender Sender, HoldLatest<Datagram> LatestDatagram)
     {
         var @this = this;
         // Same copy-on-change rule as at the end of Update. An unchanged set of fields returns
         // this instance.
         if (this.__GetContext__().IsImmutable)
         {
-            if (EqualityComparer<CacheManager<(string,int),(bool,IPEndPoint)>>.Default.Equals(PingCache, this.PingCache) && EqualityComparer<UDPSocket>.Default.Equals(ServerSocket, this.ServerSocket) && EqualityComparer<DatagramReceiver>.Default.Equals(Receiver, this.Receiver) && EqualityComparer<ForEach<object,Datagram,Datagram>>.Default.Equals(ResponseMapper, this.ResponseMapper) && EqualityComparer<DatagramSender>.Default.Equals(Sender, this.Sender) && EqualityComparer<HoldLatest<Datagram>>.Default.Equals(LatestDatagram, this.LatestDatagram))
+            if (EqualityComparer<CacheManager<(string,int),(bool,IPEndPoint)>>.Default.Equals(PingCache, this.PingCache) && EqualityComparer<UdpSocket>.Default.Equals(ServerSocket, this.ServerSocket) && EqualityComparer<DatagramReceiver>.Default.Equals(Receiver, this.Receiver) && EqualityComparer<ForEach<object,Datagram,Datagram>>.Default.Equals(ResponseMapper, this.ResponseMapper) && EqualityComparer<DatagramSender>.Default.Equals(Sender, this.Sender) && EqualityComparer<HoldLatest<Datagram>>.Default.Equals(LatestDatagram, this.LatestDatagram))
             {
                 @this = this;
             }
@@ -304,7 +305,7 @@ public sealed class ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV: PatchedObject, IDisp
     public CacheManager<(string,int),(bool,IPEndPoint)> PingCache;
 
     [Element(TracingId = 80475u, DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "K0qPaF5cNfCCIEIIdsUmSj", Name = "UdpSocket", IsManaged = true, IsAutoGenerated = true)]
-    public UDPSocket ServerSocket;
+    public UdpSocket ServerSocket;
 
     [Element(TracingId = 80503u, DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "MzcXkN1aJlvQByqabPBFcf", Name = "Receiver (Datagram)", IsManaged = true, IsAutoGenerated = true)]
     public DatagramReceiver Receiver;

@@ -5,6 +5,7 @@ using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
+using VL.Core.Import;
 using VL.Core.Utils;
 using VL.Lib.Collections;
 using VL.Lib.Animation;

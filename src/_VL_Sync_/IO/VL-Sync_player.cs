@@ -4,6 +4,7 @@ using VL.Lib.Collections;
 using VL.Lib.Basics.Resources;
 using System.IO.Ports;
 using VL.Core.CompilerServices;
+using VL.Core.Import;
 using VL.AppServices.CompilerServices;
 using VL.Model;
 using System.Runtime.CompilerServices;

@@ -59,6 +59,11 @@ namespace _VL_Collections_.Collections.Spread
         public static void Flatten<T>([Pin(Name = "Input")] IEnumerable<IEnumerable<T>> Input_In, [Pin(Name = "Output")] out Spread<T> Output_Out)
             => Flatten<IEnumerable<IEnumerable<T>>, T>(Input_In, out Output_Out);
 
+        /// <summary>Joins the sequences of the input one after the other.</summary>
+        [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "z4qd1mrNoDEYeIJwd0SBqg")]
+        public static void Concat<T>([Pin(Name = "Input")] Spread<IEnumerable<T>> Input_In, [Pin(Name = "Output")] out Spread<T> Output_Out)
+            => Flatten<Spread<IEnumerable<T>>, T>(Input_In, out Output_Out);
+
         [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "ADv9P1nIRhPgYXIXOhwtZr")]
         public static void Contains<T>([Pin(Name = "Input")] Spread<T> Input_In, [Pin(Name = "Item")] T Item_In, [Pin(Name = "Result")] out bool Result_Out)
         {

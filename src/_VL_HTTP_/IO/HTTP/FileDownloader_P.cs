@@ -218,9 +218,9 @@ namespace _VL_HTTP_.IO.HTTP
                 var element__3401 = ((System.Threading.Tasks.Task)temp_2334).IsCompletedSuccessfully;
                 var element__8498 = ((System.Threading.Tasks.Task)temp_2334).IsCanceled;
                 var lhs_2451 = default(int);
-                // Result is read only after IsCompleted, so polling never blocks the frame while
-                // the download runs.
-                if(is_completed = ((System.Threading.Tasks.Task)temp_2334).IsCompleted)
+                // Result is read only after a successful completion, so polling never blocks the frame
+                // while the download runs and a faulted or cancelled task does not throw here.
+                if((is_completed = ((System.Threading.Tasks.Task)temp_2334).IsCompleted) && element__3401)
                     lhs_2451 = temp_2334.Result;
                 else lhs_2451 = default(int);
                 element = lhs_2451;

@@ -15,7 +15,7 @@ namespace _VL_Sync_.IO.FramePlayer
     [Serializable]
     [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "Q7YqcSSM3rQUksLQHubf9i")]
     [Name("SyncFrameCounter")]
-    [Import.Smell((SymbolSmell)8)]
+    [Smell((SymbolSmell)8)]
     public sealed class SyncFrameCounter_P : PatchedObject<SyncFrameCounter_P>, IDisposable
     {
         //private state fields
@@ -24,14 +24,14 @@ namespace _VL_Sync_.IO.FramePlayer
         [CreateNew]
         [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "CSjn8G5WWV7NkoWRheIROF")]
         [ShowCategory(true)]
-        [Import.Smell((SymbolSmell)8)]
-        [return: Import.Pin(IsState = true)]
-        public static SyncFrameCounter_P Create([Import.Pin(Name = "Node Context", Visibility = (PinVisibility)2)] NodeContext Node_Context) { Node_Context = Node_Context.WithDefinitionId("IIXMQwmVKipN4ReHHIGZLy", "Q7YqcSSM3rQUksLQHubf9i"); var node = new SyncFrameCounter_P(Node_Context, PatchedObject.NewIdentity()); return node.__Create__(Node_Context); }
+        [Smell((SymbolSmell)8)]
+        [return: Pin(IsState = true)]
+        public static SyncFrameCounter_P Create([Pin(Name = "Node Context", Visibility = (PinVisibility)2)] NodeContext Node_Context) { Node_Context = Node_Context.WithDefinitionId("IIXMQwmVKipN4ReHHIGZLy", "Q7YqcSSM3rQUksLQHubf9i"); var node = new SyncFrameCounter_P(Node_Context, PatchedObject.NewIdentity()); return node.__Create__(Node_Context); }
         [CreateDefault]
         [Element]
         [ShowCategory(true)]
-        [Import.Smell((SymbolSmell)8)]
-        [return: Import.Pin(IsState = true)]
+        [Smell((SymbolSmell)8)]
+        [return: Pin(IsState = true)]
         public static SyncFrameCounter_P CreateDefault()
         {
             // The guard is per thread. A default instance that asks for another default instance
@@ -52,22 +52,22 @@ namespace _VL_Sync_.IO.FramePlayer
         
         [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "GV0Y4ZfR4AbNyQxd1bxiME")]
         [ShowCategory(true)]
-        [Import.Smell((SymbolSmell)8)]
-        [return: Import.Pin(IsState = true)]
-        public SyncFrameCounter_P Update([Import.Pin(Name = "Loop")] bool Loop_In,
+        [Smell((SymbolSmell)8)]
+        [return: Pin(IsState = true)]
+        public SyncFrameCounter_P Update([Pin(Name = "Loop")] bool Loop_In,
                                          [SerializedDefaultValue("1", false)]
-[Import.Pin(Name = "Increment")] int Increment_In,
+[Pin(Name = "Increment")] int Increment_In,
                                          [SerializedDefaultValue("15", false)]
-[Import.Pin(Name = "Maximum")] int Maximum_In,
+[Pin(Name = "Maximum")] int Maximum_In,
                                          [SerializedDefaultValue("False", false)]
-[Import.Pin(Name = "Up")] bool Up_In,
+[Pin(Name = "Up")] bool Up_In,
                                          [SerializedDefaultValue("False", false)]
-[Import.Pin(Name = "Reset")] bool Reset_In,
-                                         [Import.Pin(Name = "Default")] int Default_In,
-                                         [Import.Pin(Name = "Minimum")] int Minimum_In,
+[Pin(Name = "Reset")] bool Reset_In,
+                                         [Pin(Name = "Default")] int Default_In,
+                                         [Pin(Name = "Minimum")] int Minimum_In,
                                          [SerializedDefaultValue("False", false)]
-[Import.Pin(Name = "Down")] bool Down_In,
-                                         [Import.Pin(Name = "Value")]
+[Pin(Name = "Down")] bool Down_In,
+                                         [Pin(Name = "Value")]
                                          out int Value_Out)
         {
             var __context__ = base.__GetContext__();
@@ -240,17 +240,17 @@ namespace _VL_Sync_.IO.FramePlayer
             return __new_comp__;
         }
         
-        [Import.Smell((SymbolSmell)8)]
-        [return: Import.Pin(IsState = true)]
-        public SyncFrameCounter_P __Create__([Import.Pin(Name = "Node Context", Visibility = (PinVisibility)2)] NodeContext Node_Context)
+        [Smell((SymbolSmell)8)]
+        [return: Pin(IsState = true)]
+        public SyncFrameCounter_P __Create__([Pin(Name = "Node Context", Visibility = (PinVisibility)2)] NodeContext Node_Context)
         {
             // This throws before the stack overflows when creation nests too deeply.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             return this;
         }
         
-        [Import.Smell((SymbolSmell)8)]
-        [return: Import.Pin(IsState = true)]
+        [Smell((SymbolSmell)8)]
+        [return: Pin(IsState = true)]
         public SyncFrameCounter_P __CreateDefault__()
         {
             return this;
