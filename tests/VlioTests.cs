@@ -482,4 +482,47 @@ public class VlioTests : IDisposable
         controller.Split(out var increment, out var loop, out var from, out var to, out var seekFrame, out var seek, out var nth);
         Assert.Equal((1, true, 0, -1, 0, false, 1), (increment, loop, from, to, seekFrame, seek, nth));
     }
+
+    [Fact]
+    public void ClockSyncClientTakesTheOffsetFromTheServersAnswer()
+    {
+        using var appHost = Host.Setup();
+        int serverPort = FreePort(), clientPort = FreePort();
+        var server = ClockSyncServer_P.Create(appHost.RootContext);
+        var client = ClockSyncClient_C.Create(appHost.RootContext);
+        bool isOpen = false;
+        double rtt = 0, offset = 0;
+        Frames(appHost, () =>
+        {
+            server = server.Update("127.0.0.1", serverPort, true, 0.5f, out _, out _);
+            client = client.Update("127.0.0.1", clientPort, "127.0.0.1", serverPort, true, out isOpen, out var onData, out rtt, out offset);
+            return onData;
+        });
+        var now = VL.Lib.Animation.Clocks.CurrentTime.Seconds;
+        client.Dispose();
+        server.Dispose();
+        Assert.True(isOpen);
+        Assert.InRange(rtt, 0, 1);
+        Assert.InRange(offset, 0.5 - rtt, 0.5 + rtt);
+        Assert.InRange(((VL.Lib.Animation.IFrameClock)client).Time.Seconds, now - 1, now + 0.5);
+    }
+
+    [Theory]
+    [InlineData(false, false)] // loopback: neither role
+    [InlineData(true, true)]   // an address of this machine: server
+    public void ClockSyncerServesOnlyOnAnAddressOfThisMachine(bool ownAddress, bool expectOpen)
+    {
+        using var appHost = Host.Setup();
+        var address = ownAddress
+            ? System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()
+                .Where(n => n.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Ethernet && n.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up && n.GetIPProperties().GatewayAddresses.Count > 0)
+                .SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address).First(a => a.AddressFamily == AddressFamily.InterNetwork).ToString()
+            : "127.0.0.1";
+        var syncer = ClockSyncer_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        syncer = syncer.Update(address, FreePort(), 0f, true, out var clock, out var isOpen, out _, out _, out _);
+        syncer.Dispose();
+        Assert.Equal(expectOpen, isOpen);
+        Assert.NotNull(clock);
+    }
 }
