@@ -525,4 +525,16 @@ public class VlioTests : IDisposable
         Assert.Equal(expectOpen, isOpen);
         Assert.NotNull(clock);
     }
+
+    [Fact]
+    public void FileWriterStringWritesThenAppendsText()
+    {
+        using var appHost = Host.Setup();
+        var writer = FileWriter_String_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        writer = writer.Update(PathOf("x.txt"), "abc", Utf8, false, true);
+        appHost.FrameClock.Advance(Dt);
+        writer = writer.Update(PathOf("x.txt"), "dé", Utf8, true, true);
+        Assert.Equal("abcdé", File.ReadAllText(PathOf("x.txt")));
+    }
 }
