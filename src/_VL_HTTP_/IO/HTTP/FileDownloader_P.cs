@@ -133,7 +133,7 @@ namespace _VL_HTTP_.IO.HTTP
             var cache_get_5322_outputs = p117ff9f5824e49ca9c3265e98d82a592.Outputs;
             // The cache inputs are the empty tuple, so the Download rising edge is what starts a
             // new download and replaces the stored task and token source.
-            if(down_539 || p117ff9f5824e49ca9c3265e98d82a592.InputsChanged(cache_get_5322_local))
+            if(down_539)
             {
                 if(push_1)
                     p117ff9f5824e49ca9c3265e98d82a592.DisposeOutputs();
