@@ -82,7 +82,7 @@ namespace _VL_CoreLib_IO_.IO
             try
             {
                 var instance = new FileReader__1_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("PcdEIeqrXeZQCL5lc35ctR", "IjdlIQxGmP5RHmTKlWOUK4"), VL.Core.PatchedObject.NewIdentity());
-                return __instanceBeingConstructed__ = instance.__CreateDefault__();
+                return (__instanceBeingConstructed__ = instance).__CreateDefault__();
             }
             finally
             {
@@ -393,7 +393,7 @@ namespace _VL_CoreLib_IO_.IO
             try
             {
                 var instance = new FileReader_String_1_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("PcdEIeqrXeZQCL5lc35ctR", "FlTQo8EPsWSIkO2CJ7IIgO"), VL.Core.PatchedObject.NewIdentity());
-                return __instanceBeingConstructed__ = instance.__CreateDefault__();
+                return (__instanceBeingConstructed__ = instance).__CreateDefault__();
             }
             finally
             {
