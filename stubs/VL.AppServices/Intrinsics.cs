@@ -59,8 +59,8 @@ namespace VL.AppServices.CompilerServices.Intrinsics
 
         public bool IsDefault => states is null;
 
-        public static bool operator ==(LifetimeManager a, LifetimeManager b) => a.states == b.states;
-        public static bool operator !=(LifetimeManager a, LifetimeManager b) => a.states != b.states;
+        public static bool operator ==(LifetimeManager a, LifetimeManager b) => ReferenceEquals(a.states, b.states);
+        public static bool operator !=(LifetimeManager a, LifetimeManager b) => !ReferenceEquals(a.states, b.states);
 
         public Iterator GetIterator(NodeContext context) => new Iterator(states ?? new List<object>());
 

@@ -10,11 +10,9 @@ using VL.Lib.Basics.Imaging;
 using VL.Lib.Basics.Resources;
 using VL.Core;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
 using VL.Core.Import;
 using VL.Lib.Collections;
 using VL.Lib.IO;
-using VL.Lib.Basics.Video;
 using VL.AppServices.CompilerServices;
 using VL.Model;
 #pragma warning disable CS0169, CS0649, CS8019, CS0105
@@ -165,7 +163,7 @@ namespace _VL_Tokenizer_.IO
                     // Strictly greater, not greater-or-equal, so a buffer holding exactly Length
                     // bytes yields no token in this pass. With Length 4, a count of 4 is kept and
                     // a count of 5 cuts one token.
-                    _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(count, minimumCount, out isLongEnough);
+                    _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(count, minimumCount, out isLongEnough);
                     #endregion Output
 
                     #region Result
