@@ -267,7 +267,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
     {
         if (key == nameof(__slot_QLfAtL1DQQOObFifd31wun))
             return __slot_QLfAtL1DQQOObFifd31wun;
-        if (key == nameof(__p_EWmN32mAaEKLXraTtHuoFf))
+        if (key == "__p_EWbU49fNsGQXOdcXqAqwKl")
             return __p_EWmN32mAaEKLXraTtHuoFf;
         
         // Keys other than the two field names give null.

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
 using VL.Model;
