@@ -4,6 +4,8 @@ using System.Text.RegularExpressions;
 using Microsoft.Extensions.Logging;
 using Stride.Core.Mathematics;
 using VL.Lib.Collections;
+using VL.Lib.IO;
+using VL.Lib.IO.Notifications;
 using Xunit;
 
 public class VltextTests
@@ -78,5 +80,73 @@ public class VltextTests
         node = node.Update("A", out var second);
         Assert.NotNull(first);
         Assert.Same(first, second);
+    }
+
+    sealed class Keyboard : IKeyboard
+    {
+        public readonly System.Reactive.Subjects.Subject<KeyNotification> Keys = new();
+        public IObservable<KeyNotification> Notifications => Keys;
+        public void Type(string text) { foreach (var c in text) Keys.OnNext(new KeyPressNotification(c)); }
+        public void Press(VL.Lib.IO.Keys key, bool shift = false, bool ctrl = false) => Keys.OnNext(new KeyDownNotification(key, ctrl, shift));
+    }
+
+    static _VL_Typewriter_.Text.TypeWriter_P Frame(VL.Core.AppHost appHost, _VL_Typewriter_.Text.TypeWriter_P node, Keyboard keyboard, string initial, out string text, bool multiline = true, int maxLength = -1, bool reset = false)
+    {
+        appHost.FrameClock.Advance(1.0 / 60);
+        return node.Update(keyboard, initial, multiline, maxLength, null, false, reset, out _, out text, out _, out _, out _, out _, out _, out _, out _);
+    }
+
+    [Fact]
+    public void TypeWriter_TypesKeysIntoText()
+    {
+        using var appHost = Host.Setup();
+        var keyboard = new Keyboard();
+        var node = _VL_Typewriter_.Text.TypeWriter_P.Create(appHost.RootContext);
+        node = Frame(appHost, node, keyboard, "", out _);
+        keyboard.Type("ab");
+        node = node.Update(keyboard, "", true, -1, null, false, false, out _, out var text, out var length, out var position, out _, out _, out _, out _, out _);
+        Assert.Equal("ab", text);
+        Assert.Equal(2, length);
+        Assert.Equal(2, position);
+    }
+
+    [Theory]
+    [InlineData(true, -1, "x\nab")]
+    [InlineData(false, -1, "xab")]
+    [InlineData(true, 2, "x\n")]
+    public void TypeWriter_MultilineAndMaxLength(bool multiline, int maxLength, string expected)
+    {
+        using var appHost = Host.Setup();
+        var keyboard = new Keyboard();
+        var node = _VL_Typewriter_.Text.TypeWriter_P.Create(appHost.RootContext);
+        node = Frame(appHost, node, keyboard, "x", out _, multiline, maxLength);
+        keyboard.Press(VL.Lib.IO.Keys.Enter);
+        keyboard.Type("ab");
+        node = Frame(appHost, node, keyboard, "x", out var text, multiline, maxLength);
+        Assert.Equal(expected.Replace("\n", Environment.NewLine), text);
+    }
+
+    [Fact]
+    public void TypeWriter_SelectionIsErasedAndCopied_ResetReloads()
+    {
+        using var appHost = Host.Setup();
+        var keyboard = new Keyboard();
+        var node = _VL_Typewriter_.Text.TypeWriter_P.Create(appHost.RootContext);
+        node = Frame(appHost, node, keyboard, "hello", out _);
+        keyboard.Press(VL.Lib.IO.Keys.Left, shift: true);
+        keyboard.Press(VL.Lib.IO.Keys.Left, shift: true);
+        node = node.Update(keyboard, "hello", true, -1, null, false, false, out _, out _, out _, out _, out var cursor, out _, out var selected, out _, out _);
+        Assert.Equal(3, cursor);
+        Assert.Equal("lo", selected);
+        keyboard.Press(VL.Lib.IO.Keys.C, ctrl: true);
+        keyboard.Type("p");
+        node = Frame(appHost, node, keyboard, "hello", out var text);
+        Assert.Equal("help", text);
+        keyboard.Press(VL.Lib.IO.Keys.V, ctrl: true);
+        node = Frame(appHost, node, keyboard, "hello", out text);
+        Assert.Equal("helplo", text);
+        keyboard.Type("z");
+        node = Frame(appHost, node, keyboard, "hello", out text, reset: true);
+        Assert.Equal("hello", text);
     }
 }

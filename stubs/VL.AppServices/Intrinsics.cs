@@ -59,6 +59,9 @@ namespace VL.AppServices.CompilerServices.Intrinsics
 
         public bool IsDefault => states is null;
 
+        public static bool operator ==(LifetimeManager a, LifetimeManager b) => ReferenceEquals(a.states, b.states);
+        public static bool operator !=(LifetimeManager a, LifetimeManager b) => !ReferenceEquals(a.states, b.states);
+
         public Iterator GetIterator(NodeContext context) => new Iterator(states ?? new List<object>());
 
         public void Dispose()

@@ -6,9 +6,7 @@ using System;
 using System.Collections.Generic;
 using VL.AppServices.CompilerServices;
 using _CoreLibBasics_;
-using VL.CoreLib.VL.Primitive;
 #pragma warning disable 0105
-using _Reactive_;
 using Stride.Core.Mathematics;
 using VL.Lib.Basics.Imaging;
 using _VL_Typewriter_.Text;
@@ -19,8 +17,8 @@ using _VL_Typewriter_.Text;
 namespace _VL_Typewriter_.Text
 {
     [System.Serializable]
-    [CompilerServices.NameAttribute("SelectionChange")]
-    [Import.SmellAttribute(SymbolSmell.Internal)]
+    [VL.Core.CompilerServices.NameAttribute("SelectionChange")]
+    [VL.Core.Import.SmellAttribute(SymbolSmell.Internal)]
     [ElementAttribute(DocumentId="AjFNjMAblDQMnPebi4p4Dw", PersistentId="KBdmbdfQR2wCHimuZK0KcU")]
     public sealed class SelectionChange_P : PatchedObject<SelectionChange_P>, IDisposable
     {
@@ -32,9 +30,9 @@ namespace _VL_Typewriter_.Text
 
 		[CreateNewAttribute]
 		[ElementAttribute(DocumentId="AjFNjMAblDQMnPebi4p4Dw", PersistentId="I56zqtW1K50MfAxl45Kh2h")]
-		[CompilerServices.ShowCategoryAttribute(true)]
-		[return: Import.PinAttribute(IsState = true)]
-		public static SelectionChange_P Create([Import.PinAttribute(Name = "Node Context", Visibility = Model.PinVisibility.Hidden)] NodeContext Node_Context)
+		[VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
+		public static SelectionChange_P Create([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
 		{
 			Node_Context = Node_Context.WithDefinitionId("AjFNjMAblDQMnPebi4p4Dw", "KBdmbdfQR2wCHimuZK0KcU");
 			var __this__ = new SelectionChange_P(Node_Context, NewIdentity());
@@ -44,15 +42,15 @@ namespace _VL_Typewriter_.Text
 		
 		[CreateDefaultAttribute]
 		[ElementAttribute]
-		[CompilerServices.ShowCategoryAttribute(true)]
-		[return: Import.PinAttribute(IsState = true)]
+		[VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public static SelectionChange_P CreateDefault()
 		{
 		    // A non-null field here means CreateDefault was re-entered on this thread while an
 		    // instance is still being built, so the recursion is reported instead of recursing
 		    // without end.
 		    if (__instanceBeingConstructed__ != null)
-		        return AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
+		        return VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
 		    try
 		    {
 		        return (__instanceBeingConstructed__ = new SelectionChange_P(NodeContext.CurrentRoot.WithDefinitionId("AjFNjMAblDQMnPebi4p4Dw", "KBdmbdfQR2wCHimuZK0KcU"), NewIdentity())).__CreateDefault__();
@@ -67,13 +65,13 @@ namespace _VL_Typewriter_.Text
 		}
 		
 		[ElementAttribute(DocumentId="AjFNjMAblDQMnPebi4p4Dw", PersistentId="Py2wQyErBGsOts1radvc7q")]
-		[CompilerServices.ShowCategoryAttribute(true)]
-		[return: Import.PinAttribute(IsState = true)]
+		[VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public SelectionChange_P Update(
-			[Import.PinAttribute(Name = "Text")] TextBuilder_C Text_In
-			, [SerializedDefaultValueAttribute("True", false), Import.PinAttribute(Name = "Selection Change")] bool Selection_Change_In
-			, [Import.PinAttribute(Name = "Selection Start")] out bool Selection_Start_Out
-			, [Import.PinAttribute(Name = "Selection Change")] out bool Selection_Change_Out)
+			[VL.Core.Import.PinAttribute(Name = "Text")] TextBuilder_C Text_In
+			, [SerializedDefaultValueAttribute("True", false), VL.Core.Import.PinAttribute(Name = "Selection Change")] bool Selection_Change_In
+			, [VL.Core.Import.PinAttribute(Name = "Selection Start")] out bool Selection_Start_Out
+			, [VL.Core.Import.PinAttribute(Name = "Selection Change")] out bool Selection_Change_Out)
 		{
 			// Both outputs come from the same selection state read here; Selection_Change_In only
 			// gates them and is never written back.
@@ -105,15 +103,15 @@ namespace _VL_Typewriter_.Text
 		}
 		
 		#region Node Interface Implementation
-		[return: Import.PinAttribute(IsState = true)]
-		public SelectionChange_P __Create__([Import.PinAttribute(Name = "Node Context", Visibility = Model.PinVisibility.Hidden)] NodeContext Node_Context)
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
+		public SelectionChange_P __Create__([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
 		{
 		    System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
 
 			return this;
 		}
 		
-		[return: Import.PinAttribute(IsState = true)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public SelectionChange_P __CreateDefault__()
 		{
 			

@@ -26,7 +26,7 @@ namespace _VL_Typewriter_.Text
         {
             // Ties the context to this definition's ids before the instance is created, so
             // sub-contexts made for children carry this node as their parent.
-            Node_Context = Node_Context.WithDefinitionId(definitionId: "AjFNjMAblDQMnPebi4p4Dw", persistentId: "TeYZprWSsFsNNwnnc5FBn0");
+            Node_Context = Node_Context.WithDefinitionId(documentId: "AjFNjMAblDQMnPebi4p4Dw", persistentId: "TeYZprWSsFsNNwnnc5FBn0");
             var instance = new TypewriterInput_P(Node_Context, global::VL.Core.PatchedObject.NewIdentity());
             return instance.__Create__(Node_Context);
         }
@@ -48,7 +48,7 @@ namespace _VL_Typewriter_.Text
 
             try
             {
-                return (__instanceBeingConstructed__ = new TypewriterInput_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId(definitionId: "AjFNjMAblDQMnPebi4p4Dw", persistentId: "TeYZprWSsFsNNwnnc5FBn0"), NewIdentity())).__CreateDefault__();
+                return (__instanceBeingConstructed__ = new TypewriterInput_P(global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId(documentId: "AjFNjMAblDQMnPebi4p4Dw", persistentId: "TeYZprWSsFsNNwnnc5FBn0"), NewIdentity())).__CreateDefault__();
             }
             finally
             {
@@ -102,7 +102,7 @@ namespace _VL_Typewriter_.Text
                         __subContext_element_1860474459__ = new __SQ2BMvjbnf2Nzl0pMtfAkr();
                         __iteratorCP_Ppu1tBGgi1Ssxx20sQrp8m___lm__.Add((__subContext_element_1860474459__));
                         var __new_p_UlTItgp6JAkOs5DPWW9PgC = __subContext_element_1860474459__.__p_UlTItgp6JAkOs5DPWW9PgC;
-                        __new_p_UlTItgp6JAkOs5DPWW9PgC = Controls_P.Create(node_context.CreateSubContext(parentNodeId: "AjFNjMAblDQMnPebi4p4Dw", persistentId: "UlTItgp6JAkOs5DPWW9PgC"));
+                        __new_p_UlTItgp6JAkOs5DPWW9PgC = Controls_P.Create(node_context.CreateSubContext(documentId: "AjFNjMAblDQMnPebi4p4Dw", persistentId: "UlTItgp6JAkOs5DPWW9PgC"));
                         __subContext_element_1860474459__.__p_UlTItgp6JAkOs5DPWW9PgC = __new_p_UlTItgp6JAkOs5DPWW9PgC;
                     }
                     var __element__ = __element_1860474459__;

@@ -6,9 +6,7 @@ using System;
 using System.Collections.Generic;
 using VL.AppServices.CompilerServices;
 using _CoreLibBasics_;
-using VL.CoreLib.VL.Primitive;
 #pragma warning disable 0105
-using _Reactive_;
 using Stride.Core.Mathematics;
 using VL.Lib.Basics.Imaging;
 using _VL_Typewriter_.Text;
@@ -19,9 +17,9 @@ using _VL_Typewriter_.Text;
 namespace _VL_Typewriter_.Text
 {
     [System.Serializable]
-    [CompilerServices.NameAttribute("VL.TypewriterApplication")]
-    [Import.CategoryAttribute("Text")]
-    [Import.SmellAttribute(SymbolSmell.Internal)]
+    [VL.Core.CompilerServices.NameAttribute("VL.TypewriterApplication")]
+    [VL.Core.Import.CategoryAttribute("Text")]
+    [VL.Core.Import.SmellAttribute(SymbolSmell.Internal)]
     [ElementAttribute(DocumentId="AjFNjMAblDQMnPebi4p4Dw", PersistentId="C5PGg08jBlUUIgli02CK1A")]
     public sealed class VL_TypewriterApplication_P : PatchedObject<VL_TypewriterApplication_P>, IDisposable
     {
@@ -33,10 +31,10 @@ namespace _VL_Typewriter_.Text
 
 		[CreateNewAttribute]
 		[ElementAttribute(DocumentId="AjFNjMAblDQMnPebi4p4Dw", PersistentId="PYXIK7MEKSDPOhhVWcbeeB")]
-		[CompilerServices.ShowCategoryAttribute(true)]
-		[Import.SmellAttribute(SymbolSmell.Internal)]
-		[return: Import.PinAttribute(IsState = true)]
-		public static VL_TypewriterApplication_P Create([Import.PinAttribute(Name = "Node Context", Visibility = Model.PinVisibility.Hidden)] NodeContext Node_Context)
+		[VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+		[VL.Core.Import.SmellAttribute(SymbolSmell.Internal)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
+		public static VL_TypewriterApplication_P Create([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
 		{
 			Node_Context = Node_Context.WithDefinitionId("AjFNjMAblDQMnPebi4p4Dw", "C5PGg08jBlUUIgli02CK1A");
 			var __this__ = new VL_TypewriterApplication_P(Node_Context, NewIdentity());
@@ -46,15 +44,15 @@ namespace _VL_Typewriter_.Text
 		
 		[CreateDefaultAttribute]
 		[ElementAttribute]
-		[CompilerServices.ShowCategoryAttribute(true)]
-		[Import.SmellAttribute(SymbolSmell.Internal)]
-		[return: Import.PinAttribute(IsState = true)]
+		[VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+		[VL.Core.Import.SmellAttribute(SymbolSmell.Internal)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public static VL_TypewriterApplication_P CreateDefault()
 		{
 		    // Re-entry on this thread while an instance is under construction is reported rather
 		    // than allowed to recurse.
 		    if (__instanceBeingConstructed__ != null)
-		        return AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
+		        return VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
 		    try
 		    {
 		        return (__instanceBeingConstructed__ = new VL_TypewriterApplication_P(NodeContext.CurrentRoot.WithDefinitionId("AjFNjMAblDQMnPebi4p4Dw", "C5PGg08jBlUUIgli02CK1A"), NewIdentity())).__CreateDefault__();
@@ -68,9 +66,9 @@ namespace _VL_Typewriter_.Text
 		}
 		
 		[ElementAttribute(DocumentId="AjFNjMAblDQMnPebi4p4Dw", PersistentId="PBPm9YykR47M1sjWBvVYdl")]
-		[CompilerServices.ShowCategoryAttribute(true)]
-		[Import.SmellAttribute(SymbolSmell.Internal)]
-		[return: Import.PinAttribute(IsState = true)]
+		[VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+		[VL.Core.Import.SmellAttribute(SymbolSmell.Internal)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public VL_TypewriterApplication_P Update()
 		{
 			// The application node holds no state and has no pins, so each frame only returns the
@@ -79,9 +77,9 @@ namespace _VL_Typewriter_.Text
 		}
 		
 		#region Node Interface Implementation
-		[Import.SmellAttribute(SymbolSmell.Internal)]
-		[return: Import.PinAttribute(IsState = true)]
-		public VL_TypewriterApplication_P __Create__([Import.PinAttribute(Name = "Node Context", Visibility = Model.PinVisibility.Hidden)] NodeContext Node_Context)
+		[VL.Core.Import.SmellAttribute(SymbolSmell.Internal)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
+		public VL_TypewriterApplication_P __Create__([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
 		{
 		    // Throws InsufficientExecutionStackException before deep nested node creation can
 		    // overflow the stack.
@@ -90,8 +88,8 @@ namespace _VL_Typewriter_.Text
 			return this;
 		}
 		
-		[Import.SmellAttribute(SymbolSmell.Internal)]
-		[return: Import.PinAttribute(IsState = true)]
+		[VL.Core.Import.SmellAttribute(SymbolSmell.Internal)]
+		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public VL_TypewriterApplication_P __CreateDefault__()
 		{
 			

@@ -1,16 +1,8 @@
 using System;
 using _CoreLibBasics_.Primitive;
-using _Enums_.VL.Lib.Text.Regex;
-using _FSharp_.Core;
-using _VL_Collections_.FSharp;
-using _VL_Collections_.VL.Lib.Collections;
-using _VL_Helpers_.VL.DoubleArrows.ProcessPs;
-using _VL_Lib_Basics_.Primitive;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Lib.Collections;
-using VL.Lib.Collections.Dictionary;
-using VL.Lib.Text;
 
 #pragma warning disable 219, 162
 
