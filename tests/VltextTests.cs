@@ -149,4 +149,81 @@ public class VltextTests
         node = Frame(appHost, node, keyboard, "hello", out text, reset: true);
         Assert.Equal("hello", text);
     }
+
+    static string TempFile(string name) => System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vltext-" + Guid.NewGuid().ToString("N") + name);
+
+    [Fact]
+    public void FileWriterAndReader_XML1_RoundTrip()
+    {
+        using var appHost = Host.Setup();
+        var path = new VL.Lib.IO.Path(TempFile(".xml"));
+        var data = new System.Xml.Linq.XDocument(System.Xml.Linq.XElement.Parse("<root a=\"1\"><b>x</b></root>"));
+        var writer = _VL_Xml_.IO.FileWriter_XML_1_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        writer = writer.Update(data, path, System.Xml.Linq.SaveOptions.None, true, out var written, out _, out var writeOk, out _);
+        var reader = _VL_Xml_.IO.FileReader_XML_1_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        reader = reader.Update(path, null, System.Xml.Linq.LoadOptions.None, true, out _, out var root, out var read, out var readOk, out _);
+        Assert.True(written && writeOk && read && readOk);
+        Assert.True(System.Xml.Linq.XNode.DeepEquals(data.Root, root));
+        System.IO.File.Delete(path);
+    }
+
+    [Fact]
+    public void FileReader_XML1_MissingFileReportsError()
+    {
+        using var appHost = Host.Setup();
+        var reader = _VL_Xml_.IO.FileReader_XML_1_P.Create(appHost.RootContext);
+        reader = reader.Update(new VL.Lib.IO.Path(TempFile(".xml")), null, System.Xml.Linq.LoadOptions.None, true, out _, out _, out var completed, out var success, out var message);
+        Assert.False(success);
+        Assert.False(completed);
+        Assert.Contains("Could not find file", message);
+        reader = reader.Update(new VL.Lib.IO.Path(TempFile(".xml")), null, System.Xml.Linq.LoadOptions.None, false, out _, out _, out _, out success, out message);
+        Assert.True(success);
+    }
+
+    [Theory]
+    [InlineData(false, "{\"root\":{\"a\":\"1\"}}")]
+    [InlineData(true, "{\"a\":\"1\"}")]
+    public void FileWriter_JSON1_WritesXmlAsJson(bool omitRoot, string expected)
+    {
+        using var appHost = Host.Setup();
+        var path = TempFile(".json");
+        var writer = _VL_Xml_.IO.FileWriter_JSON_1_P.Create(appHost.RootContext);
+        writer = writer.Update(System.Xml.Linq.XElement.Parse("<root><a>1</a></root>"), new VL.Lib.IO.Path(path), null, false, omitRoot, true, out var completed, out _, out var success, out _);
+        Assert.True(completed && success);
+        Assert.Equal(expected, System.IO.File.ReadAllText(path));
+        System.IO.File.Delete(path);
+    }
+
+    [Fact]
+    public void JSONReaders_ReadJsonAsXml()
+    {
+        using var appHost = Host.Setup();
+        var path = TempFile(".json");
+        System.IO.File.WriteAllText(path, "{\"a\":\"1\",\"b\":[\"x\",\"y\"]}");
+        var reader = _VL_Xml_.System.XML.JSONReader_P.Create(appHost.RootContext);
+        reader = reader.Update(new VL.Lib.IO.Path(path), null, "root", false, true, out var element);
+        Assert.Equal("<root><a>1</a><b>x</b><b>y</b></root>", element.ToString(System.Xml.Linq.SaveOptions.DisableFormatting));
+        System.IO.File.WriteAllText(path, "{\"b\":[\"x\"]}");
+        var reader1 = _VL_Xml_.IO.FileReader_JSON_1_P.Create(appHost.RootContext);
+        reader1 = reader1.Update(new VL.Lib.IO.Path(path), null, "root", true, true, out _, out var root, out var completed, out var success, out _);
+        Assert.True(completed && success);
+        Assert.Equal("true", root.Element("b").Attribute(System.Xml.Linq.XNamespace.Get("http://james.newtonking.com/projects/json") + "Array")?.Value);
+        System.IO.File.Delete(path);
+    }
+
+    [Fact]
+    public void ValidationType_Operators()
+    {
+        var a = VL.Lib.Xml.ValidationType.ProcessInlineSchema;
+        var b = VL.Lib.Xml.ValidationType.ReportValidationWarnings;
+        _VL_Xml_.System.XML.ValidationType._Operations_.OperatorBitwiseOr(a, b, out var both);
+        _VL_Xml_.System.XML.ValidationType._Operations_.OperatorBitwiseAnd(both, b, out var onlyB);
+        _VL_Xml_.System.XML.ValidationType._Operations_.OperatorBitwiseExclusiveOr(both, a, out var xor);
+        _VL_Xml_.System.XML.ValidationType._Operations_.NE(onlyB, xor, out var ne);
+        Assert.Equal(a | b, both);
+        Assert.Equal(b, onlyB);
+        Assert.False(ne);
+    }
 }

@@ -74,7 +74,7 @@ namespace _VL_Xml_.System.XML
         [ShowCategoryAttribute(true)]
         [SmellAttribute(VL.Core.SymbolSmell.Pure)]
         [return:PinAttribute(Name = "State Output", IsState = true)]
-        public JSONReader_P Update([PinAttribute(Name = "File Path")] Path File_Path_In, [PinAttribute(Name = "Encoding")] Encodings Encoding_In, [PinAttribute(Name = "Deserialize Root Element Name")] string Deserialize_Root_Element_Name_In, [PinAttribute(Name = "Write Array Attribute")] bool Write_Array_Attribute_In, [PinAttribute(Name = "Read")] bool Read_In, [PinAttribute(Name = "Output")] out XElement Output_Out)
+        public JSONReader_P Update([PinAttribute(Name = "File Path")] Path File_Path_In, [PinAttribute(Name = "Encoding")] Encodings Encoding_In, [PinAttribute(Name = "Deserialize Root Element Name")] string Deserialize_Root_Element_Name_In, [PinAttribute(Name = "Write Array Attribute")] bool Write_Array_Attribute_In, [PinAttribute(Name = "Read")] bool Read_In, [PinAttribute(Name = "Output")] out global::System.Xml.Linq.XElement Output_Out)
         {
             // Forwards all five inputs to the member and returns only the root element of the
             // document it produces; the declaration and document type from the split are
@@ -85,17 +85,17 @@ namespace _VL_Xml_.System.XML
             bool writeArrayAttribute = Write_Array_Attribute_In;
             bool read = Read_In;
             var newMember = __p_QERjM7hgfjlOLNDmOumbeD;
-            XDocument output;
+            global::System.Xml.Linq.XDocument output;
             newMember = newMember.Update(input, encoding, text, writeArrayAttribute, read, out output);
-            XDocument input2 = output;
-            XElement output2;
+            global::System.Xml.Linq.XDocument input2 = output;
+            global::System.Xml.Linq.XElement output2;
             global::System.Xml.Linq.XDeclaration output3;
             global::System.Xml.Linq.XDocumentType output4;
             // Split separates the root element from the declaration and document type, so callers
             // receive a bare XElement.
             _VL_Xml_.System.XML._Operations_.XDocument_Split(input2, out output2, out output3, out output4);
-            XElement part = output2;
-            XElement output5 = part;
+            global::System.Xml.Linq.XElement part = output2;
+            global::System.Xml.Linq.XElement output5 = part;
             Output_Out = output5;
             var result = this;
             // In an immutable context this instance is never changed: a copy is returned only when
