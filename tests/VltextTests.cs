@@ -226,4 +226,38 @@ public class VltextTests
         Assert.Equal(b, onlyB);
         Assert.False(ne);
     }
+
+    sealed class Key : VL.Core.IHasAttributes
+    {
+        public IEnumerable<Attribute> Attributes { get; init; } = Array.Empty<Attribute>();
+    }
+
+    [Theory]
+    [InlineData(1, true, true)]
+    [InlineData(2, true, false)]
+    [InlineData(1, false, false)]
+    public void FilterForEntries_IncludesShallowPublishableEntries(int depth, bool publishable, bool expected)
+    {
+        using var appHost = Host.Setup();
+        var filter = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.FilterForEntries_C.Create(appHost.RootContext, 2);
+        var key = new Key { Attributes = new Attribute[] { new VL.Core.EditorAttributes.CanBePublishedAttribute(publishable) } };
+        Assert.Equal(expected, ((VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter)filter).Include(".X", "X", 1, depth, key));
+    }
+
+    [Fact]
+    public void SubChannelHelpers_SelectTypeAndOptional()
+    {
+        using var appHost = Host.Setup();
+        var channel = VL.Lib.Reactive.Channel.CreateDummy<int>();
+        _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.SubChannelsBinding.ChannelManager._Operations_.SelectType(new VL.Core.ObjectGraphNode("C", channel, typeof(VL.Lib.Reactive.IChannel<int>), null, null, ".C"), out var asChannel, out var channelType);
+        _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.SubChannelsBinding.ChannelManager._Operations_.SelectType(new VL.Core.ObjectGraphNode("X", "a", null, null, null, ".X"), out var none, out var nullType);
+        Assert.Same(channel, asChannel);
+        Assert.Equal(typeof(int), channelType);
+        Assert.Null(none);
+        Assert.Equal(typeof(object), nullType);
+        _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic._Operations_.Optional_FromValueAndBool(5, true, out var five);
+        _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic._Operations_.Optional_FromValueAndBool(5, false, out var noValue);
+        Assert.Equal(new VL.Core.Optional<int>(5), five);
+        Assert.False(noValue.HasValue);
+    }
 }

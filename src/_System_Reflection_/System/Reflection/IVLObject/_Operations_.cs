@@ -9,6 +9,10 @@ namespace _System_Reflection_.System.Reflection.IVLObject
     /// </summary>
     public static class _Operations_
     {
+        /// <summary>No object: an IVLObject pin left unconnected.</summary>
+        [global::VL.AppServices.CompilerServices.Element(DocumentId = "LiIPinoB4LjLRms7uZqVID", PersistentId = "WV7zCfLa5tuYByAtyZHglK"), global::VL.Core.CompilerServices.CreateDefault, global::VL.Core.CompilerServices.Name("CreateDefault")]
+        public static global::VL.Core.IVLObject CreateDefault_H() => null;
+
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "LiIPinoB4LjLRms7uZqVID", PersistentId = "re661NfEdTThO4NhrOUa3a"), global::VL.Core.CompilerServices.Name("Context")]
         public static void Context([Pin(Name = "Input")] global::VL.Core.IVLObject Input_In, [Pin(Name = "Context")] out global::VL.Core.NodeContext Context_Out)
         {

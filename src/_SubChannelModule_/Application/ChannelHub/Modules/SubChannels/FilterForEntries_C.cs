@@ -6,7 +6,6 @@ using VL.Lib.Basics.Imaging;
 using VL.Lib.Basics.Resources;
 using VL.Core;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
 using VL.Core.Import;
 using VL.Lib.Collections;
 using VL.Lib.IO;

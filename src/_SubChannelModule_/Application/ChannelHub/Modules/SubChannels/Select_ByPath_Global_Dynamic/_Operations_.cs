@@ -3,27 +3,16 @@ using System.Collections.Immutable;
 using System.Reactive.Linq;
 
 using VL.Core;
-using VL.Core.Diagnostics;
 using VL.Lib.IO;
-using VL.Lib.IO.Net;
-using VL.Lib.IO.Serial;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
 using VL.Lib.Text;
 using VL.Lib.Basics.Imaging;
-using VL.Lib.Basics.Video;
-using VL.Lib.Basics.Audio;
 using VL.Lib.Animation;
 using VL.Core.Import;
-using VL.Lib.Basics.Platform;
-using VL.Lib.Basics.Runtime;
-using VL.Lib.Basics.Interaction;
 using VL.Lib.Reactive;
 
-using static VL.Lib.Collections.CollectionsX;
 using Stride.Core.Mathematics;
-using SkiaSharp;
-using Bitmap = SkiaSharp.SKBitmap;
 
 namespace _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic
 {

@@ -1,0 +1,48 @@
+// Stands in for the runtime's object graph: a node met while crawling a value (its name, value, type, the key it
+// was reached by and its path from the root), the filter that says which nodes a crawl includes, and values that
+// carry attributes.
+using System;
+using System.Collections.Generic;
+
+namespace VL.Core
+{
+    public sealed class ObjectGraphNode
+    {
+        public ObjectGraphNode(string name, object value, Type type, object tag, object accessedVia, string path)
+        {
+            Name = name;
+            Value = value;
+            Type = type;
+            Tag = tag;
+            AccessedVia = accessedVia;
+            Path = path;
+        }
+
+        public string Name { get; }
+        public object Value { get; }
+        public Type Type { get; }
+        public object Tag { get; }
+        public object AccessedVia { get; }
+        public string Path { get; }
+    }
+
+    public static class VLObjectExtensions
+    {
+        public interface ICrawlObjectGraphFilter
+        {
+            bool Include(string path, string localID, object value, int depth, object accessedViaKey);
+            bool IndexingCountsAsHop { get; }
+            bool CrawlVLObjects { get; }
+            bool CrawlAllProperties { get; }
+            bool IndexIntoSpreads { get; }
+            bool IndexIntoDictionaries { get; }
+            bool CrawlOnTypeLevel { get; }
+            bool AlsoCollectNulls { get; }
+        }
+    }
+
+    public interface IHasAttributes
+    {
+        IEnumerable<Attribute> Attributes { get; }
+    }
+}
