@@ -51,7 +51,7 @@ namespace VL.AppServices.CompilerServices.Intrinsics
         }
     }
 
-    public readonly struct LifetimeManager : IDisposable
+    public readonly partial struct LifetimeManager : IDisposable
     {
         readonly List<object> states;
 

@@ -45,6 +45,10 @@ namespace VL.Lib.Animation
         {
             TimeDifference = seconds;
             Time = Time.Seconds + seconds;
+            Advanced?.Invoke(this);
         }
+
+        /// <summary>Raised once a frame, after the time moved: the frame's sub-frame events run from here.</summary>
+        public event Action<FrameClock> Advanced;
     }
 }

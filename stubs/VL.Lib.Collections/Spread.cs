@@ -120,7 +120,7 @@ namespace VL.Core.CompilerServices
 {
     using VL.Lib.Collections;
 
-    public static class CollectionExtensions
+    public static partial class CollectionExtensions
     {
         public static ReadOnlySpan<T> AsSpan<T>(Spread<T> spread) => spread is null ? default : spread.AsSpan();
 

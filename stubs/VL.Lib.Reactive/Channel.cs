@@ -13,7 +13,7 @@ namespace VL.Lib.Reactive
 
     public enum ChannelSelection { ChannelA, ChannelB, Both }
 
-    public interface IChannel : IDisposable
+    public interface IChannel : IDisposable, VL.Core.IHasAttributes
     {
         Type ClrTypeOfValues { get; }
         object Object { get; set; }

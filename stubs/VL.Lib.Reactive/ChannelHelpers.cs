@@ -7,7 +7,7 @@ using VL.Core;
 
 namespace VL.Lib.Reactive
 {
-    public static class ChannelHelpers
+    public static partial class ChannelHelpers
     {
         /// <summary>
         /// Binds two channels both ways: a push on one is written into the other (a write that loops back is

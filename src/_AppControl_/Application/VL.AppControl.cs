@@ -210,7 +210,7 @@ namespace _AppControl_.Application.Presets
                 // Each factory run creates its own channel holding the name-to-preset dictionary,
                 // and that channel is passed to the store.
                 _VL_Reactive_.Reactive.Channel._Operations_.Create<System.Collections.Immutable.ImmutableDictionary<System.String, _AppControl_.Application.Presets.PresetModel_R>>(nc_7.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "OHnzIG0MYsNSFvS94EDs1V"), out __pin_CreateChannel_344);
-                Presets_C __pin_CreatePresets_0 = _AppControl_.Application.Presets.Presets_C.Create(nc_7.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "VqjNprO4Qx0LL5cJK4KDpQ"), __local__ToPathOptional_, __pin_CreateChannel_344);
+                Presets_C __pin_CreatePresets_0 = _AppControl_.Application.Presets_C.Create(nc_7.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "VqjNprO4Qx0LL5cJK4KDpQ"), __local__ToPathOptional_, __pin_CreateChannel_344);
                 // The config item is only needed to read the value once, so it is disposed before
                 // the store is returned.
                 CompilationHelper.ShieldedDisposeForManagedFields(__config_203);
@@ -219,7 +219,7 @@ namespace _AppControl_.Application.Presets
             );
             ServiceRegistry __pin_Register_1;
             ServiceRegistry __pin_Register_2;
-            _CoreLibBasics_.System.Application.ServiceRegistry._Operations_.RegisterService<_AppControl_.Application.Presets.Presets_C>(__pin_ServiceRegistry_0, __pin_RegisterService_0, out __pin_Register_1, out __pin_Register_2);
+            _CoreLibBasics_.System.Application.ServiceRegistry._Operations_.RegisterService<_AppControl_.Application.Presets_C>(__pin_ServiceRegistry_0, __pin_RegisterService_0, out __pin_Register_1, out __pin_Register_2);
             return this;
         }
         
@@ -469,10 +469,10 @@ namespace _AppControl_.Application.Presets
                                 _CoreLibBasics_.Primitive.String._Operations_.NE(__pin_Par0001_2, __pin_NotEqual_1, out __pin_NE_1);
                                 bool __local_Divergence_ = __pin_NE_1;
                                 var __iter__current_17 = __pin_Par0001_3;
-                                // The segment is added before the divergence test, so the segment
-                                // at the point where the two differ is also part of the result.
-                                __builder__.Add(__iter__current_17);
+                                // The walk stops at the first segment where the two differ, so
+                                // only the segments they share are part of the result.
                                 if(__local_Divergence_) break;
+                                __builder__.Add(__iter__current_17);
                             }
                         }
                         finally
@@ -711,7 +711,7 @@ namespace _AppControl_.Application.Presets
         [VL.Core.CompilerServices.CreateDefaultAttribute()]
         [VL.Core.CompilerServices.ShowCategoryAttribute(false)]
         [return: VL.Core.Import.PinAttribute(IsState = true, Name = "Output")]
-        public static _AppControl_.Application.Presets.Presets_C CreateDefault()
+        public static _AppControl_.Application.Presets_C CreateDefault()
         {
             Presets_C __pin_GetService_1;
             // Resolves the store registered by StartupPresets from the current app host's

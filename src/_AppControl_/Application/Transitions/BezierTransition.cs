@@ -9,7 +9,11 @@ namespace _AppControl_.Application.Transitions;
 /// Contains a BezierTransitionModel from BezierTransitionHelpers.
 /// </summary>
 [ProcessNode]
-public class BezierTransition {
+public class BezierTransition_TR4dLJX6qYXQaT1mc2eDIB {
+
+    public static BezierTransition_TR4dLJX6qYXQaT1mc2eDIB Create(VL.Core.NodeContext Node_Context) => new BezierTransition_TR4dLJX6qYXQaT1mc2eDIB();
+
+    public static BezierTransition_TR4dLJX6qYXQaT1mc2eDIB CreateDefault() => new BezierTransition_TR4dLJX6qYXQaT1mc2eDIB();
 
     float Turning_Point_In;
     float Dynamics_In;
@@ -22,7 +26,7 @@ public class BezierTransition {
     public BezierTransitionModel_R Output = BezierTransitionModel._Operations_.CreateDefault();
 
 
-    public void Update(
+    public BezierTransition_TR4dLJX6qYXQaT1mc2eDIB Update(
         [Default(0.5f), Pin(Name = "Turning Point")] float Turning_Point_In,
         [Default(1.0f / 3.0f), Pin(Name = "Dynamics")] float Dynamics_In,
         [Default(3), Pin(Name = "Max Warmup Duration")] float Max_Warmup_Duration_In,
@@ -48,5 +52,6 @@ public class BezierTransition {
         }
 
         Output_Out = this.Output;
+        return this;
     }
 }

@@ -7,13 +7,11 @@ using _VL_Animation_;
 using _VL_Bezier_Cubic_;
 using _VL_Bezier_Cubic_.Math;
 using _VL_Collections_;
-using _VL_Mathematics_;
 using _VL_Reactive_;
 using _AppControl_.Application.Transitions;
 using VL.Core;
 using VL.Lib.Animation;
 using VL.Lib.Collections;
-using VL.Lib.Collections.Generic;
 using VL.Lib.Mathematics;
 using VL.Lib.Reactive;
 

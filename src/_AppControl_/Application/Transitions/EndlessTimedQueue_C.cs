@@ -13,9 +13,7 @@ using VL.Model;
 using System.Collections.Concurrent;
 using VL.Lib.Reactive;
 using VL.Lib.Basics.Resources;
-using VL.Core.Diagnostics;
 using VL.Lib.IO;
-using VL.Lib.Basics.Video;
 using System.Threading.Channels;
 using VL.Core.CompilerServices;
 using VL.Lib.Basics.Imaging;
@@ -40,14 +38,14 @@ namespace _AppControl_.Application.Transitions
         public EndlessTimedQueue_C<T> Low_Resolution_Queue;
         [Element(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "TCNFlzxudP3NcSK1kDo22r")]
         [Name("our items")]
-        public System.Collections.Generic.Queue<TimedValue<T>> our_items;
+        public System.Collections.Generic.Queue<VL.Lib.Application.TimedValue<T>> our_items;
         [Element(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "RD4tiGhOCN3PwTdWKc1FLW")]
         [Name("Min Duration Of Value")]
         public double Min_Duration_Of_Value;
         [Element(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "EFLFZD895uILigOX0ZNuzQ")]
         public int Capacity;
         [Element(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "UkQfAdMEy5xN67hvkIYD4V")]
-        public TimedValue<T> Previous;
+        public VL.Lib.Application.TimedValue<T> Previous;
         [Element(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "EG7nF3mdH5FQLaRw6MFa8c")]
         [Name("Time Span")]
         public VL.Lib.Mathematics.Range<double> Time_Span;
@@ -136,12 +134,12 @@ namespace _AppControl_.Application.Transitions
         [ShowCategory(true)]
         [Smell(SymbolSmell.Internal)]
         [return: Pin(IsState = true)]
-        public EndlessTimedQueue_C<T> CollectValues([Pin(Name = "Items")] out System.Collections.Generic.IEnumerable<TimedValue<T>> Items_Out)
+        public EndlessTimedQueue_C<T> CollectValues([Pin(Name = "Items")] out System.Collections.Generic.IEnumerable<VL.Lib.Application.TimedValue<T>> Items_Out)
         {
             // Recursion runs down the whole chain. The lower-resolution (older) items come first,
             // followed by this queue's items.
             var Input_0 = Low_Resolution_Queue;
-            System.Collections.Generic.IEnumerable<TimedValue<T>> Input_1 = our_items;
+            System.Collections.Generic.IEnumerable<VL.Lib.Application.TimedValue<T>> Input_1 = our_items;
             
             if (Input_0 != null)
             {
@@ -163,7 +161,7 @@ namespace _AppControl_.Application.Transitions
         [ShowCategory(true)]
         [Smell(SymbolSmell.Internal)]
         [return: Pin(IsState = true)]
-        public EndlessTimedQueue_C<T> DoEnqueue([Pin(Name = "Item")] TimedValue<T> Item_In)
+        public EndlessTimedQueue_C<T> DoEnqueue([Pin(Name = "Item")] VL.Lib.Application.TimedValue<T> Item_In)
         {
             var Output_0 = our_items;
             
@@ -247,7 +245,7 @@ namespace _AppControl_.Application.Transitions
         [ShowCategory(true)]
         [Smell(SymbolSmell.Internal)]
         [return: Pin(IsState = true)]
-        public EndlessTimedQueue_C<T> ReportYetAnotherValue([Pin(Name = "Item")] TimedValue<T> Item_In)
+        public EndlessTimedQueue_C<T> ReportYetAnotherValue([Pin(Name = "Item")] VL.Lib.Application.TimedValue<T> Item_In)
         {
             var Input_0 = this;
             var Node_Context_In_1 = base.__GetContext__();
@@ -304,7 +302,7 @@ namespace _AppControl_.Application.Transitions
         [ShowCategory(true)]
         [Smell(SymbolSmell.Internal)]
         [return: Pin(IsState = true)]
-        public EndlessTimedQueue_C<T> TryAgain([Pin(Name = "Item")] TimedValue<T> Item_In, [Pin(Name = "First Item In Queue")] TimedValue<T> First_Item_In_Queue_In)
+        public EndlessTimedQueue_C<T> TryAgain([Pin(Name = "Item")] VL.Lib.Application.TimedValue<T> Item_In, [Pin(Name = "First Item In Queue")] VL.Lib.Application.TimedValue<T> First_Item_In_Queue_In)
         {
             var Input_0 = our_items;
             var Input_2 = Min_Duration_Of_Value;
@@ -412,7 +410,7 @@ namespace _AppControl_.Application.Transitions
         [ShowCategory(true)]
         [Smell(SymbolSmell.Internal)]
         [return: Pin(IsState = true)]
-        public EndlessTimedQueue_C<T> Sample([Pin(Name = "Time")] double Time_In, [Pin(Name = "Result")] out TimedValue<T> Result_Out)
+        public EndlessTimedQueue_C<T> Sample([Pin(Name = "Time")] double Time_In, [Pin(Name = "Result")] out VL.Lib.Application.TimedValue<T> Result_Out)
         {
             var Input_1 = this;
             
@@ -422,9 +420,9 @@ namespace _AppControl_.Application.Transitions
             
             // OP_FirstOrDefault is the oldest item overall, or default (null) when all queues are
             // empty. It is the fallback result.
-            _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault<System.Collections.Generic.IEnumerable<TimedValue<T>>, TimedValue<T>>(Output_0, default(TimedValue<T>), out _, out var OP_FirstOrDefault);
+            _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault<System.Collections.Generic.IEnumerable<VL.Lib.Application.TimedValue<T>>, VL.Lib.Application.TimedValue<T>>(Output_0, default(VL.Lib.Application.TimedValue<T>), out _, out var OP_FirstOrDefault);
             
-            Func<TimedValue<T>, bool> Input_4 = Input_In_9 =>
+            Func<VL.Lib.Application.TimedValue<T>, bool> Input_4 = Input_In_9 =>
             {
                 using (__GetAppHost__().MakeCurrentIfNone())
                 {
@@ -434,7 +432,7 @@ namespace _AppControl_.Application.Transitions
                 }
             };
             
-            _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault_Predicate<System.Collections.Generic.IEnumerable<TimedValue<T>>, TimedValue<T>>(Output_0, OP_FirstOrDefault, Input_4, out _, out var Output_2);
+            _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault_Predicate<System.Collections.Generic.IEnumerable<VL.Lib.Application.TimedValue<T>>, VL.Lib.Application.TimedValue<T>>(Output_0, OP_FirstOrDefault, Input_4, out _, out var Output_2);
             
             Result_Out = Output_2;
             return this;
@@ -481,7 +479,7 @@ namespace _AppControl_.Application.Transitions
             Capacity = Output_13;
             Time_Span = Time_Span_In;
             
-            var Output_14 = new System.Collections.Generic.Queue<TimedValue<T>>(4);
+            var Output_14 = new System.Collections.Generic.Queue<VL.Lib.Application.TimedValue<T>>(4);
             
             our_items = Output_14;
             
@@ -500,10 +498,10 @@ namespace _AppControl_.Application.Transitions
             Low_Resolution_Queue = default(EndlessTimedQueue_C<T>);
             // The default instance leaves the rate at 0 and the window at the range default.
             // ReportYetAnotherValue then compares against a zero Min_Duration_Of_Value.
-            our_items = _VL_Collections_.Collections.Mutable.MutableQueue._Operations_.CreateDefault<TimedValue<T>>();
+            our_items = _VL_Collections_.Collections.Mutable.MutableQueue._Operations_.CreateDefault<VL.Lib.Application.TimedValue<T>>();
             Min_Duration_Of_Value = default(double);
             Capacity = default(int);
-            Previous = default(TimedValue<T>);
+            Previous = default(VL.Lib.Application.TimedValue<T>);
             Time_Span = _CoreLibBasics_.Math.Ranges.Range._Operations_.CreateDefault_H<double, __AdaptiveImplementations__NdfSuUoimRdNn7HA9H1DF5>();
             Max_Values_Per_Second = default(double);
             return this;
@@ -583,7 +581,7 @@ namespace _AppControl_.Application.Transitions
                 CompilationHelper.GetValueOrExisting(values, "__if_FEINBlEMfwlOz7MKX3gqpC", ref __if_FEINBlEMfwlOz7MKX3gqpC),
                 CompilationHelper.GetValueOrExisting(values, "__p_Rfc4IJAyPHFMcukP3QamDP", ref __p_Rfc4IJAyPHFMcukP3QamDP));
         }
-        internal EndlessTimedQueue_C<T> __WITH__(EndlessTimedQueue_C<T> Low_Resolution_Queue, System.Collections.Generic.Queue<TimedValue<T>> our_items, double Min_Duration_Of_Value, int Capacity, TimedValue<T> Previous, VL.Lib.Mathematics.Range<double> Time_Span, double Max_Values_Per_Second, object __if_QwfxOpqadI0LepV8dMe0zT, object __if_IrWgnXV9evnNDeJD13vy6L, object __p_USmwNlRkWN8LBA3pkFGdW4, VL.Lib.Collections.Spread<object> __pin_group_Input_In_DolH2YW5hhwN3MewhUFC0a, object __if_UdrW656rVJcPapMDOoqzzS, object __if_LZ4isTPotBANBQUkT67eq6, object __p_C9kgcwThVYDMI23wqTzuKP, object __if_FEINBlEMfwlOz7MKX3gqpC, object __p_Rfc4IJAyPHFMcukP3QamDP)
+        internal EndlessTimedQueue_C<T> __WITH__(EndlessTimedQueue_C<T> Low_Resolution_Queue, System.Collections.Generic.Queue<VL.Lib.Application.TimedValue<T>> our_items, double Min_Duration_Of_Value, int Capacity, VL.Lib.Application.TimedValue<T> Previous, VL.Lib.Mathematics.Range<double> Time_Span, double Max_Values_Per_Second, object __if_QwfxOpqadI0LepV8dMe0zT, object __if_IrWgnXV9evnNDeJD13vy6L, object __p_USmwNlRkWN8LBA3pkFGdW4, VL.Lib.Collections.Spread<object> __pin_group_Input_In_DolH2YW5hhwN3MewhUFC0a, object __if_UdrW656rVJcPapMDOoqzzS, object __if_LZ4isTPotBANBQUkT67eq6, object __p_C9kgcwThVYDMI23wqTzuKP, object __if_FEINBlEMfwlOz7MKX3gqpC, object __p_Rfc4IJAyPHFMcukP3QamDP)
         {
             var __this__ = this;
             this.Low_Resolution_Queue = Low_Resolution_Queue;

@@ -37,10 +37,10 @@ namespace _AppControl_.Application.Transitions
 
         protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
-            return this.__WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<global::System.Collections.Generic.Queue<global::ITransition_I>>(values, "Transitions_That_We_Remember", ref this.Transitions_That_We_Remember));
+            return this.__WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting<global::System.Collections.Generic.Queue<global::_AppControl_.Application.Transitions.ITransition_I>>(values, "Transitions_That_We_Remember", ref this.Transitions_That_We_Remember));
         }
 
-        internal global::_AppControl_.Application.Transitions.QueuedTransitions_P __WITH__(global::System.Collections.Generic.Queue<global::ITransition_I> Transitions_That_We_Remember)
+        internal global::_AppControl_.Application.Transitions.QueuedTransitions_P __WITH__(global::System.Collections.Generic.Queue<global::_AppControl_.Application.Transitions.ITransition_I> Transitions_That_We_Remember)
         {
             var result = this;
             // In an immutable context a changed queue yields a new object; an equal reference
@@ -63,7 +63,7 @@ namespace _AppControl_.Application.Transitions
             return null;
         }
 
-        [global::ThreadStatic]
+        [global::System.ThreadStatic]
         private static global::_AppControl_.Application.Transitions.QueuedTransitions_P __instanceBeingConstructed__;
 
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "J9jcPUNyrM6L4ksOnS5hzH")]
@@ -123,7 +123,7 @@ namespace _AppControl_.Application.Transitions
         	// The fallback for LastOrDefault starts as null, so an empty queue yields a null last
         	// transition.
         	_CoreLibBasics_.Primitive.Object._Operations_.NULL<ITransition_I>(out last_Transition);
-        	_VL_Collections_.Collections.Sequence._Operations_.LastOrDefault<global::System.Collections.Generic.Queue<global::ITransition_I>, ITransition_I>(queue_2, last_Transition, out var queue_4, out var last_Transition_1);
+        	_VL_Collections_.Collections.Sequence._Operations_.LastOrDefault<global::System.Collections.Generic.Queue<global::_AppControl_.Application.Transitions.ITransition_I>, ITransition_I>(queue_2, last_Transition, out var queue_4, out var last_Transition_1);
         	
         	Transitions_Runtime_In.ActiveTransitions(out var dictionary);
         	

@@ -19,11 +19,11 @@ namespace _AppControl_.Application.Transitions
 
 		[global::VL.AppServices.CompilerServices.ElementAttribute(PersistentId = "RYrfAb8CNZzPWnHiorgf2w", DocumentId = "NdfSuUoimRdNn7HA9H1DF5")]
 		[global::VL.Core.CompilerServices.NameAttribute("Components Provider Factory")]
-		public global::IComponentsProviderFactory_I Components_Provider_Factory;
+		public global::_AppControl_.Application.Transitions.IComponentsProviderFactory_I Components_Provider_Factory;
 
 		[global::VL.AppServices.CompilerServices.ElementAttribute(PersistentId = "K0YrLq980SrMPHdoppMJWh", DocumentId = "NdfSuUoimRdNn7HA9H1DF5")]
 		[global::VL.Core.CompilerServices.NameAttribute("Components Provider")]
-		public global::IComponentsProvider_I Components_Provider;
+		public global::_AppControl_.Application.Transitions.IComponentsProvider_I Components_Provider;
 
 		/// <summary>
 		/// The Track's Channel
@@ -116,7 +116,7 @@ namespace _AppControl_.Application.Transitions
 		[global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
 		[global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
 		[return: global::VL.Core.Import.PinAttribute(IsState = true)]
-		public static Track_C Create([global::VL.Core.Import.PinAttribute(Visibility = global::VL.Model.PinVisibility.Hidden, Name = "Node Context")] global::VL.Core.NodeContext Node_Context, [global::VL.Core.Import.PinAttribute(Name = "Components Provider Factory")] global::IComponentsProviderFactory_I Components_Provider_Factory_In, [global::VL.Core.Import.PinAttribute(Name = "Channel Path")] string Channel_Path_In, [global::VL.Core.Import.PinAttribute(Name = "Context")] global::VL.Core.NodeContext Context_In, [global::VL.Core.Import.PinAttribute(Name = "Channel")] global::VL.Lib.Reactive.IChannel Channel_In, [global::VL.Core.Import.PinAttribute(Name = "Trackers")] global::System.Collections.Concurrent.ConcurrentDictionary<VL.Lib.Reactive.IChannel, Track_C> Trackers_In, [global::VL.Core.Import.PinAttribute(Name = "Clock")] global::VL.Lib.Animation.IFrameClock Clock_In)
+		public static Track_C Create([global::VL.Core.Import.PinAttribute(Visibility = global::VL.Model.PinVisibility.Hidden, Name = "Node Context")] global::VL.Core.NodeContext Node_Context, [global::VL.Core.Import.PinAttribute(Name = "Components Provider Factory")] global::_AppControl_.Application.Transitions.IComponentsProviderFactory_I Components_Provider_Factory_In, [global::VL.Core.Import.PinAttribute(Name = "Channel Path")] string Channel_Path_In, [global::VL.Core.Import.PinAttribute(Name = "Context")] global::VL.Core.NodeContext Context_In, [global::VL.Core.Import.PinAttribute(Name = "Channel")] global::VL.Lib.Reactive.IChannel Channel_In, [global::VL.Core.Import.PinAttribute(Name = "Trackers")] global::System.Collections.Concurrent.ConcurrentDictionary<VL.Lib.Reactive.IChannel, Track_C> Trackers_In, [global::VL.Core.Import.PinAttribute(Name = "Clock")] global::VL.Lib.Animation.IFrameClock Clock_In)
 		{
 			#pragma warning restore 1591
 			// The context is tied to this definition and marked mutable, because Update and the
@@ -206,7 +206,7 @@ namespace _AppControl_.Application.Transitions
 		[global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
 		[global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
 		[return: global::VL.Core.Import.PinAttribute(IsState = true)]
-		public Track_C ComponentsProvider([global::VL.Core.Import.PinAttribute(Name = "Components Provider")] out global::IComponentsProvider_I Components_Provider_Out)
+		public Track_C ComponentsProvider([global::VL.Core.Import.PinAttribute(Name = "Components Provider")] out global::_AppControl_.Application.Transitions.IComponentsProvider_I Components_Provider_Out)
 		{
 			// Null when the factory could not make a provider for this channel's value type.
 			IComponentsProvider_I components_ProviderOut = Components_Provider;
@@ -382,7 +382,7 @@ namespace _AppControl_.Application.Transitions
 		/// </summary>
 		[global::VL.Core.Import.SmellAttribute(global::VL.Core.SymbolSmell.Hidden)]
 		[return: global::VL.Core.Import.PinAttribute(IsState = true)]
-		public Track_C __Create__([global::VL.Core.Import.PinAttribute(Visibility = global::VL.Model.PinVisibility.Hidden, Name = "Node Context")] global::VL.Core.NodeContext Node_Context, [global::VL.Core.Import.PinAttribute(Name = "Components Provider Factory")] global::IComponentsProviderFactory_I Components_Provider_Factory_In, [global::VL.Core.Import.PinAttribute(Name = "Channel Path")] string Channel_Path_In, [global::VL.Core.Import.PinAttribute(Name = "Context")] global::VL.Core.NodeContext Context_In, [global::VL.Core.Import.PinAttribute(Name = "Channel")] global::VL.Lib.Reactive.IChannel Channel_In, [global::VL.Core.Import.PinAttribute(Name = "Trackers")] global::System.Collections.Concurrent.ConcurrentDictionary<VL.Lib.Reactive.IChannel, Track_C> Trackers_In, [global::VL.Core.Import.PinAttribute(Name = "Clock")] global::VL.Lib.Animation.IFrameClock Clock_In)
+		public Track_C __Create__([global::VL.Core.Import.PinAttribute(Visibility = global::VL.Model.PinVisibility.Hidden, Name = "Node Context")] global::VL.Core.NodeContext Node_Context, [global::VL.Core.Import.PinAttribute(Name = "Components Provider Factory")] global::_AppControl_.Application.Transitions.IComponentsProviderFactory_I Components_Provider_Factory_In, [global::VL.Core.Import.PinAttribute(Name = "Channel Path")] string Channel_Path_In, [global::VL.Core.Import.PinAttribute(Name = "Context")] global::VL.Core.NodeContext Context_In, [global::VL.Core.Import.PinAttribute(Name = "Channel")] global::VL.Lib.Reactive.IChannel Channel_In, [global::VL.Core.Import.PinAttribute(Name = "Trackers")] global::System.Collections.Concurrent.ConcurrentDictionary<VL.Lib.Reactive.IChannel, Track_C> Trackers_In, [global::VL.Core.Import.PinAttribute(Name = "Clock")] global::VL.Lib.Animation.IFrameClock Clock_In)
 		{
 			// Construction can nest through other tracks and providers, so deep chains fail early
 			// with a clear exception instead of a crash.
@@ -581,7 +581,7 @@ namespace _AppControl_.Application.Transitions
 			);
 		}
 		
-		internal Track_C __WITH__(global::IComponentsProviderFactory_I Components_Provider_Factory, global::IComponentsProvider_I Components_Provider, global::VL.Lib.Reactive.IChannel Channel, object Previous_Value, global::System.Collections.Concurrent.ConcurrentDictionary<VL.Lib.Reactive.IChannel, Track_C> Tracks, object Value, string Channel_Path, object Before_Previous_Value, global::VL.Lib.Animation.IFrameClock Clock, global::_CoreLibBasics_.Control.FrameDelay_P<object> __p_TUsN0de3PlILPDciqUdqzT, global::_CoreLibBasics_.Control.FrameDelay_P<object> __p_CsArVyD2xrdP5Sx9KF5TLq, object __if_EiCUPpC3WHyNR3QdUmN0OI, object __p_CS4EcLTqSCEMOgY0kNteZM)
+		internal Track_C __WITH__(global::_AppControl_.Application.Transitions.IComponentsProviderFactory_I Components_Provider_Factory, global::_AppControl_.Application.Transitions.IComponentsProvider_I Components_Provider, global::VL.Lib.Reactive.IChannel Channel, object Previous_Value, global::System.Collections.Concurrent.ConcurrentDictionary<VL.Lib.Reactive.IChannel, Track_C> Tracks, object Value, string Channel_Path, object Before_Previous_Value, global::VL.Lib.Animation.IFrameClock Clock, global::_CoreLibBasics_.Control.FrameDelay_P<object> __p_TUsN0de3PlILPDciqUdqzT, global::_CoreLibBasics_.Control.FrameDelay_P<object> __p_CsArVyD2xrdP5Sx9KF5TLq, object __if_EiCUPpC3WHyNR3QdUmN0OI, object __p_CS4EcLTqSCEMOgY0kNteZM)
 		{
 			this.Components_Provider_Factory = Components_Provider_Factory;
 			this.Components_Provider = Components_Provider;

@@ -1,34 +1,15 @@
-using _CoreLibBasics_.System._Compute_;
 using _CoreLibBasics_.System;
 using _CoreLibBasics_.Primitive;
 using VL.Lib;
-using VL.BuildInfo;
 using System.Collections.Generic;
-using _System_._Collections.Generic_.System.Collections._Operations_;
-using _System_._Text.RegularExpressions_.System.Text.RegularExpressions;
-using _CoreLibBasics_.System._Array_;
-using _System_._Collections_.System.Collections;
 using VL.Core;
 using System.IO;
-using _System_._IO_.System.IO._Operations_;
 using VL.Lib.Collections;
 using VL.Lib.Basics.Resources;
 using System;
-using _System_._Console_.System;
 using VL.Core.CompilerServices;
-using _CoreLibBasics_.System.Collections._Operations_;
-using _System_._IO_.System.IO;
 using System.Xml.Serialization;
-using _CoreLibBasics_.System.Numerics._Operations_;
-using _CoreLibBasics_.Primitive.Delegates;
-using VL.Lib.Basics.Asynchronous;
-using _System_._Collections_.System.Collections._Operations_;
-using _System_._Collections.Generic_.System.Collections.Generic;
-using _CoreLibBasics_.System.Linq._Operations_;
-using _VL_._Core_.VL.Core;
-using VL.Lib.Collections.Maps;
-using _VL_._Core_.VL.Core._Operations_;
-using _VL_._Lib_.VL.Lib.Animation;
+using Delegate__1_MG_1 = _CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1;
 
 #pragma warning disable 219, 162
 

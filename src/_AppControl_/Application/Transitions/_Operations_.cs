@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System;
 using VL.Core;
+using Import = VL.Core.Import;
 using System.Runtime.CompilerServices;
 using VL.Core.CompilerServices;
 using _CoreLibBasics_.System.Application;
@@ -89,7 +90,7 @@ public static class _Operations_
             // FromValue wraps the single committed element as the result, so the output list
             // always has length 1.
             _VL_Collections_.Collections.Spread._Operations_. FromValue(
-                builder.Commit(),        out fromValue    );
+                input,        out fromValue    );
             Spread<float> components = fromValue;
             Components_Out = components;
         }
@@ -134,7 +135,7 @@ public static class _Operations_
             
             Spread<float> fromValue;
             _VL_Collections_.Collections.Spread._Operations_. FromValue(
-                builder.Commit(),        out fromValue    );
+                value,        out fromValue    );
             Spread<float> components = fromValue;
             Components_Out = components;
         }

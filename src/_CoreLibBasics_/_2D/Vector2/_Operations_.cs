@@ -117,6 +117,18 @@ namespace _CoreLibBasics_._2D.Vector2
             Y_Out = Input_In.Y;
         }
 
+        [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Xk4Rv8NqTb2LmW6cYs1HdP"), global::VL.Core.CompilerServices.Name("X"), global::VL.Core.Import.Smell((global::VL.Core.SymbolSmell)4)]
+        public static void X([global::VL.Core.Import.Pin(Name = "Input")] global::Stride.Core.Mathematics.Vector2 Input_In, [global::VL.Core.Import.Pin(Name = "X")] out float X_Out)
+        {
+            X_Out = Input_In.X;
+        }
+
+        [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Yq7Tc3WmZn5KbR9vLx2GsF"), global::VL.Core.CompilerServices.Name("Y"), global::VL.Core.Import.Smell((global::VL.Core.SymbolSmell)4)]
+        public static void Y([global::VL.Core.Import.Pin(Name = "Input")] global::Stride.Core.Mathematics.Vector2 Input_In, [global::VL.Core.Import.Pin(Name = "Y")] out float Y_Out)
+        {
+            Y_Out = Input_In.Y;
+        }
+
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "YZQeudAsXXpyk2le6RkQeP"), global::VL.Core.CompilerServices.Name("ZMOD"), global::VL.Core.Import.Smell((global::VL.Core.SymbolSmell)4)]
         public static void ZMOD([global::VL.Core.Import.Pin(Name = "Input")] global::Stride.Core.Mathematics.Vector2 Input_In, [global::VL.Core.Import.Pin(Name = "Input 2")] global::Stride.Core.Mathematics.Vector2 Input_2_In, [global::VL.Core.Import.Pin(Name = "Output")] out global::Stride.Core.Mathematics.Vector2 Output_Out)
         {

@@ -36,6 +36,22 @@ namespace _VL_Collections_.Collections.Spread
             Output_Out = Input_In[index < 0 ? index + count : index];
         }
 
+        /// <summary>
+        /// Returns the element at Index, wrapped into the spread's range; the default of T when the spread is empty.
+        /// </summary>
+        [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "Gm3Xp9KcVw1RtN5bLq7HsZ")]
+        public static void GetItem<T>([Pin(Name = "Input")] Spread<T> Input_In, [Pin(Name = "Index")] int Index_In, [Pin(Name = "Output")] out T Output_Out)
+            => GetSlice(Input_In, default, Index_In, out Output_Out);
+
+        /// <summary>
+        /// Returns Count elements from Start on; a window reaching past the end is cut short.
+        /// </summary>
+        [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "Tz8Nd2VkQx6HcW4mRb1LpJ")]
+        public static void GetSpread<T>([Pin(Name = "Input")] Spread<T> Input_In, [Pin(Name = "Start")] int Start_In, [Pin(Name = "Count")] int Count_In, [Pin(Name = "Output")] out Spread<T> Output_Out)
+        {
+            Output_Out = Input_In is null ? Spread<T>.Empty : Input_In.Skip(Math.Max(0, Start_In)).Take(Math.Max(0, Count_In)).ToSpread();
+        }
+
         [Element(DocumentId = "CsYvmiCXzFgMbCg5YvFjkW", PersistentId = "iWx2W1c2YyOQk5UQuEL5op")]
         public static void FromSequence<T>([Pin(Name = "Input")] IEnumerable<T> Input_In, [Pin(Name = "Result")] out Spread<T> Result_Out)
         {

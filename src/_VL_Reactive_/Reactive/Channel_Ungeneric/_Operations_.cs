@@ -45,5 +45,36 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
             Output = Input;
             Blocker = Input?.BeginChange();
         }
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "Nc4Wq8ZrKx2TbV6mYs1HdL", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void Object(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out object Value)
+        {
+            Output = Input;
+            Value = Input?.Object;
+        }
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "Fp7Ks3XvBn9QwM2cRt5LyJ", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void ClrTypeOfValues(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out Type Type)
+        {
+            Output = Input;
+            Type = Input?.ClrTypeOfValues;
+        }
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "Wd2Hn6TcLq8VxR4bKm9SzG", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void SetObject(global::VL.Lib.Reactive.IChannel Input, object Value, string Author, bool Apply, out global::VL.Lib.Reactive.IChannel Output)
+        {
+            if (Apply)
+                Input.SetObjectAndAuthor(Value, Author);
+            Output = Input;
+        }
+
+        /// <summary>Writes the value when Apply is set and the value differs from the channel's, or Force is set.</summary>
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "Jy5Tb1QmWc7NzK3rHx8VpD", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void EnsureObject(global::VL.Lib.Reactive.IChannel Input, object Value, bool Force, string Author, bool Apply, out global::VL.Lib.Reactive.IChannel Output)
+        {
+            if (Apply && (Force || !global::System.Object.Equals(Input.Object, Value)))
+                Input.SetObjectAndAuthor(Value, Author);
+            Output = Input;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using VL.Core;
+using Import = VL.Core.Import;
 using VL.Core.CompilerServices;
 using _CoreLibBasics_.Primitive.Float32;
 using _CoreLibBasics_.Primitive.Boolean;

@@ -35,7 +35,7 @@ public static partial class _Operations_
         var openGenericType = providerType.GetGenericTypeDefinition();
         var genericDefinition = typeRegistry.GetTypeInfo(openGenericType);
         builder.Add(inputTypeInfo);
-        _VL_Collections_.Collections.Spread._Operations_.FromValue(builder.Commit(), out var Args_Spread);
+        _VL_Collections_.Collections.Spread._Operations_.FromValue(inputTypeInfo, out var Args_Spread);
         // This rebuilds the same generic provider type with the caller's type as its argument in
         // place of float.
         var genericTypeInfo = genericDefinition.MakeGenericType(Args_Spread);
