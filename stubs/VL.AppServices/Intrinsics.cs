@@ -51,13 +51,16 @@ namespace VL.AppServices.CompilerServices.Intrinsics
         }
     }
 
-    public readonly partial struct LifetimeManager : IDisposable
+    public readonly struct LifetimeManager : IDisposable
     {
         readonly List<object> states;
 
         public LifetimeManager(List<object> states) { this.states = states; }
 
         public bool IsDefault => states is null;
+
+        public static bool operator ==(LifetimeManager a, LifetimeManager b) => ReferenceEquals(a.states, b.states);
+        public static bool operator !=(LifetimeManager a, LifetimeManager b) => !ReferenceEquals(a.states, b.states);
 
         public Iterator GetIterator(NodeContext context) => new Iterator(states ?? new List<object>());
 

@@ -1,5 +1,5 @@
 // Stands in for the runtime's channel hub: each app's registry of global channels by path, each channel created
-// for a CLR value type and usable both as IChannel<object> and as the typed IChannel<T>.
+// for a CLR value type (usable both as IChannel<object> and as the typed IChannel<T>).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -48,26 +48,9 @@ namespace VL.Core.Reactive
 
         static IChannel<object> Create(string key, Type type)
         {
-            if (type == typeof(object))
-                return new Channel<object>(null) { Path = key };
             var initial = type.IsValueType ? Activator.CreateInstance(type) : null;
-            var channel = (Channel)Activator.CreateInstance(typeof(HubChannel<>).MakeGenericType(type), new object[] { initial });
-            channel.Path = key;
-            return (IChannel<object>)channel;
-        }
-
-        sealed class HubChannel<T> : Channel<T>, IChannel<object>
-        {
-            public HubChannel(T initialValue) : base(initialValue) { }
-
-            object IChannel<object>.Value { get => Value; set => SetObjectAndAuthor(value, null); }
-
-            void IChannel<object>.SetValueAndAuthor(object value, string author) => SetObjectAndAuthor(value, author);
-
-            IDisposable IObservable<object>.Subscribe(IObserver<object> observer)
-                => Subscribe(System.Reactive.Observer.Create<T>(v => observer.OnNext(v), observer.OnError, observer.OnCompleted));
-
-            public override IChannel<object> ChannelOfObject => this;
+            var create = typeof(Channel).GetMethod(nameof(Channel.Create)).MakeGenericMethod(type);
+            return ((Channel)create.Invoke(null, new object[] { initial, key })).ChannelOfObject;
         }
     }
 }

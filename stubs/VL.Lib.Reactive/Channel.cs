@@ -24,6 +24,7 @@ namespace VL.Lib.Reactive
         IChannel<Spread<Attribute>> Attributes { get; }
         void SetObjectAndAuthor(object value, string author);
         IDisposable BeginChange();
+        IEnumerable<Attribute> VL.Core.IHasAttributes.Attributes => Attributes?.Value;
     }
 
     public interface IChannel<T> : IChannel, IObservable<T>
@@ -45,7 +46,7 @@ namespace VL.Lib.Reactive
         public abstract IDisposable BeginChange();
         public abstract void Dispose();
 
-        public static Channel<T> Create<T>(T initialValue, string path = null) => new Channel<T>(initialValue) { Path = path };
+        public static Channel<T> Create<T>(T initialValue, string path = null) => typeof(T) == typeof(object) ? new Channel<T>(initialValue) { Path = path } : new TypedChannel<T>(initialValue) { Path = path };
 
         public static Channel<T> CreateDummy<T>() => new Channel<T>(default) { IsValid = false };
     }

@@ -65,6 +65,11 @@ namespace _System_Serialization_.System.Serialization
                 e.SetAttributeValue("Type", type.FullName);
             if (IsScalar(type))
                 e.Value = Convert.ToString(value, CultureInfo.InvariantCulture);
+            else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(KeyValuePair<,>))
+            {
+                var args = type.GetGenericArguments();
+                e.Add(Write("Key", type.GetProperty("Key").GetValue(value), args[0], errors), Write("Value", type.GetProperty("Value").GetValue(value), args[1], errors));
+            }
             else if (value is IDictionary dictionary)
             {
                 var args = type.GetGenericArguments();
@@ -107,6 +112,11 @@ namespace _System_Serialization_.System.Serialization
                     return Enum.Parse(type, e.Value);
                 if (IsScalar(type))
                     return Convert.ChangeType(e.Value, type, CultureInfo.InvariantCulture);
+                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(KeyValuePair<,>))
+                {
+                    var args = type.GetGenericArguments();
+                    return Activator.CreateInstance(type, Read(e.Element("Key"), args[0], errors), Read(e.Element("Value"), args[1], errors));
+                }
                 if (type.IsGenericType && typeof(IDictionary).IsAssignableFrom(type))
                 {
                     var args = type.GetGenericArguments();

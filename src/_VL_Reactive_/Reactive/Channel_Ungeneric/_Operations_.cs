@@ -21,6 +21,13 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
             Path = Input?.Path;
         }
 
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "fr9L4hzV5I4lb5Sw6aMYQY", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void ClrTypeOfValues(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out Type Type)
+        {
+            Output = Input;
+            Type = Input?.ClrTypeOfValues;
+        }
+
         [global::VL.AppServices.CompilerServices.Element(PersistentId = "SuuDWIa1XIb1atrJjD1TAl", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
         public static void LatestAuthor(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out string Author)
         {
@@ -51,13 +58,6 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
         {
             Output = Input;
             Value = Input?.Object;
-        }
-
-        [global::VL.AppServices.CompilerServices.Element(PersistentId = "Fp7Ks3XvBn9QwM2cRt5LyJ", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
-        public static void ClrTypeOfValues(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out Type Type)
-        {
-            Output = Input;
-            Type = Input?.ClrTypeOfValues;
         }
 
         [global::VL.AppServices.CompilerServices.Element(PersistentId = "Wd2Hn6TcLq8VxR4bKm9SzG", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]

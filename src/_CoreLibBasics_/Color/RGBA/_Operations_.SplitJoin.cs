@@ -1,6 +1,6 @@
 namespace _CoreLibBasics_.Color.RGBA
 {
-    public static class _Operations_
+    public static partial class _Operations_
     {
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Fq2d8Lh0NzTr5VbXs1WcKe"), global::VL.Core.CompilerServices.Name("RGBA (Split)")]
         public static void RGBA_Split([global::VL.Core.Import.Pin(Name = "Input")] global::Stride.Core.Mathematics.Color4 Input_In, [global::VL.Core.Import.Pin(Name = "Red")] out float Red_Out, [global::VL.Core.Import.Pin(Name = "Green")] out float Green_Out, [global::VL.Core.Import.Pin(Name = "Blue")] out float Blue_Out, [global::VL.Core.Import.Pin(Name = "Alpha")] out float Alpha_Out)
