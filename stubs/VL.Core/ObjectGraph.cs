@@ -40,9 +40,4 @@ namespace VL.Core
             bool AlsoCollectNulls { get; }
         }
     }
-
-    public interface IHasAttributes
-    {
-        IEnumerable<Attribute> Attributes { get; }
-    }
 }

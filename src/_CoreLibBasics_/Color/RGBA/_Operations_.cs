@@ -1,7 +1,7 @@
 namespace _CoreLibBasics_.Color.RGBA
 {
     [global::VL.AppServices.CompilerServices.ElementAttribute(Name = "_Operations_")]
-    public static class _Operations_
+    public static partial class _Operations_
     {
         /// <summary>Opaque white: every channel 1.</summary>
         [global::VL.AppServices.CompilerServices.Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Qd8mTc3VxN6rHk1WpL4sZb"), global::VL.Core.CompilerServices.Name("One"), global::VL.Core.Import.Smell((global::VL.Core.SymbolSmell)4)]
