@@ -537,4 +537,66 @@ public class VlioTests : IDisposable
         writer = writer.Update(PathOf("x.txt"), "dé", Utf8, true, true);
         Assert.Equal("abcdé", File.ReadAllText(PathOf("x.txt")));
     }
+
+    // Serves one file on 127.0.0.1 (any other path is not found) until disposed.
+    sealed class FileServer : IDisposable
+    {
+        readonly System.Net.HttpListener listener = new System.Net.HttpListener();
+        public readonly string Url;
+        public FileServer(byte[] content)
+        {
+            Url = $"http://127.0.0.1:{FreeTcpPort()}/";
+            listener.Prefixes.Add(Url);
+            listener.Start();
+            System.Threading.Tasks.Task.Run(async () =>
+            {
+                while (listener.IsListening)
+                {
+                    System.Net.HttpListenerContext context;
+                    try { context = await listener.GetContextAsync(); } catch { return; }
+                    var found = context.Request.Url.AbsolutePath == "/f.bin";
+                    context.Response.StatusCode = found ? 200 : 404;
+                    if (found)
+                        context.Response.OutputStream.Write(content);
+                    context.Response.Close();
+                }
+            });
+        }
+        static int FreeTcpPort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+        public void Dispose() => listener.Close();
+    }
+
+    [Theory]
+    [InlineData("f.bin", true)]
+    [InlineData("missing.bin", false)]
+    public void FileDownloaderDownloadsOnTheRisingEdge(string remoteName, bool found)
+    {
+        using var appHost = Host.Setup();
+        var content = Enumerable.Range(0, 200000).Select(i => (byte)i).ToArray();
+        using var server = new FileServer(content);
+        var downloader = _VL_HTTP_.IO.HTTP.FileDownloader_P.Create(appHost.RootContext);
+        var target = PathOf("sub/f.bin");
+        int frame = 0, completions = 0, retries = -1;
+        for (; frame < 100 && completions == 0; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            downloader = downloader.Update(null, server.Url + remoteName, target, frame == 1, 0, out _, out _, out var onCompleted, out retries);
+            if (onCompleted) completions++;
+            System.Threading.Thread.Sleep(10);
+        }
+        downloader.Dispose_();
+        Assert.Equal(found ? 1 : 0, completions);
+        if (found)
+        {
+            Assert.Equal(content, File.ReadAllBytes(target));
+            Assert.Equal(0, retries);
+        }
+    }
 }
