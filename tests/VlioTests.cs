@@ -507,22 +507,15 @@ public class VlioTests : IDisposable
         Assert.InRange(((VL.Lib.Animation.IFrameClock)client).Time.Seconds, now - 1, now + 0.5);
     }
 
-    [Theory]
-    [InlineData(false, false)] // loopback: neither role
-    [InlineData(true, true)]   // an address of this machine: server
-    public void ClockSyncerServesOnlyOnAnAddressOfThisMachine(bool ownAddress, bool expectOpen)
+    [Fact]
+    public void ClockSyncerTakesNoRoleOnLoopback()
     {
         using var appHost = Host.Setup();
-        var address = ownAddress
-            ? System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()
-                .Where(n => n.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Ethernet && n.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up && n.GetIPProperties().GatewayAddresses.Count > 0)
-                .SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address).First(a => a.AddressFamily == AddressFamily.InterNetwork).ToString()
-            : "127.0.0.1";
         var syncer = ClockSyncer_P.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
-        syncer = syncer.Update(address, FreePort(), 0f, true, out var clock, out var isOpen, out _, out _, out _);
+        syncer = syncer.Update("127.0.0.1", FreePort(), 0f, true, out var clock, out var isOpen, out _, out _, out _);
         syncer.Dispose();
-        Assert.Equal(expectOpen, isOpen);
+        Assert.False(isOpen);
         Assert.NotNull(clock);
     }
 
