@@ -1,14 +1,13 @@
 namespace _CoreLibBasics_.Animation.Time
 {
-    [global::VL.AppServices.CompilerServices.ElementAttribute(Name = "_Operations_")]
     public static class _Operations_
     {
-        /// <summary>The time value in seconds.</summary>
-        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "BgYgrnqRPavukdoGKEC0zG", Name = "Seconds")]
-        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "GjPjssIXJOhXSD1kU3iE0P")]
+        [global::VL.Core.CompilerServices.CreateDefault]
+        public static global::VL.Lib.Animation.Time CreateDefault() => new global::VL.Lib.Animation.Time(0);
+
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "CX1C0ViG4vLZpc3Qv5EEJl")]
         public static void Seconds(global::VL.Lib.Animation.Time Input_In, [global::VL.Core.Import.PinAttribute(Name = "Seconds")] out double Seconds_Out)
-        {
-            Seconds_Out = Input_In.Seconds;
-        }
+            => Seconds_Out = Input_In.Seconds;
     }
 }
