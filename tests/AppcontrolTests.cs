@@ -3,6 +3,7 @@ using System.Collections.Immutable;
 using System.IO;
 using System.Linq;
 using _AppControl_.Application;
+using _AppControl_.Application.Presets;
 using _AppControl_.Application.Transitions;
 using VL.Core;
 using VL.Lib.Collections;
@@ -11,12 +12,209 @@ using Xunit;
 
 namespace AppcontrolTests
 {
-    public partial class AppcontrolTests
+    public class AppcontrolTests : IDisposable
     {
         static IChannel<object> HubChannel(string path, Type type)
         {
             _AppControl_.Application.ChannelHub._Operations_.GetOrAddChannel(null, path, type, out var channel, out _, out _);
             return channel;
+        }
+
+        static PresetModel_R Preset(NodeContext context, params (string Key, object Value)[] values)
+            => PresetModel_R.Create(context, ImmutableSortedDictionary.CreateRange(values.Select(v => new System.Collections.Generic.KeyValuePair<string, object>(v.Key, v.Value))));
+
+        static Presets_C CreatePresets(AppHost appHost, string folder)
+        {
+            _VL_Reactive_.Reactive.Channel._Operations_.Create<ImmutableDictionary<string, PresetModel_R>>(appHost.RootContext, out var model);
+            return Presets_C.Create(appHost.RootContext, new Optional<VL.Lib.IO.Path>(new VL.Lib.IO.Path(folder)), model);
+        }
+
+        readonly System.Collections.Generic.List<string> folders = new System.Collections.Generic.List<string>();
+
+        string TempFolder()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "appcontrol-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            folders.Add(folder);
+            return folder;
+        }
+
+        // The presets build file names with a Windows separator; here those files land beside the folder.
+        public void Dispose()
+        {
+            foreach (var folder in folders)
+            {
+                Directory.Delete(folder, true);
+                foreach (var file in Directory.GetFiles(System.IO.Path.GetDirectoryName(folder), System.IO.Path.GetFileName(folder) + "\\*"))
+                    File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void PresetsWritesStoredPresetsAndReloadsTheFolder()
+        {
+            using var appHost = Host.Setup();
+            Assert.NotNull(_AppControl_.Application.Presets._Operations_.CreateDefault());
+            var folder = TempFolder();
+            var presets = CreatePresets(appHost, folder);
+            presets.StorePreset("scene1", Preset(appHost.RootContext, ("a.x", 1f)));
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            presets.GetPresetNames(out var names).GetFileForPreset("scene1", out var file).GetPreset("nope", out var found, out var missing);
+            Assert.Equal(new[] { "scene1" }, names);
+            Assert.True(File.Exists(file.Name));
+            Assert.False(found);
+            missing.Split(out var missingValues, out _, out _);
+            Assert.Empty(missingValues);
+
+            // A preset file in the folder comes back under its relative name.
+            File.Copy(file.Name, System.IO.Path.Combine(folder, "scene2.xml"));
+            CreatePresets(appHost, folder).GetPreset("scene2", out found, out var reloaded);
+            Assert.True(found);
+            reloaded.Split(out var values, out _, out _);
+            Assert.Equal(1f, values["a.x"]);
+        }
+
+        [Fact]
+        public void RecallWritesPresetValuesToHubChannels()
+        {
+            using var appHost = Host.Setup();
+            var a = HubChannel("rig.a", typeof(float));
+            var a2 = HubChannel("rig2.a", typeof(float));
+            var presets = CreatePresets(appHost, TempFolder());
+            presets.StorePreset("p", Preset(appHost.RootContext, ("rig.a", 0.5f), ("rig.unknown", 1f)));
+            presets.RecallPreset("p");
+            Assert.Equal(0.5f, a.Value);
+            presets.RecallPresetHere("p", "rig.", "rig2.");
+            Assert.Equal(0.5f, a2.Value);
+        }
+
+        [Fact]
+        public void PresetModelOperations()
+        {
+            using var appHost = Host.Setup();
+            HubChannel("a.x", typeof(float)).Value = 3f;
+            var empty = PresetModel_R.CreateDefault();
+            _AppControl_.Application.Presets.PresetModel._Operations_.AddRange(empty, new[] { "a", "b", "c" }, new object[] { 1f, 2f }, out var two);
+            two.Split(out var twoValues, out _, out _);
+            Assert.Equal(2, twoValues.Count);
+            _AppControl_.Application.Presets.PresetModel._Operations_.Snapshot_Add_Channels(empty, new[] { "a.x", "none" }, null, out var snapshot);
+            snapshot.Split(out var snapshotValues, out _, out _);
+            Assert.Equal(3f, snapshotValues["a.x"]);
+            Assert.Single(snapshotValues);
+            Preset(appHost.RootContext, ("scene.a.x", 1f), ("scene.a.y", 2f)).GetCommonAncestor(out var ancestor);
+            Assert.Equal("scene.a", ancestor);
+        }
+
+        [Fact]
+        public void TransitionAnimatesAHubChannelToItsTarget()
+        {
+            using var appHost = Host.Setup();
+            var x = HubChannel("x", typeof(float));
+            appHost.FrameClock.Advance(100);
+            _AppControl_.Application.Transitions._Operations_.GetTransitionsRuntime(appHost, out var runtime);
+            runtime.TriggerTransition_Objects(2, appHost.RootContext, "x", _AppControl_.Application.Transitions.ITransitionModel._Operations_.CreateDefault(), 10f, default, true);
+            appHost.FrameClock.Advance(0.5);
+            Assert.Equal(1.5625f, (float)x.Value, 2);
+            appHost.FrameClock.Advance(0.5);
+            Assert.Equal(5f, (float)x.Value, 2);
+            appHost.FrameClock.Advance(1);
+            Assert.Equal(10f, (float)x.Value, 4);
+
+            // No duration: the value is set at once.
+            runtime.TriggerTransition_Objects(0, appHost.RootContext, "x", _AppControl_.Application.Transitions.ITransitionModel._Operations_.CreateDefault(), 4f, default, true);
+            Assert.Equal(4f, x.Value);
+        }
+    
+        [Fact]
+        public void ComponentsOfValuesAndBack()
+        {
+            using var appHost = Host.Setup();
+            _AppControl_.Application.Transitions._Operations_.GetComponents_Vector3(new Stride.Core.Mathematics.Vector3(1, 2, 3), out var components);
+            Assert.Equal(new[] { 1f, 2f, 3f }, components);
+            _AppControl_.Application.Transitions._Operations_.FromComponents_Vector3(SpreadExtensions.Create(9f, 1f, 2f, 3f, 4f), 1, out var vector, out var next);
+            Assert.Equal(new Stride.Core.Mathematics.Vector3(1, 2, 3), vector);
+            Assert.Equal(4, next);
+            _AppControl_.Application.Transitions._Operations_.FromComponents_Integer32(SpreadExtensions.Create(2.6f), 0, out var integer, out next);
+            Assert.Equal((3, 1), (integer, next));
+            _AppControl_.Application.Transitions.IComponentsProviderFactory._Operations_.CreateAdaptiveComponentsProvider(typeof(float), appHost.RootContext, out var provider);
+            provider.GetComponents(2.5f, out var floatComponents).FromComponents(SpreadExtensions.Create(0f, 7f), 1, out var value, out next);
+            Assert.Equal(new[] { 2.5f }, floatComponents);
+            Assert.Equal((7f, 2), ((float)value, next));
+        }
+
+        [Fact]
+        public void BezierTransitionModelsAndCurves()
+        {
+            using var appHost = Host.Setup();
+            _AppControl_.Application.Transitions.BezierTransitionHelpers._Operations_.ConstructBezier_V(0, 10, 2, 0, 1, 1, 4, out var segment);
+            segment.Split(out var p0, out var p1, out var p2, out var p3);
+            Assert.Equal(new[] { new Stride.Core.Mathematics.Vector2(0, 0), new(1, 2), new(3, 10), new(4, 10) }, new[] { p0, p1, p2, p3 });
+            _AppControl_.Application.Transitions.BezierTransitionHelpers._Operations_.CreateWithEmphasisOnDirection(0.5f, 0.4f, out var model);
+            ((ITransitionModel_I)model).Construct(2, out var timeBoxed);
+            ((BezierTransitionModel_TimeBoxed_R)timeBoxed).Split(out var warmup, out var cooldown, out var duration);
+            Assert.Equal((0.5f, 1.5f, 2f), (warmup, cooldown, duration));
+            _AppControl_.Application.Transitions.BezierTransition._Operations_.GetValueRange(Channel.Create(0f), true, 10, 0, out var range);
+            Assert.Equal(0f, range.Value.From);
+            Assert.True(float.IsPositiveInfinity(range.Value.To));
+            _AppControl_.Application.Transitions.BezierTransition._Operations_.GetValueRange(Channel.Create(0f), false, 0, 10, out range);
+            Assert.False(range.HasValue);
+        }
+
+        [Fact]
+        public void LerpPresetsMixesValuesOfBothPresets()
+        {
+            using var appHost = Host.Setup();
+            HubChannel("l.x", typeof(float));
+            var presets = CreatePresets(appHost, TempFolder());
+            var lerp = new LerpPresets_P(appHost.RootContext);
+            lerp.Update(presets, Preset(appHost.RootContext, ("l.x", 0f)), Preset(appHost.RootContext, ("l.x", 10f), ("l.y", 1f)), 0.25f, true, out var output);
+            output.Split(out var values, out _, out _);
+            Assert.Equal(2.5f, values["l.x"]);
+            Assert.Single(values);
+        }
+
+        [Fact]
+        public void TriggerPresetSetsOrAnimatesTheChannels()
+        {
+            using var appHost = Host.Setup();
+            var x = HubChannel("t.x", typeof(float));
+            var presets = CreatePresets(appHost, TempFolder());
+            presets.StorePreset("p", Preset(appHost.RootContext, ("t.x", 10f)));
+            var trigger = TriggerPreset_ConfigureChannels_P.Create(appHost.RootContext);
+            trigger.Update(presets, "p", false, Array.Empty<string>(), Array.Empty<float>(), Array.Empty<ITransitionModel_I>(), appHost.RootContext, true, true);
+            Assert.Equal(10f, x.Value);
+            trigger.Update(presets, "p", true, new[] { "t.x" }, new[] { 2f }, Array.Empty<ITransitionModel_I>(), appHost.RootContext, false, true);
+            x.Value = 0f;
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            trigger.Update(presets, "p", true, new[] { "t.x" }, new[] { 2f }, Array.Empty<ITransitionModel_I>(), appHost.RootContext, true, true);
+            appHost.FrameClock.Advance(1);
+            Assert.Equal(5f, (float)x.Value, 2);
+        }
+
+        [Fact]
+        public void TimedQueueSamplesBetweenReportedValues()
+        {
+            using var appHost = Host.Setup();
+            var queue = EndlessTimedComponentQueue_C.Create(appHost.RootContext, new VL.Lib.Mathematics.Range<double>(-1, 0), 2048);
+            queue.ReportValue(new VL.Lib.Application.TimedValue<Spread<float>>(0, 0, SpreadExtensions.Create(0f)));
+            queue.ReportValue(new VL.Lib.Application.TimedValue<Spread<float>>(1, 1, SpreadExtensions.Create(10f)));
+            queue.Sample(0.5, out var middle).Sample(2, out var after);
+            Assert.Equal(5f, middle.Value[0]);
+            Assert.Equal(10f, after.Value[0]);
+            _AppControl_.Application.Transitions.TimedValue._Operations_.AverageDuration<float, float>(new VL.Lib.Application.TimedValue<float>(2, 2.5, 0), new VL.Lib.Application.TimedValue<float>(1, 2, 0), out var average);
+            Assert.Equal(0.75, average);
+        }
+
+        [Fact]
+        public void SuperChannelsAreThoseWithSubChannels()
+        {
+            using var appHost = Host.Setup();
+            HubChannel("S", typeof(float));
+            HubChannel("S.B", typeof(float));
+            _AppControl_.Application.Transitions.TransitionsRuntime._Operations_.IsNoSuperChannel("S", out var sIsNoSuper);
+            _AppControl_.Application.Transitions.TransitionsRuntime._Operations_.IsNoSuperChannel("S.B", out var sbIsNoSuper);
+            Assert.False(sIsNoSuper);
+            Assert.True(sbIsNoSuper);
         }
 
         [Fact]
