@@ -140,6 +140,10 @@ namespace AppcontrolTests
             provider.GetComponents(2.5f, out var floatComponents).FromComponents(SpreadExtensions.Create(0f, 7f), 1, out var value, out next);
             Assert.Equal(new[] { 2.5f }, floatComponents);
             Assert.Equal((7f, 2), ((float)value, next));
+            _AppControl_.Application.Transitions._Operations_.GetComponents_Spread<float, _AppControl_.__AdaptiveImplementations__NdfSuUoimRdNn7HA9H1DF5>(SpreadExtensions.Create(1f, 2f), out var spreadComponents);
+            _AppControl_.Application.Transitions._Operations_.FromComponents_Spread<float, _AppControl_.__AdaptiveImplementations__NdfSuUoimRdNn7HA9H1DF5>(spreadComponents, 0, out var spread, out next);
+            Assert.Equal(new[] { 1f, 2f }, spread);
+            Assert.Equal(2, next);
         }
 
         [Fact]

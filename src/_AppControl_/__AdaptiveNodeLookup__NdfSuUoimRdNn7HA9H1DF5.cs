@@ -1,6 +1,5 @@
 using Stride.Core.Mathematics;
 using VL.Lib.Basics.Resources;
-using VL.Core.Operations;
 using VL.Core;
 using VL.Lib.Basics.Imaging;
 using System.Runtime.CompilerServices;
