@@ -75,6 +75,19 @@ namespace AppcontrolTests
         }
 
         [Fact]
+        public void RenameMovesThePresetAndDeleteRemovesIt()
+        {
+            using var appHost = Host.Setup();
+            var presets = CreatePresets(appHost, TempFolder());
+            presets.StorePreset("a", Preset(appHost.RootContext, ("r.x", 1f)));
+            presets.RenamePreset("a", "b", out var success).GetPresetNames(out var names);
+            Assert.True(success);
+            Assert.Equal(new[] { "b" }, names);
+            presets.DeletePreset("b").GetPresetNames(out names);
+            Assert.Empty(names);
+        }
+
+        [Fact]
         public void RecallWritesPresetValuesToHubChannels()
         {
             using var appHost = Host.Setup();
