@@ -504,7 +504,7 @@ public class VlioTests : IDisposable
         Assert.True(isOpen);
         Assert.InRange(rtt, 0, 1);
         Assert.InRange(offset, 0.5 - rtt, 0.5 + rtt);
-        Assert.InRange(((VL.Lib.Animation.IFrameClock)client).Time.Seconds, now - 1, now + 0.5);
+        Assert.InRange(((VL.Lib.Animation.IFrameClock)client).Time.Seconds, now + offset - 0.5, now + offset + 0.5);
     }
 
     [Fact]
