@@ -60,7 +60,7 @@ namespace VL.AppServices.CompilerServices.Intrinsics
         public bool IsDefault => states is null;
 
         public static bool operator ==(LifetimeManager a, LifetimeManager b) => ReferenceEquals(a.states, b.states);
-        public static bool operator !=(LifetimeManager a, LifetimeManager b) => !(a == b);
+        public static bool operator !=(LifetimeManager a, LifetimeManager b) => !ReferenceEquals(a.states, b.states);
 
         public Iterator GetIterator(NodeContext context) => new Iterator(states ?? new List<object>());
 

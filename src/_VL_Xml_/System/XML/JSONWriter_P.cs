@@ -72,17 +72,17 @@ namespace _VL_Xml_.System.XML
         [ShowCategoryAttribute(true)]
         [SmellAttribute(VL.Core.SymbolSmell.Pure)]
         [return:PinAttribute(IsState = true)]
-        public JSONWriter_P Update([PinAttribute(Name = "File Path")] Path File_Path_In, [PinAttribute(Name = "Data")] XElement Data_In, [PinAttribute(Name = "Encoding")] Encodings Encoding_In, [SerializedDefaultValueAttribute("True", false)][PinAttribute(Name = "Indent")] bool Indent_In, [PinAttribute(Name = "Omit Root Object")] bool Omit_Root_Object_In, [PinAttribute(Name = "Write")] bool Write_In)
+        public JSONWriter_P Update([PinAttribute(Name = "File Path")] Path File_Path_In, [PinAttribute(Name = "Data")] global::System.Xml.Linq.XElement Data_In, [PinAttribute(Name = "Encoding")] Encodings Encoding_In, [SerializedDefaultValueAttribute("True", false)][PinAttribute(Name = "Indent")] bool Indent_In, [PinAttribute(Name = "Omit Root Object")] bool Omit_Root_Object_In, [PinAttribute(Name = "Write")] bool Write_In)
         {
             Path input = File_Path_In;
-            XElement element = Data_In;
+            global::System.Xml.Linq.XElement element = Data_In;
             global::System.Xml.Linq.XDeclaration declaration = _VL_Xml_.System.XML.XDeclaration._Operations_.CreateDefault();
             global::System.Xml.Linq.XDocumentType type = _VL_Xml_.System.XML.XDocumentType._Operations_.CreateDefault();
-            XDocument output;
+            global::System.Xml.Linq.XDocument output;
             // Join produces a document around the element with a default declaration and document
             // type; this document is what the member receives.
             _VL_Xml_.System.XML._Operations_.XDocument_Join(element, declaration, type, out output);
-            XDocument input2 = output;
+            global::System.Xml.Linq.XDocument input2 = output;
             Encodings encoding = Encoding_In;
             bool indent = Indent_In;
             bool omitRootObject = Omit_Root_Object_In;

@@ -10,7 +10,6 @@ namespace _VL_Xml_.System.XML
     using VL.Lib.Collections;
     using VL.Lib.IO;
     using VL.Lib.Basics.Imaging;
-    using VL.Lib.Collections.BasicImplementations;
     
     #pragma warning disable 1591
     

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Reactive.Linq;
 using VL.Core;
 using VL.Core.CompilerServices;
-using VL.Core.Diagnostics;
 using VL.Core.Reactive;
 using VL.Lib.Basics.Resources;
 using VL.Lib.IO;

@@ -67,19 +67,19 @@ namespace _VL_Xml_.System.XML
         [ShowCategoryAttribute(true)]
         [SmellAttribute(VL.Core.SymbolSmell.Pure)]
         [return:PinAttribute(IsState = true)]
-        public XMLWriter_P Update([PinAttribute(Name = "File Path")] Path File_Path_In, [PinAttribute(Name = "Data")] XElement Data_In, [PinAttribute(Name = "Write")] bool Write_In)
+        public XMLWriter_P Update([PinAttribute(Name = "File Path")] Path File_Path_In, [PinAttribute(Name = "Data")] global::System.Xml.Linq.XElement Data_In, [PinAttribute(Name = "Write")] bool Write_In)
         {
             Path input = File_Path_In;
-            XElement element = Data_In;
+            global::System.Xml.Linq.XElement element = Data_In;
             // Default declaration and document type are built on every update; only the element
             // comes from the input.
             global::System.Xml.Linq.XDeclaration declaration = _VL_Xml_.System.XML.XDeclaration._Operations_.CreateDefault();
             global::System.Xml.Linq.XDocumentType type = _VL_Xml_.System.XML.XDocumentType._Operations_.CreateDefault();
-            XDocument output;
+            global::System.Xml.Linq.XDocument output;
             // Join builds a new document on every call, so the member receives a new document
             // object each frame even when the data element is unchanged.
             _VL_Xml_.System.XML._Operations_.XDocument_Join(element, declaration, type, out output);
-            XDocument input2 = output;
+            global::System.Xml.Linq.XDocument input2 = output;
             bool write = Write_In;
             var newMember = __p_J6UfP6y8neuMdXJFu6vOBH;
             newMember = newMember.Update(input, input2, write);
