@@ -1,7 +1,7 @@
 namespace _CoreLibBasics_.Color.RGBA
 {
     [global::VL.AppServices.CompilerServices.ElementAttribute(Name = "_Operations_")]
-    public static class _Operations_
+    public static partial class _Operations_
     {
         /// <summary>The colour with each of R, G and B inverted (1 - c) when Complement is set; alpha stays.</summary>
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "jfmBNu16dQUiwJpG25ycG5", Name = "Complement")]
