@@ -133,7 +133,7 @@ namespace _VL_HTTP_.IO.HTTP
             var cache_get_5322_outputs = p117ff9f5824e49ca9c3265e98d82a592.Outputs;
             // The cache inputs are the empty tuple, so the Download rising edge is what starts a
             // new download and replaces the stored task and token source.
-            if(down_539 || p117ff9f5824e49ca9c3265e98d82a592.InputsChanged(cache_get_5322_local))
+            if(down_539)
             {
                 if(push_1)
                     p117ff9f5824e49ca9c3265e98d82a592.DisposeOutputs();
@@ -218,9 +218,9 @@ namespace _VL_HTTP_.IO.HTTP
                 var element__3401 = ((System.Threading.Tasks.Task)temp_2334).IsCompletedSuccessfully;
                 var element__8498 = ((System.Threading.Tasks.Task)temp_2334).IsCanceled;
                 var lhs_2451 = default(int);
-                // Result is read only after IsCompleted, so polling never blocks the frame while
-                // the download runs.
-                if(is_completed = ((System.Threading.Tasks.Task)temp_2334).IsCompleted)
+                // Result is read only after a successful completion, so polling never blocks the frame
+                // while the download runs and a faulted or cancelled task does not throw here.
+                if((is_completed = ((System.Threading.Tasks.Task)temp_2334).IsCompleted) && element__3401)
                     lhs_2451 = temp_2334.Result;
                 else lhs_2451 = default(int);
                 element = lhs_2451;
