@@ -260,4 +260,45 @@ public class VltextTests
         Assert.Equal(new VL.Core.Optional<int>(5), five);
         Assert.False(noValue.HasValue);
     }
+
+    [Fact]
+    public void XMLWriterThenReader_RoundTrip()
+    {
+        using var appHost = Host.Setup();
+        var path = new VL.Lib.IO.Path(TempFile(".xml"));
+        var data = System.Xml.Linq.XElement.Parse("<root a=\"1\"><b>x</b></root>");
+        var writer = _VL_Xml_.System.XML.XMLWriter_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        writer = writer.Update(path, data, true);
+        Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", System.IO.File.ReadAllText(path));
+        var reader = _VL_Xml_.System.XML.XMLReader_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        reader = reader.Update(path, true, out var element);
+        Assert.True(System.Xml.Linq.XNode.DeepEquals(data, element));
+    }
+
+    [Fact]
+    public void JSONWriter_WritesJson()
+    {
+        using var appHost = Host.Setup();
+        var path = TempFile(".json");
+        var writer = _VL_Xml_.System.XML.JSONWriter_P.Create(appHost.RootContext);
+        writer = writer.Update(new VL.Lib.IO.Path(path), System.Xml.Linq.XElement.Parse("<root><a>1</a></root>"), null, false, false, true);
+        Assert.Equal("{\"root\":{\"a\":\"1\"}}", System.IO.File.ReadAllText(path));
+    }
+
+    [Fact]
+    public void XMLReaderReactive_DeliversElementLater()
+    {
+        using var appHost = Host.Setup();
+        var path = TempFile(".xml");
+        System.IO.File.WriteAllText(path, "<root><a>1</a></root>");
+        var reader = _VL_Xml_.System.XML.XMLReader_Reactive_P.Create(appHost.RootContext);
+        reader = reader.Update(new VL.Lib.IO.Path(path), false, out var output, out _, out _);
+        System.Xml.Linq.XElement got = null;
+        using var s = output.Subscribe(e => got = e);
+        reader = reader.Update(new VL.Lib.IO.Path(path), true, out output, out _, out _);
+        for (int i = 0; i < 100 && got == null; i++) { System.Threading.Thread.Sleep(10); reader = reader.Update(new VL.Lib.IO.Path(path), false, out output, out _, out _); }
+        Assert.Equal("1", got?.Element("a")?.Value);
+    }
 }
