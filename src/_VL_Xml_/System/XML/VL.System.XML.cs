@@ -2,6 +2,7 @@ using Stride.Core.Mathematics;
 using System;
 using VL.Lib.Collections;
 using VL.Core;
+using VL.Core.Import;
 using System.IO;
 using System.Xml.Serialization;
 using _CoreLibBasics_.Control;
