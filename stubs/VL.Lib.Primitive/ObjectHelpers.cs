@@ -1,4 +1,4 @@
-// Stand-in for the runtime's object helpers: whether a value is assigned (not null).
+// Stand-in for the runtime's object helpers: whether a value is assigned (not null), and the null of a type.
 namespace VL.Lib.Primitive.Object
 {
     public static class ObjectHelpers
@@ -8,5 +8,7 @@ namespace VL.Lib.Primitive.Object
             isAssigned = input != null;
             isNotAssigned = !isAssigned;
         }
+
+        public static T NULL<T>() where T : class => null;
     }
 }
