@@ -12,7 +12,7 @@ namespace VL.Core.EditorAttributes
         public bool CanBePublished { get; }
     }
 
-    public static class AttributeHelpers
+    public static partial class AttributeHelpers
     {
         public static bool GetCanBePublished(this IHasAttributes hasAttributes, bool fallback)
             => hasAttributes?.Attributes?.OfType<CanBePublishedAttribute>().Select(a => (bool?)a.CanBePublished).FirstOrDefault() ?? fallback;
