@@ -301,4 +301,19 @@ public class VltextTests
         for (int i = 0; i < 100 && got == null; i++) { System.Threading.Thread.Sleep(10); reader = reader.Update(new VL.Lib.IO.Path(path), false, out output, out _, out _); }
         Assert.Equal("1", got?.Element("a")?.Value);
     }
+
+    public class Foo { public int X { get; set; } }
+
+    [Fact]
+    public void GenericWriters_SerializeObjects()
+    {
+        var xmlPath = TempFile(".xml");
+        var jsonPath = TempFile(".json");
+        new _VL_Xml_.System.XML.XMLWriter_Generic_P().Update(new Foo { X = 3 }, new VL.Lib.IO.Path(xmlPath), true);
+        new _VL_Xml_.System.XML.JSONWriter_Generic_P().Update(new Foo { X = 3 }, new VL.Lib.IO.Path(jsonPath), true, false);
+        var xml = System.Xml.Linq.XDocument.Load(xmlPath);
+        Assert.Equal("Foo", xml.Root.Name.LocalName);
+        Assert.Equal("3", xml.Root.Element("X").Value);
+        Assert.Equal("{\"X\":3}", System.IO.File.ReadAllText(jsonPath));
+    }
 }
