@@ -316,4 +316,32 @@ public class VltextTests
         Assert.Equal("3", xml.Root.Element("X").Value);
         Assert.Equal("{\"X\":3}", System.IO.File.ReadAllText(jsonPath));
     }
+
+    // A record as the generated code makes them: its members read and written by name.
+    public sealed class Model : VL.Core.PatchedObject<Model>
+    {
+        public int X;
+        public string Y;
+        protected override object __ReadProperty__(string key) => key == "X" ? X : key == "Y" ? Y : null;
+        protected override VL.Core.IVLObject __With__(IReadOnlyDictionary<string, object> values)
+            => new Model { X = values.TryGetValue("X", out var x) ? (int)x : X, Y = values.TryGetValue("Y", out var y) ? (string)y : Y };
+    }
+
+    [Fact]
+    public void SubChannels_PublishMembersBothWays()
+    {
+        using var appHost = Host.Setup();
+        var main = VL.Lib.Reactive.Channel.Create<Model>(new Model { X = 1, Y = "a" }, "Model");
+        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.SubChannels_C.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        node = node.Update(main, out var subChannels);
+        var hub = VL.Core.Reactive.ChannelHub.HubForApp(appHost);
+        Assert.Equal(new[] { "Model.X", "Model.Y" }, System.Linq.Enumerable.OrderBy(hub.Channels.Keys, k => k));
+        Assert.Equal(2, subChannels.Count);
+        Assert.Equal(1, hub.Channels["Model.X"].Value);
+        Assert.Equal("a", hub.Channels["Model.Y"].Value);
+        hub.Channels["Model.X"].Value = 5;
+        Assert.Equal(5, main.Value.X);
+        Assert.Equal("a", main.Value.Y);
+    }
 }

@@ -10,6 +10,8 @@ namespace VL.Core
     public interface IVLTypeInfo
     {
         Type ClrType { get; }
+        bool IsClass { get; }
+        bool IsPatched { get; }
         IVLTypeInfo MakeGenericType(Spread<IVLTypeInfo> arguments);
         object CreateInstance(NodeContext context);
     }
@@ -23,6 +25,10 @@ namespace VL.Core
             public TypeInfo(Type type) { ClrType = type; }
 
             public Type ClrType { get; }
+
+            public bool IsClass => ClrType.IsClass;
+
+            public bool IsPatched => typeof(PatchedObject).IsAssignableFrom(ClrType);
 
             public IVLTypeInfo MakeGenericType(Spread<IVLTypeInfo> arguments)
                 => new TypeInfo(ClrType.MakeGenericType(arguments.Select(a => a.ClrType).ToArray()));

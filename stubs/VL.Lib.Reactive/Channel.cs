@@ -11,7 +11,7 @@ namespace VL.Lib.Reactive
 {
     public enum ChannelMergeInitialization { None, UseA, UseB }
 
-    public enum ChannelSelection { ChannelA, ChannelB, Both }
+    public enum ChannelSelection { ChannelA, ChannelB, Both, None }
 
     public interface IChannel : IDisposable, VL.Core.IHasAttributes
     {

@@ -28,8 +28,8 @@ namespace VL.Lib.Reactive
                 try { target.SetValueAndAuthor(value.Value, author); }
                 finally { busy = false; }
             }
-            var eagerA = pushEagerlyTo != ChannelSelection.ChannelB;
-            var eagerB = pushEagerlyTo != ChannelSelection.ChannelA;
+            var eagerA = pushEagerlyTo == ChannelSelection.ChannelA || pushEagerlyTo == ChannelSelection.Both;
+            var eagerB = pushEagerlyTo == ChannelSelection.ChannelB || pushEagerlyTo == ChannelSelection.Both;
             if (initialization == ChannelMergeInitialization.UseA)
                 Write(b, toB(a.Value), a.LatestAuthor, eagerB);
             else if (initialization == ChannelMergeInitialization.UseB)

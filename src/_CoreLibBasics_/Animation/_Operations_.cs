@@ -5,6 +5,13 @@ namespace _CoreLibBasics_.Animation
     [global::VL.AppServices.CompilerServices.ElementAttribute(Name = "_Operations_")]
     public static class _Operations_
     {
+        /// <summary>The frame clock of the current app host.</summary>
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "vZE3qPsnYl6tERk6YE2dss", Name = "FrameClock")]
+        public static void FrameClock([global::VL.Core.Import.PinAttribute(Name = "Frame Clock")] out global::VL.Lib.Animation.IFrameClock Frame_Clock_Out)
+        {
+            Frame_Clock_Out = global::_CoreLibBasics_.Animation.IFrameClock._Operations_.CreateDefault();
+        }
+
         /// <summary>Runs the branch of the given stage (Off, Attack, Decay, Sustain, Release) and returns its result.</summary>
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Rc5wTn2KfX8HbMq4LvYd1Z", Name = "SwitchADSRStage")]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]

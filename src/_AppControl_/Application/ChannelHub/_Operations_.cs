@@ -44,5 +44,15 @@ namespace _AppControl_.Application.ChannelHub
         {
             Channels_Out = HubOrDefault(Channel_Hub_In).Channels;
         }
+
+        /// <summary>Holds back the pushes of every channel of the hub until the returned blocker is disposed.</summary>
+        [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "FU6jkDqezspppaMyC3jyYy")]
+        public static void BeginChange([global::VL.Core.Import.PinAttribute(Name = "Channel Hub")] IChannelHub Channel_Hub_In, [global::VL.Core.Import.PinAttribute(Name = "Blocker")] out IDisposable Blocker_Out)
+        {
+            var blockers = new List<IDisposable>();
+            foreach (var channel in HubOrDefault(Channel_Hub_In).Channels.Values)
+                blockers.Add(channel.BeginChange());
+            Blocker_Out = global::System.Reactive.Disposables.Disposable.Create(() => blockers.ForEach(b => b.Dispose()));
+        }
     }
 }

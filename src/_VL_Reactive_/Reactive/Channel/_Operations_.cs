@@ -39,5 +39,15 @@ namespace _VL_Reactive_.Reactive.Channel
                 Input.SetValueAndAuthor(Value, Author);
             Output = Input;
         }
+
+        /// <summary>A sub-channel found at a node of an object graph starts out with the node's value, unless it already holds one.</summary>
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "9nUX9J4uph3BEWRt0vIFcE", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void InitSubChannel<TC>(global::VL.Core.ObjectGraphNode Node, TC Channel, out TC Output) where TC : global::VL.Lib.Reactive.IChannel
+        {
+            global::_VL_Reactive_.Reactive.Channel_Ungeneric._Operations_.IsInitialized(Channel, out _, out var initialized);
+            if (!initialized)
+                Channel.SetObjectAndAuthor(Node.Value, "SubChannels");
+            Output = Channel;
+        }
     }
 }

@@ -76,5 +76,21 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
                 Input.SetObjectAndAuthor(Value, Author);
             Output = Input;
         }
+
+        /// <summary>A channel is initialized once it holds a value other than its type's default.</summary>
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "dB7pD4UBV3rmuIr7Wo1p1S", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void IsInitialized(global::VL.Lib.Reactive.IChannel Input, out global::VL.Lib.Reactive.IChannel Output, out bool Result)
+        {
+            Output = Input;
+            var type = Input?.ClrTypeOfValues;
+            var empty = type != null && type.IsValueType ? global::System.Activator.CreateInstance(type) : null;
+            Result = Input != null && !global::System.Object.Equals(Input.Object, empty);
+        }
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "mxvc5H7J6Pl53KKGI673Lm", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void AddComponent(global::VL.Lib.Reactive.IChannel Input, object Component) => global::VL.Lib.Reactive.ChannelComponents.AddComponent(Input, Component);
+
+        [global::VL.AppServices.CompilerServices.Element(PersistentId = "Zv1UH74yVyHTJYapBbXDvO", DocumentId = "AeLw27X3UZTPbUKzkJqoag")]
+        public static void RemoveComponent(global::VL.Lib.Reactive.IChannel Input, object Component) => global::VL.Lib.Reactive.ChannelComponents.RemoveComponent(Input, Component);
     }
 }

@@ -56,7 +56,7 @@ namespace _System_Reflection_.System.Reflection.IVLObject
         }
 
         static string[] Steps(string path)
-            => string.IsNullOrEmpty(path) ? global::System.Array.Empty<string>() : path.Split('.');
+            => string.IsNullOrEmpty(path) ? global::System.Array.Empty<string>() : path.Split('.', global::System.StringSplitOptions.RemoveEmptyEntries);
 
         static bool TryRead(object instance, string name, out object value)
         {
@@ -91,6 +91,54 @@ namespace _System_Reflection_.System.Reflection.IVLObject
                 return false;
             result = vlObject.With(new Dictionary<string, object> { [steps[index]] = newChild });
             return true;
+        }
+
+        /// <summary>
+        /// The nodes below the value that the filter includes: the members of VL objects (and the items of lists, where
+        /// the filter indexes into spreads), each with its path from the root (".X", ".List[0]"). Direct members are
+        /// at depth 0; the crawl goes on below every node the filter includes.
+        /// </summary>
+        [global::VL.AppServices.CompilerServices.Element(DocumentId = "LiIPinoB4LjLRms7uZqVID", PersistentId = "31wyjVczgp1gMiiQdvCAkd"), global::VL.Core.CompilerServices.Name("CrawlObjectGraph")]
+        public static void CrawlObjectGraph([Pin(Name = "Input")] object Input_In, [Pin(Name = "Root Path")] string Root_Path_In, [Pin(Name = "Filter")] global::VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter Filter_In, [Pin(Name = "Include Root")] bool Include_Root_In, [Pin(Name = "Type")] global::System.Type Type_In, [Pin(Name = "Output")] out global::VL.Lib.Collections.Spread<global::VL.Core.ObjectGraphNode> Output_Out)
+        {
+            var nodes = new List<global::VL.Core.ObjectGraphNode>();
+            var rootType = Input_In?.GetType() ?? Type_In ?? typeof(object);
+            if (Include_Root_In)
+                nodes.Add(new global::VL.Core.ObjectGraphNode("", Input_In, rootType, null, null, Root_Path_In ?? ""));
+            Crawl(Input_In, rootType, Root_Path_In ?? "", Filter_In, 0, nodes);
+            Output_Out = global::VL.Lib.Collections.Spread<global::VL.Core.ObjectGraphNode>.Create(nodes);
+        }
+
+        static void Crawl(object value, global::System.Type type, string path, global::VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter filter, int depth, List<global::VL.Core.ObjectGraphNode> nodes)
+        {
+            foreach (var (name, childPath, childValue, childType) in Children(value, type, path, filter))
+            {
+                if (childValue == null && !filter.AlsoCollectNulls)
+                    continue;
+                if (!filter.Include(childPath, name, childValue, depth, null))
+                    continue;
+                nodes.Add(new global::VL.Core.ObjectGraphNode(name, childValue, childType, null, null, childPath));
+                Crawl(childValue, childValue?.GetType() ?? childType, childPath, filter, depth + 1, nodes);
+            }
+        }
+
+        static IEnumerable<(string, string, object, global::System.Type)> Children(object value, global::System.Type type, string path, global::VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter filter)
+        {
+            if (value is global::VL.Core.IVLObject && filter.CrawlVLObjects)
+            {
+                var flags = global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance;
+                foreach (var field in type.GetFields(flags))
+                    if (!field.Name.StartsWith("__"))
+                        yield return (field.Name, path + "." + field.Name, field.GetValue(value), field.FieldType);
+                foreach (var property in type.GetProperties(flags))
+                    if (!property.Name.StartsWith("__") && property.GetIndexParameters().Length == 0 && property.DeclaringType != typeof(global::VL.Core.PatchedObject))
+                        yield return (property.Name, path + "." + property.Name, property.GetValue(value), property.PropertyType);
+            }
+            else if (value is global::System.Collections.IList list && !(value is string) && filter.IndexIntoSpreads)
+            {
+                for (int i = 0; i < list.Count; i++)
+                    yield return ("[" + i + "]", path + "[" + i + "]", list[i], list[i]?.GetType() ?? typeof(object));
+            }
         }
     }
 }

@@ -257,9 +257,9 @@ namespace _SubChannelModule_.Application.ChannelHub.Modules.SubChannels {
             this.__p_Hetv37FXyYzPMJBYq27dv7 = vu;
             var vv = vu;
             var nodeContextChild2 = nodeContext.CreateSubContext("M9dWAzkiLFaOBsdAafTlsS", "PqNt4L3vJhHHFkame6Lpu7");
-            int vw = 0;
-            // The filter is created with the value 0, and FilterForEntries_C decides what that
-            // value means. The filter limits which entries the manager picks up.
+            int vw = 1;
+            // The filter takes the direct members only (depth 0); deeper levels are handled by the
+            // nested managers.
             VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter vx = FilterForEntries_C.Create(nodeContextChild2, vw);
             _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.SubChannelsBinding.ChannelManager_C vt;
             // The manager's Update runs inside the change scope opened by BeginChange. Whatever it
