@@ -343,5 +343,30 @@ public class VltextTests
         hub.Channels["Model.X"].Value = 5;
         Assert.Equal(5, main.Value.X);
         Assert.Equal("a", main.Value.Y);
+        main.Value.Y = "b";
+        appHost.FrameClock.Advance(1.0 / 60);
+        Assert.Equal("b", hub.Channels["Model.Y"].Value);
+    }
+
+    [Fact]
+    public void Publish_MakesPublicChannel()
+    {
+        using var appHost = Host.Setup();
+        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Publish_P<int>.Create<Ad>(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        node = node.Update(3, "Foo", out var output, out var subChannels);
+        Assert.Equal(3, output.Value);
+        Assert.Equal(3, VL.Core.Reactive.ChannelHub.HubForApp(appHost).Channels["Foo"].Value);
+        Assert.Empty(subChannels);
+    }
+
+    [Fact]
+    public void SelectByPathGlobal_MissingChannelThrows()
+    {
+        using var appHost = Host.Setup();
+        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic_P.Create(appHost.RootContext);
+        var input = VL.Lib.Reactive.Channel.Create<object>(new Model { X = 1 }, "M");
+        var e = Assert.ThrowsAny<Exception>(() => node.Update(input, ".X", VL.Core.Reactive.BindingType.SendAndReceive, "Nope.X", out _));
+        Assert.Contains("SubChannel is not Assigned: Nope.X", e.Message);
     }
 }
