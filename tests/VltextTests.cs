@@ -260,4 +260,113 @@ public class VltextTests
         Assert.Equal(new VL.Core.Optional<int>(5), five);
         Assert.False(noValue.HasValue);
     }
+
+    [Fact]
+    public void XMLWriterThenReader_RoundTrip()
+    {
+        using var appHost = Host.Setup();
+        var path = new VL.Lib.IO.Path(TempFile(".xml"));
+        var data = System.Xml.Linq.XElement.Parse("<root a=\"1\"><b>x</b></root>");
+        var writer = _VL_Xml_.System.XML.XMLWriter_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        writer = writer.Update(path, data, true);
+        Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", System.IO.File.ReadAllText(path));
+        var reader = _VL_Xml_.System.XML.XMLReader_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        reader = reader.Update(path, true, out var element);
+        Assert.True(System.Xml.Linq.XNode.DeepEquals(data, element));
+    }
+
+    [Fact]
+    public void JSONWriter_WritesJson()
+    {
+        using var appHost = Host.Setup();
+        var path = TempFile(".json");
+        var writer = _VL_Xml_.System.XML.JSONWriter_P.Create(appHost.RootContext);
+        writer = writer.Update(new VL.Lib.IO.Path(path), System.Xml.Linq.XElement.Parse("<root><a>1</a></root>"), null, false, false, true);
+        Assert.Equal("{\"root\":{\"a\":\"1\"}}", System.IO.File.ReadAllText(path));
+    }
+
+    [Fact]
+    public void XMLReaderReactive_DeliversElementLater()
+    {
+        using var appHost = Host.Setup();
+        var path = TempFile(".xml");
+        System.IO.File.WriteAllText(path, "<root><a>1</a></root>");
+        var reader = _VL_Xml_.System.XML.XMLReader_Reactive_P.Create(appHost.RootContext);
+        reader = reader.Update(new VL.Lib.IO.Path(path), false, out var output, out _, out _);
+        System.Xml.Linq.XElement got = null;
+        using var s = output.Subscribe(e => got = e);
+        reader = reader.Update(new VL.Lib.IO.Path(path), true, out output, out _, out _);
+        for (int i = 0; i < 100 && got == null; i++) { System.Threading.Thread.Sleep(10); reader = reader.Update(new VL.Lib.IO.Path(path), false, out output, out _, out _); }
+        Assert.Equal("1", got?.Element("a")?.Value);
+    }
+
+    public class Foo { public int X { get; set; } }
+
+    [Fact]
+    public void GenericWriters_SerializeObjects()
+    {
+        var xmlPath = TempFile(".xml");
+        var jsonPath = TempFile(".json");
+        new _VL_Xml_.System.XML.XMLWriter_Generic_P().Update(new Foo { X = 3 }, new VL.Lib.IO.Path(xmlPath), true);
+        new _VL_Xml_.System.XML.JSONWriter_Generic_P().Update(new Foo { X = 3 }, new VL.Lib.IO.Path(jsonPath), true, false);
+        var xml = System.Xml.Linq.XDocument.Load(xmlPath);
+        Assert.Equal("Foo", xml.Root.Name.LocalName);
+        Assert.Equal("3", xml.Root.Element("X").Value);
+        Assert.Equal("{\"X\":3}", System.IO.File.ReadAllText(jsonPath));
+    }
+
+    // A record as the generated code makes them: its members read and written by name.
+    public sealed class Model : VL.Core.PatchedObject<Model>
+    {
+        public int X;
+        public string Y;
+        protected override object __ReadProperty__(string key) => key == "X" ? X : key == "Y" ? Y : null;
+        protected override VL.Core.IVLObject __With__(IReadOnlyDictionary<string, object> values)
+            => new Model { X = values.TryGetValue("X", out var x) ? (int)x : X, Y = values.TryGetValue("Y", out var y) ? (string)y : Y };
+    }
+
+    [Fact]
+    public void SubChannels_PublishMembersBothWays()
+    {
+        using var appHost = Host.Setup();
+        var main = VL.Lib.Reactive.Channel.Create<Model>(new Model { X = 1, Y = "a" }, "Model");
+        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.SubChannels_C.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        node = node.Update(main, out var subChannels);
+        var hub = VL.Core.Reactive.ChannelHub.HubForApp(appHost);
+        Assert.Equal(new[] { "Model.X", "Model.Y" }, System.Linq.Enumerable.OrderBy(hub.Channels.Keys, k => k));
+        Assert.Equal(2, subChannels.Count);
+        Assert.Equal(1, hub.Channels["Model.X"].Value);
+        Assert.Equal("a", hub.Channels["Model.Y"].Value);
+        hub.Channels["Model.X"].Value = 5;
+        Assert.Equal(5, main.Value.X);
+        Assert.Equal("a", main.Value.Y);
+        main.Value.Y = "b";
+        appHost.FrameClock.Advance(1.0 / 60);
+        Assert.Equal("b", hub.Channels["Model.Y"].Value);
+    }
+
+    [Fact]
+    public void Publish_MakesPublicChannel()
+    {
+        using var appHost = Host.Setup();
+        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Publish_P<int>.Create<Ad>(appHost.RootContext);
+        appHost.FrameClock.Advance(1.0 / 60);
+        node = node.Update(3, "Foo", out var output, out var subChannels);
+        Assert.Equal(3, output.Value);
+        Assert.Equal(3, VL.Core.Reactive.ChannelHub.HubForApp(appHost).Channels["Foo"].Value);
+        Assert.Empty(subChannels);
+    }
+
+    [Fact]
+    public void SelectByPathGlobal_MissingChannelThrows()
+    {
+        using var appHost = Host.Setup();
+        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic_P.Create(appHost.RootContext);
+        var input = VL.Lib.Reactive.Channel.Create<object>(new Model { X = 1 }, "M");
+        var e = Assert.ThrowsAny<Exception>(() => node.Update(input, ".X", VL.Core.Reactive.BindingType.SendAndReceive, "Nope.X", out _));
+        Assert.Contains("SubChannel is not Assigned: Nope.X", e.Message);
+    }
 }
