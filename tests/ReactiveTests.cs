@@ -414,3 +414,46 @@ public class ReactiveTests
         Assert.Contains(input.Attributes.Value, a => a is System.ComponentModel.DescriptionAttribute d && d.Description == "x");
     }
 }
+
+public class ReactiveChannelLogAndPathTests
+{
+    sealed class Capture : Microsoft.Extensions.Logging.ILoggerProvider, Microsoft.Extensions.Logging.ILogger
+    {
+        public readonly List<string> Lines = new();
+        public Microsoft.Extensions.Logging.ILogger CreateLogger(string categoryName) => this;
+        public IDisposable BeginScope<TState>(TState state) => null;
+        public bool IsEnabled(Microsoft.Extensions.Logging.LogLevel logLevel) => true;
+        public void Log<TState>(Microsoft.Extensions.Logging.LogLevel logLevel, Microsoft.Extensions.Logging.EventId eventId, TState state, Exception exception, Func<TState, Exception, string> formatter)
+        {
+            lock (Lines) Lines.Add(formatter(state, exception));
+        }
+        public void Dispose() { }
+    }
+
+    [Fact]
+    public void LogChannelLogsEachValueWithItsPath()
+    {
+        using var appHost = Host.Setup();
+        var capture = new Capture();
+        appHost.LoggerFactory = new Microsoft.Extensions.Logging.LoggerFactory(new[] { capture });
+        IChannel<int> channel = Channel.Create(1);
+        var node = Log_Channel_P.Create(appHost.RootContext);
+        node = node.Update(channel, Microsoft.Extensions.Logging.LogLevel.Information, "test");
+        channel.Value = 5;
+        node = node.Update(channel, Microsoft.Extensions.Logging.LogLevel.Information, "test");
+        node.Dispose();
+        Assert.Contains(capture.Lines, l => l.Contains(": 5 - Author:"));
+    }
+
+    [Fact]
+    public void ToChannelAndPathResolvesPathsOnTheAppsChannelHub()
+    {
+        using var appHost = Host.Setup();
+        _AppControl_.Application.ChannelHub._Operations_.GetOrAddChannel(null, "a.b", typeof(int), out var channel, out _, out _);
+        var node = _VL_Reactive_.Reactive.Reflection.ToChannelAndPath_P.Create(appHost.RootContext);
+        node = node.Update(new[] { "a.b", "missing" }, out var outputs);
+        Assert.Equal(new[] { "a.b", "missing" }, new[] { outputs[0].Path, outputs[1].Path });
+        Assert.Same(channel, outputs[0].Channel);
+        node.Dispose();
+    }
+}
