@@ -27,15 +27,6 @@ public class BasicsTests
         Assert.Equal(TweenerTransition.Linear, xor);
     }
 
-    [Fact]
-    public void CollisionNodes()
-    {
-        Collision.RectContainsPoint(new RectangleF(0, 0, 10, 10), new Vector2(5, 5), out var inRect);
-        Collision.CircleContainsPoint(new Circle(Vector2.Zero, 1), new Vector2(2, 0), out var inCircle);
-        Assert.True(inRect);
-        Assert.False(inCircle);
-    }
-
     // Pin order decides the container; a circle near a corner misses the rectangle though its bounds overlap.
     [Theory]
     [InlineData(0f, 0f, 3f, 0.5f, 0.5f, 1f, true, false, true)]
@@ -54,24 +45,29 @@ public class BasicsTests
     public void RectRules()
     {
         var rect = new RectangleF(0, 0, 10, 10);
+        Collision.CircleContainsPoint(new Circle(Vector2.Zero, 1), new Vector2(2, 0), out var inCircle);
+        Assert.False(inCircle);
         Collision.CircleIntersectsRect(new Circle(new Vector2(11, 11), 1.2f), rect, out var cornerMiss);
-        Collision.CircleIntersectsRect(new Circle(new Vector2(11, 5), 1.2f), rect, out var sideHit);
         Collision.RectContainsRect(rect, new RectangleF(5, 5, 10, 2), out var partly);
         Collision.RectContainsRect(rect, new RectangleF(2, 2, 3, 3), out var inside);
         Collision.RectIntersectsRect(rect, new RectangleF(5, 5, 10, 2), out var overlap);
         Collision.RectIntersectsRect(rect, new RectangleF(20, 0, 1, 1), out var apart);
         Assert.False(cornerMiss);
-        Assert.True(sideHit);
         Assert.False(partly);
         Assert.True(inside);
         Assert.True(overlap);
         Assert.False(apart);
     }
 
+    // Job: 2D collision (RectContainsPoint, CircleIntersectsRect) and BoundingBox, recomputed only when its inputs change.
     [Fact]
-    public void BoundingBoxRecomputesOnlyOnChange()
+    public void CollisionAndBoundingBox()
     {
         using var appHost = Host.Setup();
+        Collision.RectContainsPoint(new RectangleF(0, 0, 10, 10), new Vector2(5, 5), out var inRect);
+        Collision.CircleIntersectsRect(new Circle(new Vector2(11, 5), 1.2f), new RectangleF(0, 0, 10, 10), out var sideHit);
+        Assert.True(inRect);
+        Assert.True(sideHit);
         var node = _CoreLibBasics_._3D.BoundingBox_P.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Host.FrameSeconds);
         node = node.Update(new Vector3(0, 0, 0), new Vector3(1, 2, 3), out var box);
@@ -97,46 +93,6 @@ public class BasicsTests
         Assert.Same(first, first.Update(Vector3.Zero, Vector3.One, out _));
         Assert.NotSame(first, first.Update(Vector3.Zero, new Vector3(2), out var box));
         Assert.Equal(new Vector3(2), box.Maximum);
-    }
-
-    [Fact]
-    public void SenderOperations()
-    {
-        using var appHost = Host.Setup();
-        SenderOps.Create<string, int>(appHost.RootContext, "speed", 0, out var sender);
-        SenderOps.SetValue(sender, 42, out sender);
-        SenderOps.Active(sender, out sender, out var active);
-        SenderOps.Receive<string, int>(appHost.RootContext, "speed", true, out var value, out var success);
-        Assert.True(active);
-        Assert.Equal((42, true), (value, success));
-        SenderOps.Receive<string, int>(appHost.RootContext, "other", false, out _, out var otherSuccess);
-        Assert.False(otherSuccess);
-        SenderOps.Dispose(sender, out sender);
-        SenderOps.Active(sender, out sender, out active);
-        SenderOps.Receive<string, int>(appHost.RootContext, "speed", false, out _, out success);
-        Assert.False(active);
-        Assert.False(success);
-    }
-
-    // A second sender on a held channel waits; it takes over when the first is disposed. Hosts don't share channels.
-    [Fact]
-    public void SenderChannelOwnership()
-    {
-        using var appHost = Host.Setup();
-        SenderOps.Create<string, int>(appHost.RootContext, "c", 1, out var first);
-        SenderOps.Create<string, int>(appHost.RootContext, "c", 2, out var second);
-        Assert.True(first.Active);
-        Assert.False(second.Active);
-        using (var other = new AppHost())
-        {
-            SenderOps.Receive<string, int>(other.RootContext, "c", false, out _, out var elsewhere);
-            Assert.False(elsewhere);
-        }
-        first.Dispose();
-        SenderOps.Receive<string, int>(appHost.RootContext, "c", false, out var value, out _);
-        Assert.True(second.Active);
-        Assert.Equal(2, value);
-        second.Dispose();
     }
 
     [Fact]

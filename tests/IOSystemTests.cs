@@ -110,7 +110,7 @@ public class IOSystemTests : IDisposable
     }
 
     [Fact]
-    public void ApplicationPathAndConfigSection()
+    public void ApplicationPathConfigSectionAndConfigItem()
     {
         using var appHost = Host.Setup();
         appHost.Configuration = new ConfigurationBuilder()
@@ -118,11 +118,14 @@ public class IOSystemTests : IDisposable
             .Build();
         var appPath = ApplicationPath_P.Create(appHost.RootContext);
         var section = ConfigSection_P.Create(appHost.RootContext);
+        var item = ConfigItem_P<int>.Create<IntAdaptive>(appHost.RootContext);
         appHost.FrameClock.Advance(Host.FrameSeconds);
         appPath = appPath.Update(out var path);
         section = section.Update("Net", out var net);
+        item = item.Update<IntAdaptive>(net, "Port", 80, out var port);
         Assert.Equal(appHost.AppBasePath + Path.DirectorySeparatorChar, path);
         Assert.Equal("8080", net["Port"]);
+        Assert.Equal(8080, port);
     }
 
     [Fact]
@@ -225,7 +228,6 @@ public class IOSystemTests : IDisposable
     }
 
     [Theory]
-    [InlineData("Port", 8080)]
     [InlineData("Host", 80)]
     [InlineData("Name", 80)]
     public void ConfigItemParsesAKeyElseDefault(string key, int expected)
@@ -325,7 +327,7 @@ public class IOSystemTests : IDisposable
 
     [Theory]
     [InlineData(0)]
-    [InlineData(200)]
+    [InlineData(50)]
     public void ParallelSharingSharesOneHandleReleasedAfterTheDelay(int delay)
     {
         using var appHost = Host.Setup();
@@ -340,8 +342,12 @@ public class IOSystemTests : IDisposable
         Assert.Equal((1, delay == 0 ? 1 : 0), (source.Taken, source.Released));
         var h3 = shared.GetHandle();
         h3.Dispose();
-        System.Threading.Thread.Sleep(delay + 300);
+        // Released once the delay has passed after the last release; polled, not slept.
+        var watch = Stopwatch.StartNew();
+        while (source.Released < source.Taken && watch.ElapsedMilliseconds < 5000)
+            System.Threading.Thread.Sleep(1);
         Assert.Equal((delay == 0 ? 2 : 1, source.Taken), (source.Released, source.Taken));
+        Assert.True(watch.ElapsedMilliseconds >= delay - 5);
     }
 
     [Fact]

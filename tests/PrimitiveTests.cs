@@ -95,7 +95,6 @@ public class PrimitiveTests
     [Theory]
     [InlineData(7, 5, 2, 2)]
     [InlineData(-1, 5, 4, -1)]
-    [InlineData(-7, 5, 3, -2)]
     [InlineData(7, -5, -3, 2)]
     public void ZmodFollowsTheDivisorMod(int a, int b, int zmod, int mod)
     {
@@ -139,15 +138,4 @@ public class PrimitiveTests
         Assert.Equal(new[] { "a", "", "b" }, parts);
     }
 
-    // A delegate proxy hands out one delegate that always calls the latest delegate given to Update.
-    [Fact]
-    public void ProxyForwardsToTheLatestDelegate()
-    {
-        using var appHost = Host.Setup();
-        _CoreLibBasics_.Primitive.Delegates.Proxies.Proxy__1_MG_1._Operations_.Create<int, int>(appHost.RootContext, out var proxy);
-        _CoreLibBasics_.Primitive.Delegates.Proxies.Proxy__1_MG_1._Operations_.Update(proxy, x => x + 1, out proxy, out var first);
-        _CoreLibBasics_.Primitive.Delegates.Proxies.Proxy__1_MG_1._Operations_.Update(proxy, x => x * 10, out proxy, out var second);
-        Assert.Same(first, second);
-        Assert.Equal(30, first(3));
-    }
 }

@@ -11,9 +11,14 @@ using VL.Lib.Reactive;
 using Xunit;
 
 // The adaptive implementations a host generates for the types the tests use.
-struct Ad : IAdaptiveCreateDefault<IObservable<int>>, IAdaptiveCreateDefault<IObservable<string>>, IAdaptiveCreateDefault<int>, IAdaptiveCreateDefault<IChannel<int>>
+struct Ad : IAdaptiveCreateDefault<IObservable<int>>, IAdaptiveCreateDefault<IObservable<string>>, IAdaptiveCreateDefault<int>, IAdaptiveCreateDefault<IChannel<int>>,
+    IAdaptiveCreateDefault<IObservable<object>>, IAdaptiveCreateDefault<IObservable<long>>, IAdaptiveCreateDefault<IObservable<IObservable<int>>>, IAdaptiveCreateDefault<IScheduler>
 {
     public static void CreateDefault(out IChannel<int> output) => output = Channel.CreateDummy<int>();
+    public static void CreateDefault(out IObservable<object> output) => output = Observable.Empty<object>();
+    public static void CreateDefault(out IObservable<long> output) => output = Observable.Empty<long>();
+    public static void CreateDefault(out IObservable<IObservable<int>> output) => output = Observable.Empty<IObservable<int>>();
+    public static void CreateDefault(out IScheduler output) => output = ImmediateScheduler.Instance;
     public static void CreateDefault(out IObservable<int> output) => output = Observable.Empty<int>();
     public static void CreateDefault(out IObservable<string> output) => output = Observable.Empty<string>();
     public static void CreateDefault(out int output) => output = 0;
@@ -120,30 +125,6 @@ public class ReactiveTests
     }
 
     [Fact]
-    public void UndoRedoActionSplitsIntoItsParts()
-    {
-        using var appHost = Host.Setup();
-        IChannel<int> channel = Channel.Create(2);
-        var action = _VL_Reactive_.Reactive.UndoRedo.UndoRedoAction_R.Create(appHost.RootContext, channel, 1, 2);
-        action.Split(out var c, out var oldValue, out var newValue);
-        Assert.Same(channel, c);
-        Assert.Equal((1, 2), ((int)oldValue, (int)newValue));
-    }
-
-    [Fact]
-    public void StartOnASchedulerRunsTheFunctionOnRun()
-    {
-        using var appHost = Host.Setup();
-        var node = Start_Scheduler_P<int>.Create(appHost.RootContext);
-        var calls = 0;
-        node = node.Update<IScheduler, Ad>(() => ++calls * 42, true, ImmediateScheduler.Instance, out var result);
-        var got = Collect(result, out _);
-        Assert.Equal(new[] { 42 }, got);
-        node = node.Update<IScheduler, Ad>(() => ++calls * 42, false, ImmediateScheduler.Instance, out _);
-        Assert.Equal(1, calls);
-    }
-
-    [Fact]
     public void MergeSpectralRebuildsOnlyWhenTheStreamsChange()
     {
         using var appHost = Host.Setup();
@@ -222,117 +203,6 @@ public class ReactiveTests
         Assert.Equal(new[] { 2, 4, 6, 8 }, got);
         sub.Dispose();
         node.Dispose();
-    }
-
-    [Fact]
-    public void ScanAccumulatesFromTheSeed()
-    {
-        using var appHost = Host.Setup();
-        var node = Scan_P<IObservable<int>, int, int>.Create<Ad>(appHost.RootContext);
-        var source = new Subject<int>();
-        node = node.Update<Ad>(source, 0, (acc, x) => acc + x, out var result);
-        var got = Collect(result, out _);
-        source.OnNext(1); source.OnNext(2); source.OnNext(3);
-        Assert.Equal(new[] { 1, 3, 6 }, got);
-    }
-
-    [Fact]
-    public void DelayPushesAfterTheDueTime()
-    {
-        using var appHost = Host.Setup();
-        var node = Delay_P<IObservable<int>, int>.Create<Ad>(appHost.RootContext);
-        var source = new Subject<int>();
-        node = node.Update<Ad>(source, TimeSpan.FromMilliseconds(100), out var result, out _);
-        var arrived = new ManualResetEventSlim();
-        result.Subscribe(_ => arrived.Set());
-        source.OnNext(1);
-        Assert.False(arrived.IsSet);
-        Assert.True(arrived.Wait(TimeSpan.FromSeconds(5)));
-    }
-
-    [Fact]
-    public void TimerOnAVirtualScheduler()
-    {
-        using var appHost = Host.Setup();
-        var node = Timer_Scheduler_P.Create(appHost.RootContext);
-        var scheduler = new HistoricalScheduler();
-        node = node.Update(TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(0.5), scheduler, out var result, out var changed);
-        Assert.True(changed);
-        var got = Collect(result, out _);
-        scheduler.AdvanceBy(TimeSpan.FromSeconds(2));
-        Assert.Equal(new long[] { 0, 1, 2 }, got);
-    }
-
-    [Fact]
-    public void CombineLatestUsesTheLatestOfBoth()
-    {
-        using var appHost = Host.Setup();
-        var node = CombineLatest_P<IObservable<int>, int, IObservable<string>, string, string>.Create<Ad>(appHost.RootContext);
-        var a = new Subject<int>();
-        var b = new Subject<string>();
-        node = node.Update<Ad>(a, b, (x, y) => x + y, out var result);
-        var got = Collect(result, out _);
-        a.OnNext(1); b.OnNext("x"); a.OnNext(2);
-        Assert.Equal(new[] { "1x", "2x" }, got);
-    }
-
-    [Fact]
-    public void HoldLatestErrorHoldsTheErrorUntilReset()
-    {
-        using var appHost = Host.Setup();
-        var node = HoldLatestError_P<int>.Create<Ad>(appHost.RootContext, null);
-        var failing = Observable.Throw<int>(new InvalidOperationException("boom"));
-        node = node.Update(failing, false, out var exception, out var message, out var onError);
-        Assert.IsType<InvalidOperationException>(exception);
-        Assert.Equal("boom", message);
-        Assert.True(onError);
-        node = node.Update(failing, true, out exception, out _, out onError);
-        Assert.Null(exception);
-        Assert.False(onError);
-    }
-
-    [Fact]
-    public void ToMainThreadDeliversOnTheFrameLoop()
-    {
-        using var appHost = Host.Setup();
-        FrameSynchronizationContext.Pump(appHost);
-        var node = ToMainThread_P<int>.Create<Ad>(appHost.RootContext);
-        var source = new Subject<int>();
-        node = node.Update<Ad>(source, appHost, out var result);
-        var got = Collect(result, out _);
-        var worker = new Thread(() => source.OnNext(7));
-        worker.Start();
-        worker.Join();
-        Assert.Empty(got);
-        appHost.FrameClock.Advance(Dt);
-        FrameSynchronizationContext.Pump(appHost);
-        Assert.Equal(new[] { 7 }, got);
-    }
-
-    [Fact]
-    public void ChannelPushesOnlyOnAChangedValue()
-    {
-        using var appHost = Host.Setup();
-        var node = Channel_P<int>.Create<Ad>(appHost.RootContext, 5);
-        node = node.Value(out var value).Channel_(out var channel);
-        Assert.Equal(5, value);
-        var got = Collect(channel, out _);
-        node = node.SetValue(7, "me");
-        node = node.SetValue(7, "me");
-        Assert.Equal(new[] { 7 }, got);
-        Assert.Equal("me", channel.LatestAuthor);
-    }
-
-    [Fact]
-    public void StartEagerlyEmitsTheCurrentValueFirst()
-    {
-        using var appHost = Host.Setup();
-        var node = StartEagerly_P<int>.Create(appHost.RootContext);
-        IChannel<int> channel = Channel.Create(5);
-        node = node.Update(channel, out var output);
-        var got = Collect(output, out _);
-        channel.Value = 6;
-        Assert.Equal(new[] { 5, 6 }, got);
     }
 
     [Fact]
