@@ -13,6 +13,7 @@ public class BasicsTests
     [Fact]
     public void EnumOperatorNodes()
     {
+        using var appHost = Host.Setup();
         _CoreLibBasics_.System.DateTimeKind._Operations_.OperatorBitwiseOr(DateTimeKind.Utc, DateTimeKind.Local, out var or);
         _CoreLibBasics_.System.DateTimeKind._Operations_.OperatorBitwiseAnd(DateTimeKind.Utc, DateTimeKind.Local, out var and);
         _CoreLibBasics_.System.DateTimeKind._Operations_.NE(DateTimeKind.Utc, DateTimeKind.Utc, out var ne);

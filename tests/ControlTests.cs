@@ -201,7 +201,9 @@ public class ControlTests
         var runs = new List<int>();
         var doRegion = Region(41, x => x + 1, runs);
         var doNode = Do_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
         doNode = doNode.Update(doRegion);
+        appHost.FrameClock.Advance(Dt);
         doNode = doNode.Update(doRegion);
         Assert.Equal(new object[] { 42, "ran" }, doRegion.OutputValues);
         Assert.Equal(new[] { 41, 41 }, runs);
@@ -209,6 +211,7 @@ public class ControlTests
         var commentRuns = new List<int>();
         var commentRegion = Region(1, x => x, commentRuns);
         var comment = Comment_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
         comment = comment.Update(commentRegion);
         Assert.Equal(new object[] { 0, "" }, commentRegion.OutputValues);
         Assert.Empty(commentRuns);
@@ -217,6 +220,7 @@ public class ControlTests
         var sendRuns = new List<int>();
         var sendRegion = Region(7, x => { VL.Lib.Control.ScopedValueStore.TryGetValue("x", out received); return x; }, sendRuns);
         var send = Send_Local_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
         send = send.Update(sendRegion);
         Assert.Equal(7, received);
         Assert.False(VL.Lib.Control.ScopedValueStore.TryGetValue("x", out _));
@@ -252,11 +256,13 @@ public class ControlTests
         var runs = new List<int>();
         var region = Region(1, x => x == 2 ? throw new InvalidOperationException("boom") : x * 10, runs);
         var node = Try_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
         node = node.Update(region, false, false, false, out var success, out var error, out var message, out var exception);
         Assert.Equal((true, false, ""), (success, error, message));
         Assert.Equal(new object[] { 10, "ran" }, region.OutputValues);
 
         region.SetInputValues(new object[] { 2 });
+        appHost.FrameClock.Advance(Dt);
         node = node.Update(region, false, false, false, out success, out error, out message, out exception);
         Assert.Equal((false, true, "boom"), (success, error, message));
         Assert.Equal(new object[] { 10, "ran" }, region.OutputValues);

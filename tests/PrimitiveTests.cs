@@ -119,6 +119,7 @@ public class PrimitiveTests
     [Fact]
     public void DefaultsAndCasts()
     {
+        using var appHost = Host.Setup();
         _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic(out string s);
         _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic(out Spread<int> spread);
         _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<float>(out var f);

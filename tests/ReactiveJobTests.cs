@@ -106,10 +106,10 @@ public class ReactiveJobTests
         var throttle = Throttle_P<IObservable<int>, int>.Create<Ad>(ctx);
         var source = new Subject<int>();
         Frame(appHost);
-        delay = delay.Update<Ad>(source, TimeSpan.FromMilliseconds(50), out var delayed, out _);
-        delaySelector = delaySelector.Update<Ad>(source, x => Observable.Timer(TimeSpan.FromMilliseconds(10 * x)), out var selected, out _);
-        delaySubscription = delaySubscription.Update<Ad>(source, TimeSpan.FromMilliseconds(20), out var late, out _);
-        throttle = throttle.Update<Ad>(source, TimeSpan.FromMilliseconds(50), out var throttled, out _);
+        delay = delay.Update<Ad>(source, TimeSpan.FromMilliseconds(80), out var delayed, out _);
+        delaySelector = delaySelector.Update<Ad>(source, x => Observable.Timer(TimeSpan.FromMilliseconds(25 * x)), out var selected, out _);
+        delaySubscription = delaySubscription.Update<Ad>(source, TimeSpan.FromMilliseconds(50), out var late, out _);
+        throttle = throttle.Update<Ad>(source, TimeSpan.FromMilliseconds(80), out var throttled, out _);
         var subs = new List<IDisposable>();
         var d = Collect(delayed, subs); var s = Collect(selected, subs); var l = Collect(late, subs); var t = Collect(throttled, subs);
 
@@ -119,7 +119,7 @@ public class ReactiveJobTests
         Assert.Equal(new[] { 3, 1, 2 }, Snapshot(d));
         Assert.Equal(new[] { 1, 2, 3 }, Snapshot(s));
         Assert.Equal(new[] { 2 }, Snapshot(t));
-        // The subscription came 20 ms late: what was sent before is lost, what is sent after arrives.
+        // The subscription came 50 ms late: what was sent before is lost, what is sent after arrives.
         Assert.Empty(Snapshot(l));
         source.OnNext(4);
         Assert.Equal(new[] { 4 }, Snapshot(l));
