@@ -107,7 +107,8 @@ public class ReactiveJobTests
         var source = new Subject<int>();
         Frame(appHost);
         delay = delay.Update<Ad>(source, TimeSpan.FromMilliseconds(80), out var delayed, out _);
-        delaySelector = delaySelector.Update<Ad>(source, x => Observable.Timer(TimeSpan.FromMilliseconds(25 * x)), out var selected, out _);
+        var virtualTime = new HistoricalScheduler();
+        delaySelector = delaySelector.Update<Ad>(source, x => Observable.Timer(TimeSpan.FromSeconds(x), virtualTime), out var selected, out _);
         delaySubscription = delaySubscription.Update<Ad>(source, TimeSpan.FromMilliseconds(50), out var late, out _);
         throttle = throttle.Update<Ad>(source, TimeSpan.FromMilliseconds(80), out var throttled, out _);
         var subs = new List<IDisposable>();
@@ -115,6 +116,7 @@ public class ReactiveJobTests
 
         source.OnNext(3); source.OnNext(1); source.OnNext(2);
         Assert.Empty(Snapshot(d));
+        virtualTime.AdvanceBy(TimeSpan.FromSeconds(5));
         WaitUntil(() => Snapshot(d).Length == 3 && Snapshot(s).Length == 3 && Snapshot(t).Length == 1);
         Assert.Equal(new[] { 3, 1, 2 }, Snapshot(d));
         Assert.Equal(new[] { 1, 2, 3 }, Snapshot(s));

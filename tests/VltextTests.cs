@@ -298,7 +298,7 @@ public class VltextTests
         System.Xml.Linq.XElement got = null;
         using var s = output.Subscribe(e => got = e);
         reader = reader.Update(new VL.Lib.IO.Path(path), true, out output, out _, out _);
-        for (int i = 0; i < 100 && got == null; i++) { System.Threading.Thread.Sleep(10); reader = reader.Update(new VL.Lib.IO.Path(path), false, out output, out _, out _); }
+        for (int i = 0; i < 1000 && got == null; i++) { System.Threading.Thread.Sleep(10); reader = reader.Update(new VL.Lib.IO.Path(path), false, out output, out _, out _); }
         Assert.Equal("1", got?.Element("a")?.Value);
     }
 

@@ -22,6 +22,13 @@ namespace VL.Lib.IO
 
         protected void Run(bool start, bool restartIfBusy, Func<Action<float>, CancellationToken, TResult> transfer, out float progress, out bool busy)
         {
+            // A transfer started on an earlier frame is collected first, so a transfer is busy on the frame it starts.
+            if (task != null && task.IsCompleted)
+            {
+                if (task.IsCompletedSuccessfully)
+                    result = task.Result;
+                task = null;
+            }
             if (start && task != null && restartIfBusy)
             {
                 cancellation.Cancel();
@@ -33,12 +40,6 @@ namespace VL.Lib.IO
                 cancellation = new CancellationTokenSource();
                 var token = cancellation.Token;
                 task = Task.Run(() => transfer(p => Volatile.Write(ref this.progress, p), token), token);
-            }
-            if (task != null && task.IsCompleted)
-            {
-                if (task.IsCompletedSuccessfully)
-                    result = task.Result;
-                task = null;
             }
             progress = Volatile.Read(ref this.progress);
             busy = task != null;
