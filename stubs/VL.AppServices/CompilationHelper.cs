@@ -37,10 +37,6 @@ namespace VL.AppServices
 
         public static object Store<T>(T state) => state;
 
-        public static bool Equals<T>(T a, T b) => EqualityComparer<T>.Default.Equals(a, b);
-
-        public static int GetMaxCount(params int[] counts) => counts.Length == 0 ? 0 : counts.Max();
-
         /// <summary>Turns a serialized pin default into its value.</summary>
         public static T Deserialize<T>(string value, bool isCompound, string documentId, string persistentId)
             => (T)Deserialize(typeof(T), value);

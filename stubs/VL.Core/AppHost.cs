@@ -10,8 +10,6 @@ namespace VL.Core
 {
     public interface IStartup
     {
-        void SetupConfiguration(AppHost appHost, IConfigurationBuilder configurationBuilder) { }
-        void SetupLogging(AppHost appHost, ILoggingBuilder loggingBuilder) { }
         void Configure(AppHost appHost) { }
     }
 
@@ -78,7 +76,6 @@ namespace VL.Core
         public ServiceRegistry(AppHost appHost = null) { AppHost = appHost; }
 
         public AppHost AppHost { get; }
-        public static ServiceRegistry Current => current.Value;
         public static ServiceRegistry CurrentOrGlobal => current.Value ?? AppHost.CurrentOrGlobal.Services;
 
         public CurrentSubscription MakeCurrentIfNone()

@@ -16,9 +16,6 @@ namespace VL.Core
         LiveInstance = 1L << 33, UseProcessNodeAttribute = 1L << 34, Generic = 1L << 35, Definition = 1L << 36,
         PersistentHashCodeDefined = 1L << 37, Subpatch = 1L << 38, Constructor = 1L << 39, Patched = 1L << 40, Primitive = 1L << 41,
     }
-
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public sealed class FieldAttribute : Attribute { }
 }
 
 namespace VL.Core.Import
@@ -42,19 +39,13 @@ namespace VL.Core.Import
         public SmellAttribute() { }
         public SmellAttribute(SymbolSmell value) { Value = value; }
         public SymbolSmell Value { get; set; }
-        public SymbolSmell SymbolSmell { get => Value; set => Value = value; }
-        public string DocumentId { get; set; }
-        public string PersistentId { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class CategoryAttribute : Attribute
     {
-        public CategoryAttribute() { }
         public CategoryAttribute(string name) { Name = name; }
         public string Name { get; set; }
-        public string DocumentId { get; set; }
-        public string PersistentId { get; set; }
     }
 }
 
@@ -63,11 +54,8 @@ namespace VL.Core.CompilerServices
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class NameAttribute : Attribute
     {
-        public NameAttribute() { }
         public NameAttribute(string name) { Name = name; }
         public string Name { get; set; }
-        public string DocumentId { get; set; }
-        public string PersistentId { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.All)]

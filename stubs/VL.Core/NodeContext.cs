@@ -26,8 +26,6 @@ namespace VL.Core
 
     public sealed partial class NodeContext
     {
-        static readonly AsyncLocal<NodeContext> current = new();
-
         NodeContext(AppHost appHost, NodePath path, UniqueId definitionId, bool isImmutable)
         {
             AppHost = appHost; Path = path; DefinitionId = definitionId; IsImmutable = isImmutable;
@@ -61,11 +59,6 @@ namespace VL.Core
 
         public NodeContext CreateSubContext(string documentId, string persistentId, uint? tracingId)
             => CreateSubContext(documentId, persistentId);
-
-        public NodeContext CreateSubContext(DocumentId documentId, string persistentId)
-            => CreateSubContext(documentId.Value, persistentId);
-
-        public NodeContext CreateSubContext(UniqueId id) => CreateSubContext(id.DocumentId, id.PersistentId);
 
         public override string ToString() => string.Join("/", Path.Stack);
     }

@@ -11,13 +11,7 @@ namespace VL.Core
         public Optional(T value) { this.value = value; HasValue = true; }
 
         public bool HasValue { get; }
-        public bool HasNoValue => !HasValue;
         public T Value => HasValue ? value : throw new InvalidOperationException("Optional has no value.");
-
-        public T TryGetValue(T defaultValue) => HasValue ? value : defaultValue;
-        public bool TryGetValue(out T result) { result = value; return HasValue; }
-
-        public static implicit operator Optional<T>(T value) => new Optional<T>(value);
 
         public bool Equals(Optional<T> other) => HasValue == other.HasValue && EqualityComparer<T>.Default.Equals(value, other.value);
         public override bool Equals(object obj) => obj is Optional<T> o && Equals(o);

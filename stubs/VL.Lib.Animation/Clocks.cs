@@ -14,7 +14,6 @@ namespace VL.Lib.Animation
         public static implicit operator double(Time time) => time.Seconds;
         public static Time Parse(string s, IFormatProvider provider) => new Time(double.Parse(s, provider));
 
-        public static Time operator +(Time a, double b) => new Time(a.Seconds + b);
         public static Time operator -(Time a, Time b) => new Time(a.Seconds - b.Seconds);
 
         public bool Equals(Time other) => Seconds.Equals(other.Seconds);

@@ -6,17 +6,12 @@ namespace VL.Lib.IO
     public sealed partial class Path : IEquatable<Path>
     {
         public static readonly Path Default = new Path(string.Empty);
-        public static Path Empty => Default;
 
         public Path(string path) { Name = path ?? string.Empty; }
 
         public string Name { get; }
 
-        public bool IsDirectory => System.IO.Directory.Exists(Name);
-
         public static implicit operator string(Path path) => path?.Name;
-        public static Path FilePath(string path) => new Path(path);
-        public static Path DirectoryPath(string path) => new Path(path);
 
         public bool Equals(Path other) => other is not null && string.Equals(Name, other.Name, StringComparison.Ordinal);
         public override bool Equals(object obj) => obj is Path p && Equals(p);
