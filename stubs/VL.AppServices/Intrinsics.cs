@@ -1,5 +1,4 @@
-// Stand-in for the runtime's intrinsics: the cache region (recompute only when inputs change) and the loop
-// lifetime manager (one state per loop position, trimmed to the iterations of the last run).
+// Stand-in for the runtime's intrinsics: the cache region (recompute only when inputs change).
 using System;
 using System.Collections.Generic;
 using VL.Core;
@@ -48,63 +47,6 @@ namespace VL.AppServices.CompilerServices.Intrinsics
         {
             DisposeOutputs();
             (State as IDisposable)?.Dispose();
-        }
-    }
-
-    public readonly struct LifetimeManager : IDisposable
-    {
-        readonly List<object> states;
-
-        public LifetimeManager(List<object> states) { this.states = states; }
-
-        public bool IsDefault => states is null;
-
-        public Iterator GetIterator(NodeContext context) => new Iterator(states ?? new List<object>());
-
-        public void Dispose()
-        {
-            if (states is null) return;
-            foreach (var s in states) (s as IDisposable)?.Dispose();
-            states.Clear();
-        }
-
-        public sealed class Iterator
-        {
-            readonly List<object> previous;
-            readonly List<object> current = new();
-            int position;
-
-            internal Iterator(List<object> previous) { this.previous = previous; }
-
-            /// <summary>Hands out the state kept at the next position, if the last run had one.</summary>
-            public bool MoveNext<T>(out T state)
-            {
-                if (position < previous.Count && previous[position] is T t)
-                {
-                    position++;
-                    state = t;
-                    current.Add(t);
-                    return true;
-                }
-                position++;
-                state = default;
-                return false;
-            }
-
-            public void Add(object state) => current.Add(state);
-
-            public void Update(object state)
-            {
-                if (current.Count > 0) current[current.Count - 1] = state;
-            }
-
-            /// <summary>States of positions this run did not reach are disposed.</summary>
-            public LifetimeManager Commit()
-            {
-                for (int i = position; i < previous.Count; i++)
-                    if (!current.Contains(previous[i])) (previous[i] as IDisposable)?.Dispose();
-                return new LifetimeManager(new List<object>(current));
-            }
         }
     }
 }

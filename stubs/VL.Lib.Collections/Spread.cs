@@ -8,15 +8,9 @@ using System.Linq;
 
 namespace VL.Lib.Collections
 {
-    public interface ISpread : IEnumerable
-    {
-        int Count { get; }
-    }
-
-    public sealed partial class Spread<T> : IReadOnlyList<T>, ISpread, IEquatable<Spread<T>>
+    public sealed partial class Spread<T> : IReadOnlyList<T>, IEquatable<Spread<T>>
     {
         public static readonly Spread<T> Empty = new Spread<T>(ImmutableArray<T>.Empty);
-        public static Spread<T> Default => Empty;
         public static Spread<T> CreateDefault() => Empty;
 
         readonly ImmutableArray<T> array;
@@ -27,15 +21,12 @@ namespace VL.Lib.Collections
         public static Spread<T> Create(IEnumerable<T> items) => new Spread<T>(items.ToImmutableArray());
 
         public int Count => array.Length;
-        public bool IsEmpty => array.Length == 0;
         public T this[int index] => array[index];
 
         public ReadOnlySpan<T> AsSpan() => array.AsSpan();
         public ImmutableArray<T> AsImmutableArray() => array;
 
         public SpreadBuilder<T> ToBuilder() => new SpreadBuilder<T>(this);
-
-        public Spread<T> SetItem(int index, T value) => new Spread<T>(array.SetItem(index, value));
 
         public ImmutableArray<T>.Enumerator GetEnumerator() => array.GetEnumerator();
         IEnumerator<T> IEnumerable<T>.GetEnumerator() => ((IEnumerable<T>)array).GetEnumerator();
@@ -51,9 +42,7 @@ namespace VL.Lib.Collections
 
     public static partial class SpreadExtensions // not "Spread": the runtime has a namespace VL.Lib.Collections.Spread
     {
-        public static Spread<T> Create<T>(params T[] items) => Spread<T>.Create(items);
         public static Spread<T> ToSpread<T>(this IEnumerable<T> items) => items as Spread<T> ?? Spread<T>.Create(items);
-        public static Spread<T> ToSpread<T>(this ImmutableArray<T> items) => new Spread<T>(items);
     }
 
     public partial class SpreadBuilder<T> : IReadOnlyList<T>
@@ -80,7 +69,6 @@ namespace VL.Lib.Collections
 
         public void Add(T item) => builder.Add(item);
         public void AddRange(IEnumerable<T> items) => builder.AddRange(items);
-        public void Insert(int index, T item) => builder.Insert(index, item);
         public void RemoveAt(int index) => builder.RemoveAt(index);
         public void Clear() => builder.Clear();
 
