@@ -6,17 +6,7 @@ namespace VL.Core.EditorAttributes
     [Flags]
     public enum WidgetType { Default = 0, Slider = 1, Knob = 2, Toggle = 4, Bang = 8, Press = 16, Color = 32, Path = 64 }
 
-    public sealed class LabelAttribute : Attribute
-    {
-        public LabelAttribute() { }
-        public LabelAttribute(string label) { Label = label; }
-        public string Label { get; }
-    }
+    public sealed class LabelAttribute : Attribute { }
 
-    public sealed class WidgetTypeAttribute : Attribute
-    {
-        public WidgetTypeAttribute() { }
-        public WidgetTypeAttribute(WidgetType widgetType) { WidgetType = widgetType; }
-        public WidgetType WidgetType { get; }
-    }
+    public sealed class WidgetTypeAttribute : Attribute { }
 }

@@ -9,7 +9,6 @@ namespace VL.Core
     public interface IVLObject
     {
         NodeContext Context { get; }
-        uint Identity { get; }
         IVLObject With(IReadOnlyDictionary<string, object> values);
         bool TryGetValue<T>(string key, out T value);
     }
@@ -41,7 +40,6 @@ namespace VL.Core
         protected virtual object __ReadProperty__(string key) => null;
 
         NodeContext IVLObject.Context => __GetContext__();
-        uint IVLObject.Identity => identity;
         IVLObject IVLObject.With(IReadOnlyDictionary<string, object> values) => __With__(values);
 
         bool IVLObject.TryGetValue<T>(string key, out T value)

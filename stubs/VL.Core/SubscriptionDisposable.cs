@@ -1,18 +1,5 @@
-// Stand-in for the runtime's subscription holder that a cache region keeps as its state: disposing it ends the subscription.
-using System;
-
+// Stand-in for the runtime's subscription holder of a cache region; the code only names it as the type of an empty (null) state.
 namespace VL.Core
 {
-    public sealed class SubscriptionDisposable : IDisposable
-    {
-        IDisposable subscription;
-
-        public SubscriptionDisposable(IDisposable subscription) { this.subscription = subscription; }
-
-        public void Dispose()
-        {
-            subscription?.Dispose();
-            subscription = null;
-        }
-    }
+    public sealed class SubscriptionDisposable { }
 }

@@ -15,14 +15,12 @@ namespace VL.Lib.Reactive
 
     public interface IChannel : IDisposable
     {
-        Type ClrTypeOfValues { get; }
         object Object { get; set; }
         string LatestAuthor { get; }
         string Path { get; }
         bool IsValid { get; }
         IChannel<object> ChannelOfObject { get; }
         IChannel<Spread<Attribute>> Attributes { get; }
-        void SetObjectAndAuthor(object value, string author);
         IDisposable BeginChange();
     }
 
@@ -34,14 +32,12 @@ namespace VL.Lib.Reactive
 
     public abstract class Channel : IChannel
     {
-        public abstract Type ClrTypeOfValues { get; }
         public abstract object Object { get; set; }
         public abstract string LatestAuthor { get; }
         public string Path { get; set; }
         public bool IsValid { get; set; } = true;
         public abstract IChannel<object> ChannelOfObject { get; }
         public abstract IChannel<Spread<Attribute>> Attributes { get; }
-        public abstract void SetObjectAndAuthor(object value, string author);
         public abstract IDisposable BeginChange();
         public abstract void Dispose();
 
@@ -65,15 +61,11 @@ namespace VL.Lib.Reactive
 
         protected Channel() { }
 
-        public override Type ClrTypeOfValues => typeof(T);
-
         public virtual T Value { get => value; set => SetValueAndAuthor(value, null); }
 
         public override string LatestAuthor => author;
 
-        public override object Object { get => Value; set => SetObjectAndAuthor(value, null); }
-
-        public override void SetObjectAndAuthor(object value, string author) => SetValueAndAuthor(value is T t ? t : default, author);
+        public override object Object { get => Value; set => SetValueAndAuthor(value is T t ? t : default, null); }
 
         public virtual void SetValueAndAuthor(T value, string author)
         {
@@ -130,7 +122,6 @@ namespace VL.Lib.Reactive
         {
             readonly Channel<T> typed;
             public ObjectView(Channel<T> typed) { this.typed = typed; Path = typed.Path; }
-            public override Type ClrTypeOfValues => typeof(T);
             public override object Value { get => typed.Value; set => typed.Value = value is T t ? t : default; }
             public override string LatestAuthor => typed.LatestAuthor;
             public override void SetValueAndAuthor(object value, string author) => typed.SetValueAndAuthor(value is T t ? t : default, author);
