@@ -10,11 +10,10 @@ namespace VL.Core
         Default = 0, Hidden = 1 << 0, Internal = 1 << 1, Advanced = 1 << 2, Obsolete = 1 << 3, Experimental = 1 << 4,
         Legacy = 1 << 5, Pure = 1 << 6, Impure = 1 << 7, HasState = 1 << 8, Stateful = 1 << 9, Region = 1 << 10,
         Method = 1 << 11, Aggregation = 1 << 12, Dynamic = 1 << 13, MinimalContextProblem = 1 << 14, Native = 1 << 15,
-        Data = 1 << 16, Serializable = 1 << 17, Element = 1 << 18, NonBrowsable = 1 << 19, Node = 1 << 20, State = 1 << 21,
-        Reactive = 1 << 22, Patch = 1 << 23, Pad = 1 << 24, ObjectFactory = 1 << 25, Iterator = 1 << 26, Immature = 1 << 27,
-        CreatesIntrinsicScope = 1 << 28, Arcane = 1 << 29, Descriptive = 1L << 30, Class = 1L << 31, Model = 1L << 32,
-        LiveInstance = 1L << 33, UseProcessNodeAttribute = 1L << 34, Generic = 1L << 35, Definition = 1L << 36,
-        PersistentHashCodeDefined = 1L << 37, Subpatch = 1L << 38, Constructor = 1L << 39, Patched = 1L << 40, Primitive = 1L << 41,
+        Data = 1 << 16, Serializable = 1 << 17, Element = 1 << 18, NonBrowsable = 1 << 19, Node = 1 << 20,
+        Patch = 1 << 23, Pad = 1 << 24, ObjectFactory = 1 << 25, Iterator = 1 << 26, Immature = 1 << 27,
+        CreatesIntrinsicScope = 1 << 28, Arcane = 1 << 29,
+        UseProcessNodeAttribute = 1L << 34, Primitive = 1L << 41,
     }
 }
 

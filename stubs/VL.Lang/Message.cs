@@ -3,7 +3,7 @@ using VL.Core;
 
 namespace VL.Lang
 {
-    public enum MessageSeverity { None, Info, Warning, Error }
+    public enum MessageSeverity { None, Warning, Error }
 
     /// <summary>Produces the texts of a message only when it is shown.</summary>
     public delegate void MessageInfoProducer(out string what, out string why, out string how, out string doc);

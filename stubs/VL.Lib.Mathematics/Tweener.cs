@@ -2,7 +2,7 @@
 // enum operator nodes (=, !=, &, |, ^) work on.
 namespace VL.Lib.Mathematics
 {
-    public enum TweenerMode { In, Out, InOut, OutIn }
+    public enum TweenerMode { InOut }
 
-    public enum TweenerTransition { Linear, Sine, Quad, Cubic, Quart, Quint, Expo, Circular, Elastic, Back, Bounce }
+    public enum TweenerTransition { Linear, Cubic }
 }
