@@ -11,9 +11,8 @@ namespace VL.Core
         Legacy = 1 << 5, Pure = 1 << 6, Impure = 1 << 7, HasState = 1 << 8, Stateful = 1 << 9, Region = 1 << 10,
         Method = 1 << 11, Aggregation = 1 << 12, Dynamic = 1 << 13, MinimalContextProblem = 1 << 14, Native = 1 << 15,
         Data = 1 << 16, Serializable = 1 << 17, Element = 1 << 18, NonBrowsable = 1 << 19, Node = 1 << 20,
-        Patch = 1 << 23, Pad = 1 << 24, ObjectFactory = 1 << 25, Iterator = 1 << 26, Immature = 1 << 27,
-        CreatesIntrinsicScope = 1 << 28, Arcane = 1 << 29,
-        UseProcessNodeAttribute = 1L << 34, Primitive = 1L << 41,
+        Patch = 1 << 21, Pad = 1 << 22, ObjectFactory = 1 << 23, Iterator = 1 << 24, Immature = 1 << 25,
+        CreatesIntrinsicScope = 1 << 26, Arcane = 1 << 27, UseProcessNodeAttribute = 1 << 28, Primitive = 1 << 29,
     }
 }
 
