@@ -59,7 +59,7 @@ namespace VL.Core.CompilerServices
     [AttributeUsage(AttributeTargets.All)]
     public sealed class ShowCategoryAttribute : Attribute
     {
-        public ShowCategoryAttribute(bool value = true, bool useLabPage = false) { Show = value; }
+        public ShowCategoryAttribute(bool value = true) { Show = value; }
         public bool Show { get; }
     }
 
