@@ -65,7 +65,7 @@ namespace VL.Lib.Collections
         }
 
         public int Count => builder.Count;
-        public T this[int index] { get => builder[index]; set => builder[index] = value; }
+        public T this[int index] => builder[index];
 
         public void Add(T item) => builder.Add(item);
         public void AddRange(IEnumerable<T> items) => builder.AddRange(items);
