@@ -352,8 +352,9 @@ namespace _VL_Animation_.Animation
                     var tmp_49 = VL.AppServices.CompilationHelper.Restore<BezierFilter_P<T>.__CBzrw0QdEyJNxrN7GoDlus>(_, nc_49);
                 }
             };
-            __customRegion__.PatchCreator = (_, inputs, incomingLinks) =>
+            __customRegion__.PatchCreator = (System.Collections.Generic.IReadOnlyList<object> inputs, out object stateOutput, out VL.Lib.Collections.Spread<object> initialOutputs) =>
             {
+                var incomingLinks = __customRegion__.IncomingLinkValues;
                 var Time_2 = (VL.Lib.Animation.IClock)incomingLinks[0];
                 _ = (VL.Lib.Animation.IFrameClock)incomingLinks[1];
                 var Goto_Position_3 = (T)incomingLinks[2];
@@ -369,7 +370,8 @@ namespace _VL_Animation_.Animation
                 __patchState__.__p_Kc61JUnrkFnLZOXXfAhgec = _VL_Animation_.Animation.SimpleTrack_C<T>.Create<AdM>(nc_49.CreateSubContext("U2O4IiXgnrTMwv9Zd92a14", "Kc61JUnrkFnLZOXXfAhgec"), __v_TwZFRP6tpbGPS0rEhGR5Tr, Time_3, Initial_Value_4_1);
                 _CoreLibBasics_.Animation.IClock._Operations_.Seconds(Time_2, out var Seconds_1);
                 __patchState__.__p_LrURydwKy3eLT5rnxg0fzy = _CoreLibBasics_.Control.FrameDelay_P<double>.Create(nc_49.CreateSubContext("U2O4IiXgnrTMwv9Zd92a14", "LrURydwKy3eLT5rnxg0fzy"), Seconds_1);
-                return __patchState__;
+                stateOutput = __patchState__;
+                initialOutputs = VL.Lib.Collections.Spread<object>.Empty;
             };
             // The region is handed to the process manager together with the long-lived lifespan
             // value and the Jump input. This call is what runs the creator, updater and disposer
