@@ -275,7 +275,6 @@ public class VlanimationTests
         }
         Assert.Equal(10f, position);
     }
-
 }
 
 public struct DelayDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<string>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<double>
