@@ -158,11 +158,11 @@ namespace _SubChannelModule_.Application.ChannelHub.Modules.SubChannels
                         if (IsAssigned_126_0)
                         {
                             var defaultObject = _CoreLibBasics_.Primitive.Object._Operations_.CreateDefault();
-                            // The path lookup reports through its last output whether a value
+                            // The path lookup reports through its Found output whether a value
                             // exists, and that output decides if the optional is filled.
                             _System_Reflection_.System.Reflection.IVLObject._Operations_.TryGetValueByPath<object>(Cast_0, Path_1, defaultObject, out var value, out var hasValue1, out var __v9__);
                             __v6__ = value;
-                            condition = __v9__;
+                            condition = hasValue1;
                         }
                         else
                         {

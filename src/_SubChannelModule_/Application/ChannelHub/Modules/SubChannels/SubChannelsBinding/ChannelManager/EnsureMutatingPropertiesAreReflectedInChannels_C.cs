@@ -281,10 +281,10 @@ namespace _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.SubChann
                                     _System_Reflection_.System.Reflection.IVLObject._Operations_.TryGetValueByPath<object>(__auto_20, PropertyName_46, __v_on__49, out __v_out__50, out __v_success__, out __v_apply__51);
                                     var __author__55 = "";
                                     VL.Lib.Reactive.IChannel<object> __output__56;
-                                    // The read's apply flag gates the write, so a failed lookup
+                                    // The read's Found flag gates the write, so a failed lookup
                                     // leaves the channel untouched; the empty author string marks
                                     // the write as coming from this node.
-                                    _VL_Reactive_.Reactive.Channel._Operations_.SetValue<VL.Lib.Reactive.IChannel<object>, object>(link_VxQYwTlOP8COoZuAuZ8Taj_22, __v_out__50, __author__55, __v_apply__51, out __output__56);
+                                    _VL_Reactive_.Reactive.Channel._Operations_.SetValue<VL.Lib.Reactive.IChannel<object>, object>(link_VxQYwTlOP8COoZuAuZ8Taj_22, __v_out__50, __author__55, __v_success__, out __output__56);
                                 }
 
                                 return System.Tuple.Create<object, global::System.Reactive.EventPattern<System.ComponentModel.PropertyChangedEventArgs>>((object)s_40, Input_1_Output_37);
