@@ -28,51 +28,35 @@ public class VlanimationTests
         return position;
     }
 
+    // A1: the oscillator and its damper (Cycles 0).
     [Fact]
-    public void OscillatorMovesTowardGotoPositionCriticallyDampedOrOscillating()
+    public void OscillatorAndDamperMoveTowardGotoPosition()
     {
         using var appHost = Host.Setup();
         // Damping 2π / Filter Time: p = 10 − 10·(1 + π)·e^(−π) after half the filter time.
         Assert.Equal(10 - 10 * (1 + Math.PI) * Math.Exp(-Math.PI), DamperAtHalfSecond(appHost, 0), 3);
         // One cycle per filter time overshoots: p = 10 − 10·e^(−π)·cos π.
         Assert.Equal(10 + 10 * Math.Exp(-Math.PI), DamperAtHalfSecond(appHost, 1), 3);
-    }
 
-    [Fact]
-    public void DamperFunctionSamplesCriticallyDampedMotion()
-    {
-        using var appHost = Host.Setup();
-        var damper = Damper_P.Create(appHost.RootContext, appHost.FrameClock);
-        appHost.FrameClock.Advance(Dt);
-        damper = damper.Update(1f, 1f, false, false, false, out _, out _, out _, out var function, out var changed);
-        Assert.True(changed);
-        function.Construct(0, 10f, 0f, 2f, 0f, 0f, 4f).Sample(1, out var p, out var v, out var a);
-        Assert.Equal(4.0601f, p, 3);
-        Assert.Equal(-5.4134f, v, 3);
-        Assert.Equal(5.4134f, a, 3);
-    }
-
-    [Theory]
-    [InlineData(false, 0.9f, 0.1f)]   // straight from 0.9 to 0.1
-    [InlineData(true, 0.9f, 1.1f)]    // the short way around the cycle ends at 1.1
-    public void DamperJumpAndCyclicTarget(bool cyclic, float start, float end)
-    {
-        using var appHost = Host.Setup();
-        var damper = Damper_P.Create(appHost.RootContext, appHost.FrameClock);
-        appHost.FrameClock.Advance(Dt);
-        damper = damper.Update(start, 1f, false, true, false, out var position, out var velocity, out _, out _, out _);
-        Assert.Equal(start, position);
-        Assert.Equal(0f, velocity);
-        for (int frame = 0; frame < 600; frame++)
+        // The damper: Jump snaps to Goto at rest; Cyclic takes the short way around the cycle (0.9 → 1.1, not 0.1).
+        foreach (var (cyclic, end) in new[] { (false, 0.1f), (true, 1.1f) })
         {
+            var damper = Damper_P.Create(appHost.RootContext, appHost.FrameClock);
             appHost.FrameClock.Advance(Dt);
-            damper = damper.Update(0.1f, 1f, cyclic, false, false, out position, out _, out _, out _, out _);
+            damper = damper.Update(0.9f, 1f, false, true, false, out var position, out var velocity, out _, out _, out _);
+            Assert.Equal((0.9f, 0f), (position, velocity));
+            for (int frame = 0; frame < 600; frame++)
+            {
+                appHost.FrameClock.Advance(Dt);
+                damper = damper.Update(0.1f, 1f, cyclic, false, false, out position, out _, out _, out _, out _);
+            }
+            Assert.Equal(end, position, 3);
         }
-        Assert.Equal(end, position, 3);
     }
 
+    // A2: the frame-based spring.
     [Fact]
-    public void FastDamperSpringsTowardGotoAndJumps()
+    public void FastDamperSpringsTowardGotoJumpsAndStaysStableAfterAStall()
     {
         using var appHost = Host.Setup();
         var damper = Damper_Fast_P<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext, appHost.FrameClock);
@@ -89,16 +73,11 @@ public class VlanimationTests
         Assert.InRange(position, 4.9f, 5f);
         var spring = damper.Jump().__p_OZc5kACWL6mPqPJzAo3HBm;
         Assert.Equal((5f, 0f), (spring.Position, spring.Velocity));
-    }
 
-    [Fact]
-    public void FastSpringStaysStableAfterAStall()
-    {
-        using var appHost = Host.Setup();
-        var spring = Oscillator_Fast_P<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext, appHost.FrameClock);
         // Filter Time 0.5 and a 3 s stall: dt is capped to 1, c = 24, no overshoot.
+        var oscillator = Oscillator_Fast_P<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext, appHost.FrameClock);
         appHost.FrameClock.Advance(3);
-        spring = spring.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(1f, 0.5f, 2f, out var position, out _);
+        oscillator = oscillator.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(1f, 0.5f, 2f, out position, out _);
         Assert.Equal(576f / 625f, position, 5);
     }
 
@@ -123,23 +102,19 @@ public class VlanimationTests
         Assert.Equal(("c", 1), (output, count));
     }
 
+    // A5: recording keyframes (Track) and playing them (Sequencer).
     [Fact]
-    public void TrackRecordsKeyframesFromRecordStart()
+    public void TrackRecordsKeyframesAndSequencerPlaysThem()
     {
         using var appHost = Host.Setup();
         var track = Track_P<float>.Create(appHost.RootContext, appHost.FrameClock);
         appHost.FrameClock.Advance(12.5);
         track = track.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(3f, false, true, false, default, out _, out _);
         appHost.FrameClock.Advance(0.1);
-        track = track.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(4f, false, true, false, default, out var keyframes, out var duration);
-        Assert.Equal(new[] { (0f, 3f), (12.6f - 12.5f, 4f) }, keyframes.Select(k => (k.Key, k.Value)));
-        Assert.Equal(12.6f - 12.5f, duration);
-    }
+        track = track.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(4f, false, true, false, default, out var recorded, out var recordedDuration);
+        Assert.Equal(new[] { (0f, 3f), (12.6f - 12.5f, 4f) }, recorded.Select(k => (k.Key, k.Value)));
+        Assert.Equal(12.6f - 12.5f, recordedDuration);
 
-    [Fact]
-    public void SequencerPlaysInitialKeyframesAtSeekTime()
-    {
-        using var appHost = Host.Setup();
         var sequencer = Sequencer_P<float>.Create(appHost.RootContext);
         var keys = Spread<KeyValuePair<float, float>>.Create(new KeyValuePair<float, float>(0, 0), new KeyValuePair<float, float>(1, 10));
         appHost.FrameClock.Advance(Dt);

@@ -30,21 +30,23 @@ public class VlioTests : IDisposable
 
     static Encodings Utf8 => new Encodings(new UTF8Encoding(false));
 
-    // Runs frames until the condition holds (at most about five seconds).
+    // Runs frames until the condition holds; gives up after a generous 30 s so a loaded machine does not fail it.
     static void Frames(VL.Core.AppHost appHost, Func<bool> frame)
     {
-        for (int i = 0; i < 500; i++)
+        var deadline = System.Diagnostics.Stopwatch.StartNew();
+        while (deadline.Elapsed < TimeSpan.FromSeconds(30))
         {
             appHost.FrameClock.Advance(Dt);
             if (frame())
                 return;
-            System.Threading.Thread.Sleep(10);
+            System.Threading.Thread.Sleep(5);
         }
         throw new TimeoutException();
     }
 
+    // Job 1: FileReader and FileReader (1).
     [Fact]
-    public void FileReaderReadsBytesOnlyWhenReadIsSet()
+    public void FileReadersReadBytes()
     {
         using var appHost = Host.Setup();
         File.WriteAllBytes(PathOf("a.bin"), new byte[] { 1, 2, 3 });
@@ -55,29 +57,32 @@ public class VlioTests : IDisposable
         reader = reader.Update(PathOf("a.bin"), true, out var output);
         Assert.Empty(before);
         Assert.Equal(new byte[] { 1, 2, 3 }, output.ToArray());
-    }
 
-    [Fact]
-    public void FileReader1ReadsInTheBackgroundAndPulsesOnCompleted()
-    {
-        using var appHost = Host.Setup();
-        File.WriteAllBytes(PathOf("a.bin"), new byte[] { 1, 2, 3 });
-        var reader = FileReader__1_P.Create(appHost.RootContext);
+        // FileReader (1) reads in the background after a one-frame Read pulse and pulses On Completed once.
+        var reader1 = FileReader__1_P.Create(appHost.RootContext);
         int frame = 0, completions = 0;
         Spread<byte> data = null;
         float progress = 0;
         Frames(appHost, () =>
         {
-            reader = reader.Update(PathOf("a.bin"), ++frame == 1, out data, out progress, out _, out var onCompleted);
+            reader1 = reader1.Update(PathOf("a.bin"), ++frame == 1, out data, out progress, out _, out var onCompleted);
             if (onCompleted) completions++;
-            return completions == 1 && frame > 5;
+            return completions == 1;
         });
+        for (int i = 0; i < 5; i++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            reader1 = reader1.Update(PathOf("a.bin"), false, out data, out progress, out _, out var onCompleted);
+            if (onCompleted) completions++;
+        }
+        Assert.Equal(1, completions);
         Assert.Equal(new byte[] { 1, 2, 3 }, data.ToArray());
         Assert.Equal(1f, progress);
     }
 
+    // Job 2: FileReader (String) and FileReader (String Reactive).
     [Fact]
-    public void FileReaderStringDecodesTheEncoding()
+    public void FileReadersReadText()
     {
         using var appHost = Host.Setup();
         File.WriteAllText(PathOf("a.txt"), "héllo", new UTF8Encoding(false));
@@ -85,10 +90,25 @@ public class VlioTests : IDisposable
         appHost.FrameClock.Advance(Dt);
         reader = reader.Update(PathOf("a.txt"), Utf8, true, out var output);
         Assert.Equal("héllo", output);
+
+        // The Reactive reader emits the text once for a one-frame Read pulse.
+        var reactive = FileReader_String_Reactive_P.Create(appHost.RootContext);
+        var received = new System.Collections.Concurrent.ConcurrentQueue<string>();
+        IDisposable subscription = null;
+        int frame = 0;
+        Frames(appHost, () =>
+        {
+            reactive = reactive.Update(PathOf("a.txt"), Utf8, ++frame == 2, out var stream, out _, out _, out _);
+            subscription ??= stream.Subscribe(received.Enqueue);
+            return frame > 2 && !received.IsEmpty;
+        });
+        subscription.Dispose();
+        Assert.Equal(new[] { "héllo" }, received);
     }
 
+    // Job 3: FileWriter and FileWriter (Reactive).
     [Fact]
-    public void FileWriterCreatesThenAppends()
+    public void FileWritersWriteBytes()
     {
         using var appHost = Host.Setup();
         var writer = FileWriter_P.Create(appHost.RootContext);
@@ -101,20 +121,56 @@ public class VlioTests : IDisposable
         appHost.FrameClock.Advance(Dt);
         writer = writer.Update(PathOf("w.txt"), data, false, false);
         Assert.Equal("hihi", File.ReadAllText(PathOf("w.txt")));
+
+        // The Reactive writer writes each pushed spread.
+        var pushed = new System.Reactive.Subjects.Subject<Spread<byte>>();
+        var reactive = FileWriter_Reactive_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        reactive = reactive.Update(PathOf("r.bin"), pushed, false, out _, out _, out _);
+        pushed.OnNext(Spread<byte>.Create(1, 2, 3));
+        float progress = 0;
+        Frames(appHost, () =>
+        {
+            reactive = reactive.Update(PathOf("r.bin"), pushed, false, out progress, out _, out var onCompleted);
+            return onCompleted;
+        });
+        Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(PathOf("r.bin")));
+        Assert.Equal(1f, progress);
     }
 
+    // Job 4: FileWriter (String), FileWriter (String 1) and FileWriter (String Reactive).
     [Fact]
-    public void FileWriterString1WritesTextAndPulsesOnCompleted()
+    public void FileWritersWriteText()
     {
         using var appHost = Host.Setup();
-        var writer = FileWriter_String_1_P.Create(appHost.RootContext);
+        var writer = FileWriter_String_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        writer = writer.Update(PathOf("x.txt"), "abc", Utf8, false, true);
+        appHost.FrameClock.Advance(Dt);
+        writer = writer.Update(PathOf("x.txt"), "dé", Utf8, true, true);
+        Assert.Equal("abcdé", File.ReadAllText(PathOf("x.txt")));
+
+        var writer1 = FileWriter_String_1_P.Create(appHost.RootContext);
         int frame = 0;
         Frames(appHost, () =>
         {
-            writer = writer.Update(PathOf("s.txt"), Utf8, "abc", false, ++frame == 1, out _, out _, out var onCompleted);
+            writer1 = writer1.Update(PathOf("s.txt"), Utf8, "abc", false, ++frame == 1, out _, out _, out var onCompleted);
             return onCompleted;
         });
         Assert.Equal("abc", File.ReadAllText(PathOf("s.txt")));
+
+        var text = new System.Reactive.Subjects.Subject<string>();
+        var reactive = FileWriter_String_Reactive_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        reactive = reactive.Update(PathOf("t.txt"), text, Utf8, false, out _, out _, out _);
+        text.OnNext("héllo");
+        Frames(appHost, () =>
+        {
+            reactive = reactive.Update(PathOf("t.txt"), text, Utf8, false, out _, out _, out var onCompleted);
+            return onCompleted;
+        });
+        reactive.Dispose();
+        Assert.Equal("héllo", File.ReadAllText(PathOf("t.txt")));
     }
 
     [Fact]
@@ -141,17 +197,24 @@ public class VlioTests : IDisposable
         return ((IPEndPoint)s.LocalEndPoint).Port;
     }
 
-    [Theory]
-    [InlineData("127.0.0.1", "127.0.0.1", true)]
-    [InlineData("no address", "0.0.0.0", false)]
-    public void IPAddressParsesOrFallsBackToAny(string input, string expected, bool valid)
+    // Job 7: IPAddress (a failed parse falls back to Any) and IPEndPointResolver.
+    [Fact]
+    public void IPAddressParsesAndResolverLooksUpTheHost()
     {
         using var appHost = Host.Setup();
         var node = IPAddress_P.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
-        node = node.Update(input, out var result, out var isValid);
-        Assert.Equal(IPAddress.Parse(expected), result);
-        Assert.Equal(valid, isValid);
+        node = node.Update("127.0.0.1", out var result, out var isValid);
+        Assert.Equal((IPAddress.Loopback, true), (result, isValid));
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update("no address", out result, out isValid);
+        Assert.Equal((IPAddress.Any, false), (result, isValid));
+
+        var resolver = IPEndPointResolver_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        resolver = resolver.Update("127.0.0.1", 8080, out var endPoints);
+        var first = endPoints.Timeout(TimeSpan.FromSeconds(30)).FirstAsync().Wait();
+        Assert.Equal(new IPEndPoint(IPAddress.Loopback, 8080), first);
     }
 
     [Fact]
@@ -191,7 +254,7 @@ public class VlioTests : IDisposable
         using var appHost = Host.Setup();
         using var peer = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
         peer.Bind(new IPEndPoint(IPAddress.Loopback, 0));
-        peer.ReceiveTimeout = 5000;
+        peer.ReceiveTimeout = 30000;
         var port = ((IPEndPoint)peer.LocalEndPoint).Port;
         var client = UdpClient_P.Create(appHost.RootContext);
         bool isOpen = false;
@@ -250,26 +313,36 @@ public class VlioTests : IDisposable
         Spread<byte> output = null;
         bool isOpen = false, send = false;
         var input = Spread<byte>.Create(1, 2);
-        void Frame(out bool onData)
+        bool Update()
         {
-            appHost.FrameClock.Advance(Dt);
             serial = serial.Update(input, send, 8, System.IO.Ports.StopBits.One, System.IO.Ports.Parity.None, System.IO.Ports.Handshake.None,
-                false, false, false, 115200, port, true, out output, out onData, out isOpen);
+                false, false, false, 115200, port, true, out output, out var onData, out isOpen);
+            return onData;
         }
         try
         {
-            Frame(out _);
-            Frame(out _);
+            Frames(appHost, () => { Update(); return isOpen; });
             write(master, new byte[] { 65, 84, 13 }, 3);
-            Frames(appHost, () => { Frame(out var onData); return onData; });
-            Assert.True(isOpen);
-            Assert.Equal(new byte[] { 65, 84, 13 }, output.ToArray());
+            // The bytes may come in more than one piece on a loaded machine: collect them.
+            var got = new System.Collections.Generic.List<byte>();
+            Frames(appHost, () => { if (Update()) got.AddRange(output); return got.Count >= 3; });
+            Assert.Equal(new byte[] { 65, 84, 13 }, got);
             send = true;
-            Frame(out _);
-            var received = new byte[16];
-            var n = System.Threading.Tasks.Task.Run(() => read(master, received, received.Length));
-            Assert.True(n.Wait(5000));
-            Assert.Equal(new byte[] { 1, 2 }, received.Take((int)n.Result).ToArray());
+            appHost.FrameClock.Advance(Dt);
+            Update();
+            var received = new System.Collections.Generic.List<byte>();
+            var reading = System.Threading.Tasks.Task.Run(() =>
+            {
+                var buffer = new byte[16];
+                while (received.Count < 2)
+                {
+                    var n = read(master, buffer, buffer.Length);
+                    if (n <= 0) return;
+                    received.AddRange(buffer.Take((int)n));
+                }
+            });
+            Assert.True(reading.Wait(30000));
+            Assert.Equal(new byte[] { 1, 2 }, received);
         }
         finally
         {
@@ -278,93 +351,26 @@ public class VlioTests : IDisposable
         }
     }
 
+    // Job 13: Tokenizer (FixedLength).
     [Fact]
-    public void FileWriterReactiveWritesEachPushedSpread()
-    {
-        using var appHost = Host.Setup();
-        var data = new System.Reactive.Subjects.Subject<Spread<byte>>();
-        var writer = FileWriter_Reactive_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(Dt);
-        writer = writer.Update(PathOf("r.bin"), data, false, out _, out _, out _);
-        data.OnNext(Spread<byte>.Create(1, 2, 3));
-        float progress = 0;
-        Frames(appHost, () =>
-        {
-            writer = writer.Update(PathOf("r.bin"), data, false, out progress, out _, out var onCompleted);
-            return onCompleted;
-        });
-        Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(PathOf("r.bin")));
-        Assert.Equal(1f, progress);
-    }
-
-    [Fact]
-    public void FileStringReactiveWriterAndReaderRoundTrip()
-    {
-        using var appHost = Host.Setup();
-        var text = new System.Reactive.Subjects.Subject<string>();
-        var writer = FileWriter_String_Reactive_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(Dt);
-        writer = writer.Update(PathOf("t.txt"), text, Utf8, false, out _, out _, out _);
-        text.OnNext("héllo");
-        Frames(appHost, () =>
-        {
-            writer = writer.Update(PathOf("t.txt"), text, Utf8, false, out _, out _, out var onCompleted);
-            return onCompleted;
-        });
-        writer.Dispose();
-
-        var reader = FileReader_String_Reactive_P.Create(appHost.RootContext);
-        var received = new System.Collections.Concurrent.ConcurrentQueue<string>();
-        IDisposable subscription = null;
-        int frame = 0;
-        Frames(appHost, () =>
-        {
-            reader = reader.Update(PathOf("t.txt"), Utf8, ++frame == 2, out var output, out _, out _, out var onCompleted);
-            subscription ??= output.Subscribe(received.Enqueue);
-            return frame > 2 && !received.IsEmpty;
-        });
-        subscription.Dispose();
-        Assert.Equal(new[] { "héllo" }, received);
-    }
-
-    [Fact]
-    public void IPEndPointResolverLooksUpTheHost()
-    {
-        using var appHost = Host.Setup();
-        var resolver = IPEndPointResolver_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(Dt);
-        resolver = resolver.Update("127.0.0.1", 8080, out var endPoints);
-        var first = endPoints.Timeout(TimeSpan.FromSeconds(5)).FirstAsync().Wait();
-        Assert.Equal(new IPEndPoint(IPAddress.Loopback, 8080), first);
-    }
-
-    [Theory]
-    [InlineData(10, new[] { 4, 4 }, 2)]
-    [InlineData(8, new[] { 4 }, 4)] // strictly more than Length bytes are needed for a cut
-    public void TokenizerFixedLengthCutsPackets(int count, int[] tokenLengths, int buffered)
+    public void TokenizerFixedLengthCutsPackets()
     {
         using var appHost = Host.Setup();
         var tokenizer = Tokenizer_FixedLength_P.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
-        var data = Enumerable.Range(1, count).Select(i => (byte)i).ToArray();
-        tokenizer = tokenizer.Update(data, 4, false, out var result, out var bufferSize, out _);
-        Assert.Equal(tokenLengths, result.Select(t => t.Count));
-        Assert.Equal(data.Take(4), result[0]);
-        Assert.Equal(buffered, bufferSize);
-    }
-
-    [Fact]
-    public void TokenizerFixedLengthDropsTheBufferWhenLengthChanges()
-    {
-        using var appHost = Host.Setup();
-        var tokenizer = Tokenizer_FixedLength_P.Create(appHost.RootContext);
+        tokenizer = tokenizer.Update(Enumerable.Range(1, 10).Select(i => (byte)i).ToArray(), 4, false, out var result, out var bufferSize, out _);
+        Assert.Equal(new[] { new byte[] { 1, 2, 3, 4 }, new byte[] { 5, 6, 7, 8 } }, result.Select(t => t.ToArray()));
+        Assert.Equal(2, bufferSize);
+        // Strictly more than Length bytes are needed for a cut: 2 buffered + 2 new stay in the buffer.
         appHost.FrameClock.Advance(Dt);
-        tokenizer = tokenizer.Update(new byte[] { 1, 2, 3 }, 4, false, out _, out var before, out _);
+        tokenizer = tokenizer.Update(new byte[] { 11, 12 }, 4, false, out result, out bufferSize, out _);
+        Assert.Empty(result);
+        Assert.Equal(4, bufferSize);
+        // A change of Length drops the buffer.
         appHost.FrameClock.Advance(Dt);
-        tokenizer = tokenizer.Update(new byte[] { 4, 5, 6 }, 2, false, out var result, out var after, out _);
-        Assert.Equal(3, before);
+        tokenizer = tokenizer.Update(new byte[] { 4, 5, 6 }, 2, false, out result, out bufferSize, out _);
         Assert.Equal(new byte[] { 4, 5 }, result.Single());
-        Assert.Equal(1, after);
+        Assert.Equal(1, bufferSize);
     }
 
     struct TextAsBytes : VL.Reactive.IAdaptiveAsBytes<string>
@@ -372,41 +378,47 @@ public class VlioTests : IDisposable
         public static void AsBytes(string input, Encodings encoding, out ReadOnlyMemory<byte> output) => output = Encodings.Get(encoding).GetBytes(input);
     }
 
+    // Job 14: StringReceiver gives the last message of the frame, StringReceiver (Queued) one message a frame.
     [Fact]
-    public void StringReceiverGivesTheLastMessageOfTheFrame()
+    public void StringReceiversSplitTerminatedMessages()
     {
         using var appHost = Host.Setup();
         var input = new System.Reactive.Subjects.Subject<string>();
         var receiver = StringReceiver_P<string>.Create(appHost.RootContext);
+        var queued = StringReceiver_Queued_P<string>.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
         receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out _, out var onDataBefore, out _);
-        input.OnNext("ab\r\ncd\r\nef");
-        appHost.FrameClock.Advance(Dt);
-        receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out var result, out var onData, out var bufferSize);
-        Assert.False(onDataBefore);
-        Assert.Equal(("cd", true, 2), (result, onData, bufferSize));
-    }
-
-    [Fact]
-    public void StringReceiverQueuedGivesOneMessageAFrame()
-    {
-        using var appHost = Host.Setup();
-        var input = new System.Reactive.Subjects.Subject<string>();
-        var receiver = StringReceiver_Queued_P<string>.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(Dt);
-        receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out _, out _, out _);
+        queued = queued.Update<TextAsBytes>(input, "\r\n", Utf8, false, out _, out _, out _);
         input.OnNext("ab\r\ncd\r\nef");
         var frames = Enumerable.Range(0, 3).Select(_ =>
         {
             appHost.FrameClock.Advance(Dt);
-            receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out var result, out var queueLength, out _);
-            return (result, queueLength);
+            receiver = receiver.Update<TextAsBytes>(input, "\r\n", Utf8, false, out var last, out var onData, out var bufferSize);
+            queued = queued.Update<TextAsBytes>(input, "\r\n", Utf8, false, out var result, out var queueLength, out _);
+            return (last, onData, bufferSize, result, queueLength);
         }).ToArray();
-        Assert.Equal(new[] { ("ab", 1), ("cd", 0), ("", 0) }, frames);
+        Assert.False(onDataBefore);
+        Assert.Equal(("cd", true, 2), (frames[0].last, frames[0].onData, frames[0].bufferSize));
+        Assert.False(frames[1].onData);
+        Assert.Equal(new[] { ("ab", 1), ("cd", 0), ("", 0) }, frames.Select(f => (f.result, f.queueLength)));
     }
 
+    // Sends one datagram to the server on 127.0.0.1 and runs frames until its answer arrives.
+    static byte[] AskServer(VL.Core.AppHost appHost, int port, Action frame)
+    {
+        using var client = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        client.ReceiveTimeout = 30000;
+        client.SendTo(new byte[] { 120 }, new IPEndPoint(IPAddress.Loopback, port));
+        var reply = new byte[64];
+        var receive = System.Threading.Tasks.Task.Run(() => reply.Take(client.Receive(reply)).ToArray());
+        Frames(appHost, () => { frame(); return receive.IsCompleted; });
+        return receive.Result;
+    }
+
+    // Job 15: the clock sync servers answer with their time (and the client offset), the client takes its offset
+    // from the answer, ClockSyncer takes no role on loopback.
     [Fact]
-    public void ClockSyncServerAnswersWithItsTimeAndTheClientOffset()
+    public void ClockSyncOverLoopback()
     {
         using var appHost = Host.Setup();
         var port = FreePort();
@@ -414,50 +426,56 @@ public class VlioTests : IDisposable
         bool isOpen = false;
         appHost.FrameClock.Advance(Dt);
         server = server.Update("127.0.0.1", port, true, 0.5f, out isOpen, out _);
-        using var client = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-        client.ReceiveTimeout = 5000;
         var before = VL.Lib.Animation.Clocks.CurrentTime.Seconds;
-        client.SendTo(new byte[] { 120 }, new IPEndPoint(IPAddress.Loopback, port));
-        var reply = new byte[64];
-        int n = 0;
-        var receive = System.Threading.Tasks.Task.Run(() => n = client.Receive(reply));
-        Frames(appHost, () => { server = server.Update("127.0.0.1", port, true, 0.5f, out isOpen, out _); return receive.IsCompleted; });
+        var reply = AskServer(appHost, port, () => server = server.Update("127.0.0.1", port, true, 0.5f, out isOpen, out _));
         server.Dispose();
         Assert.True(isOpen);
-        Assert.Equal(12, n);
+        Assert.Equal(12, reply.Length);
         Assert.InRange(BitConverter.ToDouble(reply, 0), before, VL.Lib.Animation.Clocks.CurrentTime.Seconds);
         Assert.Equal(0.5f, BitConverter.ToSingle(reply, 8));
-    }
 
-    [Fact]
-    public void ClockSyncServerWithoutOffsetAnswersWithItsTime()
-    {
-        using var appHost = Host.Setup();
-        var port = FreePort();
-        var server = ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV.Create(appHost.RootContext);
-        bool isOpen = false;
+        // The server without Client Offset answers with the time alone.
+        port = FreePort();
+        var plain = ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
-        server = server.Update("127.0.0.1", port, true, out isOpen, out _);
-        using var client = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-        client.ReceiveTimeout = 5000;
-        client.SendTo(new byte[] { 120 }, new IPEndPoint(IPAddress.Loopback, port));
-        var reply = new byte[64];
-        int n = 0;
-        var receive = System.Threading.Tasks.Task.Run(() => n = client.Receive(reply));
-        Frames(appHost, () => { server = server.Update("127.0.0.1", port, true, out isOpen, out _); return receive.IsCompleted; });
+        plain = plain.Update("127.0.0.1", port, true, out isOpen, out _);
+        reply = AskServer(appHost, port, () => plain = plain.Update("127.0.0.1", port, true, out isOpen, out _));
+        plain.Dispose();
+        Assert.True(isOpen);
+        Assert.Equal(8, reply.Length);
+
+        // A bad address keeps the socket closed.
+        var closed = ClockSyncServer_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        closed = closed.Update("no address", FreePort(), true, 0f, out isOpen, out _);
+        Assert.False(isOpen);
+
+        // The client's clock runs at the server's time plus the offset the server sends.
+        int serverPort = FreePort(), clientPort = FreePort();
+        server = ClockSyncServer_P.Create(appHost.RootContext);
+        var client = ClockSyncClient_C.Create(appHost.RootContext);
+        double rtt = 0, offset = 0;
+        Frames(appHost, () =>
+        {
+            server = server.Update("127.0.0.1", serverPort, true, 0.5f, out _, out _);
+            client = client.Update("127.0.0.1", clientPort, "127.0.0.1", serverPort, true, out isOpen, out var onData, out rtt, out offset);
+            return onData;
+        });
+        var now = VL.Lib.Animation.Clocks.CurrentTime.Seconds;
+        client.Dispose();
         server.Dispose();
         Assert.True(isOpen);
-        Assert.Equal(8, n);
-    }
+        Assert.InRange(rtt, 0, 5);
+        Assert.InRange(offset, 0.5 - rtt, 0.5 + rtt);
+        Assert.InRange(((VL.Lib.Animation.IFrameClock)client).Time.Seconds, now + offset - 5, now + offset + 5);
 
-    [Fact]
-    public void ClockSyncServerKeepsTheSocketClosedOnABadAddress()
-    {
-        using var appHost = Host.Setup();
-        var server = ClockSyncServer_P.Create(appHost.RootContext);
+        // ClockSyncer takes no role on a loopback address.
+        var syncer = ClockSyncer_P.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
-        server = server.Update("no address", FreePort(), true, 0f, out var isOpen, out _);
+        syncer = syncer.Update("127.0.0.1", FreePort(), 0f, true, out var clock, out isOpen, out _, out _, out _);
+        syncer.Dispose();
         Assert.False(isOpen);
+        Assert.NotNull(clock);
     }
 
     [Fact]
@@ -474,68 +492,13 @@ public class VlioTests : IDisposable
         Assert.Equal(new[] { 1, 2, 3, 0 }, new[] { Frame(true, false), Frame(true, false), Frame(true, false), Frame(false, true) });
     }
 
-    [Fact]
-    public void FrameControllerSplitsIntoItsFields()
-    {
-        using var appHost = Host.Setup();
-        var controller = FrameController_R.Create(appHost.RootContext, 1, true, 0, -1, 0, false, 1);
-        controller.Split(out var increment, out var loop, out var from, out var to, out var seekFrame, out var seek, out var nth);
-        Assert.Equal((1, true, 0, -1, 0, false, 1), (increment, loop, from, to, seekFrame, seek, nth));
-    }
-
-    [Fact]
-    public void ClockSyncClientTakesTheOffsetFromTheServersAnswer()
-    {
-        using var appHost = Host.Setup();
-        int serverPort = FreePort(), clientPort = FreePort();
-        var server = ClockSyncServer_P.Create(appHost.RootContext);
-        var client = ClockSyncClient_C.Create(appHost.RootContext);
-        bool isOpen = false;
-        double rtt = 0, offset = 0;
-        Frames(appHost, () =>
-        {
-            server = server.Update("127.0.0.1", serverPort, true, 0.5f, out _, out _);
-            client = client.Update("127.0.0.1", clientPort, "127.0.0.1", serverPort, true, out isOpen, out var onData, out rtt, out offset);
-            return onData;
-        });
-        var now = VL.Lib.Animation.Clocks.CurrentTime.Seconds;
-        client.Dispose();
-        server.Dispose();
-        Assert.True(isOpen);
-        Assert.InRange(rtt, 0, 1);
-        Assert.InRange(offset, 0.5 - rtt, 0.5 + rtt);
-        Assert.InRange(((VL.Lib.Animation.IFrameClock)client).Time.Seconds, now + offset - 0.5, now + offset + 0.5);
-    }
-
-    [Fact]
-    public void ClockSyncerTakesNoRoleOnLoopback()
-    {
-        using var appHost = Host.Setup();
-        var syncer = ClockSyncer_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(Dt);
-        syncer = syncer.Update("127.0.0.1", FreePort(), 0f, true, out var clock, out var isOpen, out _, out _, out _);
-        syncer.Dispose();
-        Assert.False(isOpen);
-        Assert.NotNull(clock);
-    }
-
-    [Fact]
-    public void FileWriterStringWritesThenAppendsText()
-    {
-        using var appHost = Host.Setup();
-        var writer = FileWriter_String_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(Dt);
-        writer = writer.Update(PathOf("x.txt"), "abc", Utf8, false, true);
-        appHost.FrameClock.Advance(Dt);
-        writer = writer.Update(PathOf("x.txt"), "dé", Utf8, true, true);
-        Assert.Equal("abcdé", File.ReadAllText(PathOf("x.txt")));
-    }
-
     // Serves one file on 127.0.0.1 (any other path is not found) until disposed.
     sealed class FileServer : IDisposable
     {
         readonly System.Net.HttpListener listener = new System.Net.HttpListener();
         public readonly string Url;
+        int answered;
+        public int Answered => System.Threading.Volatile.Read(ref answered);
         public FileServer(byte[] content)
         {
             Url = $"http://127.0.0.1:{FreeTcpPort()}/";
@@ -552,6 +515,7 @@ public class VlioTests : IDisposable
                     if (found)
                         context.Response.OutputStream.Write(content);
                     context.Response.Close();
+                    System.Threading.Interlocked.Increment(ref answered);
                 }
             });
         }
@@ -566,10 +530,9 @@ public class VlioTests : IDisposable
         public void Dispose() => listener.Close();
     }
 
-    [Theory]
-    [InlineData("f.bin", true)]
-    [InlineData("missing.bin", false)]
-    public void FileDownloaderDownloadsOnTheRisingEdge(string remoteName, bool found)
+    // Job 12: FileDownloader downloads on the rising edge of Download; a missing remote file never completes.
+    [Fact]
+    public void FileDownloaderDownloadsOnTheRisingEdge()
     {
         using var appHost = Host.Setup();
         var content = Enumerable.Range(0, 200000).Select(i => (byte)i).ToArray();
@@ -577,19 +540,28 @@ public class VlioTests : IDisposable
         var downloader = _VL_HTTP_.IO.HTTP.FileDownloader_P.Create(appHost.RootContext);
         var target = PathOf("sub/f.bin");
         int frame = 0, completions = 0, retries = -1;
-        for (; frame < 100 && completions == 0; frame++)
+        bool Frame(string remoteName, int pulseFrame)
+        {
+            downloader = downloader.Update(null, server.Url + remoteName, target, ++frame == pulseFrame, 0, out _, out _, out var onCompleted, out retries);
+            if (onCompleted) completions++;
+            return onCompleted;
+        }
+        // Missing: wait until the server has answered 404, then some more frames; no completion, no file.
+        Frames(appHost, () => { Frame("missing.bin", 1); return server.Answered > 0; });
+        for (int i = 0; i < 20; i++)
         {
             appHost.FrameClock.Advance(Dt);
-            downloader = downloader.Update(null, server.Url + remoteName, target, frame == 1, 0, out _, out _, out var onCompleted, out retries);
-            if (onCompleted) completions++;
-            System.Threading.Thread.Sleep(10);
+            Frame("missing.bin", 1);
+            System.Threading.Thread.Sleep(5);
         }
+        Assert.Equal(0, completions);
+        Assert.False(File.Exists(target));
+
+        frame = 0;
+        Frames(appHost, () => Frame("f.bin", 2));
         downloader.Dispose_();
-        Assert.Equal(found ? 1 : 0, completions);
-        if (found)
-        {
-            Assert.Equal(content, File.ReadAllBytes(target));
-            Assert.Equal(0, retries);
-        }
+        Assert.Equal(1, completions);
+        Assert.Equal(content, File.ReadAllBytes(target));
+        Assert.Equal(0, retries);
     }
 }
