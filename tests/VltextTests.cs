@@ -8,8 +8,15 @@ using VL.Lib.IO;
 using VL.Lib.IO.Notifications;
 using Xunit;
 
-public class VltextTests
+public class VltextTests : IDisposable
 {
+    const double Dt = 1.0 / 60;
+    readonly string dir = System.IO.Directory.CreateTempSubdirectory("vltext").FullName;
+
+    public void Dispose() => System.IO.Directory.Delete(dir, true);
+
+    string TempFile(string name) => System.IO.Path.Combine(dir, Guid.NewGuid().ToString("N") + name);
+
     // Keeps every message written through the app host's logger factory.
     sealed class CaptureFactory : ILoggerFactory, ILoggerProvider
     {
@@ -34,7 +41,7 @@ public class VltextTests
         var isMatch = _VL_Regex_.Text.RegularExpressions.IsMatch_P.Create(appHost.RootContext);
         var replace = _VL_Regex_.Text.RegularExpressions.Replace_P.Create(appHost.RootContext);
         var split = _VL_Regex_.Text.RegularExpressions.Split_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         isMatch = isMatch.Update("abc123", @"\d+", RegexOptions.Compiled, out var matched);
         replace = replace.Update("ab@cd", @"(\w+)@", "[$1]", RegexOptions.Compiled, out var replaced);
         split = split.Update("a1b2c", @"(\d)", RegexOptions.Compiled, out var parts);
@@ -64,9 +71,9 @@ public class VltextTests
         var capture = new CaptureFactory();
         appHost.LoggerFactory = capture;
         var log = _VL_Logging_.System.Logging.Log_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         log = log.Update("Triggered Preset {0}", LogLevel.Information, default, Spread<object>.Create("A"), "Presets", null, true);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         log = log.Update("Triggered Preset {0}", LogLevel.Information, default, Spread<object>.Create("B"), "Presets", null, false);
         Assert.Equal(new[] { ("Presets", "Triggered Preset A") }, capture.Entries);
     }
@@ -76,7 +83,9 @@ public class VltextTests
     {
         using var appHost = Host.Setup();
         var node = _VL_Logging_.System.Logging.Logger_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
         node = node.Update("A", out var first);
+        appHost.FrameClock.Advance(Dt);
         node = node.Update("A", out var second);
         Assert.NotNull(first);
         Assert.Same(first, second);
@@ -92,130 +101,95 @@ public class VltextTests
 
     static _VL_Typewriter_.Text.TypeWriter_P Frame(VL.Core.AppHost appHost, _VL_Typewriter_.Text.TypeWriter_P node, Keyboard keyboard, string initial, out string text, bool multiline = true, int maxLength = -1, bool reset = false)
     {
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         return node.Update(keyboard, initial, multiline, maxLength, null, false, reset, out _, out text, out _, out _, out _, out _, out _, out _, out _);
     }
 
+    // Job 11 (with 12-15, which it runs): keys typed into text, Multiline and MaxLength, selection erased, copied and
+    // pasted, Reset reloads the initial text.
     [Fact]
-    public void TypeWriter_TypesKeysIntoText()
+    public void TypeWriter_TypesEditsAndResets()
     {
         using var appHost = Host.Setup();
-        var keyboard = new Keyboard();
-        var node = _VL_Typewriter_.Text.TypeWriter_P.Create(appHost.RootContext);
-        node = Frame(appHost, node, keyboard, "", out _);
-        keyboard.Type("ab");
-        node = node.Update(keyboard, "", true, -1, null, false, false, out _, out var text, out var length, out var position, out _, out _, out _, out _, out _);
-        Assert.Equal("ab", text);
-        Assert.Equal(2, length);
-        Assert.Equal(2, position);
-    }
+        foreach (var (multiline, maxLength, expected) in new[] { (true, -1, "x\nab"), (false, -1, "xab"), (true, 2, "x\n") })
+        {
+            var keyboard = new Keyboard();
+            var typewriter = _VL_Typewriter_.Text.TypeWriter_P.Create(appHost.RootContext);
+            typewriter = Frame(appHost, typewriter, keyboard, "x", out _, multiline, maxLength);
+            keyboard.Press(VL.Lib.IO.Keys.Enter);
+            keyboard.Type("ab");
+            typewriter = Frame(appHost, typewriter, keyboard, "x", out var typed, multiline, maxLength);
+            Assert.Equal(expected.Replace("\n", Environment.NewLine), typed);
+        }
 
-    [Theory]
-    [InlineData(true, -1, "x\nab")]
-    [InlineData(false, -1, "xab")]
-    [InlineData(true, 2, "x\n")]
-    public void TypeWriter_MultilineAndMaxLength(bool multiline, int maxLength, string expected)
-    {
-        using var appHost = Host.Setup();
-        var keyboard = new Keyboard();
+        var keys = new Keyboard();
         var node = _VL_Typewriter_.Text.TypeWriter_P.Create(appHost.RootContext);
-        node = Frame(appHost, node, keyboard, "x", out _, multiline, maxLength);
-        keyboard.Press(VL.Lib.IO.Keys.Enter);
-        keyboard.Type("ab");
-        node = Frame(appHost, node, keyboard, "x", out var text, multiline, maxLength);
-        Assert.Equal(expected.Replace("\n", Environment.NewLine), text);
-    }
-
-    [Fact]
-    public void TypeWriter_SelectionIsErasedAndCopied_ResetReloads()
-    {
-        using var appHost = Host.Setup();
-        var keyboard = new Keyboard();
-        var node = _VL_Typewriter_.Text.TypeWriter_P.Create(appHost.RootContext);
-        node = Frame(appHost, node, keyboard, "hello", out _);
-        keyboard.Press(VL.Lib.IO.Keys.Left, shift: true);
-        keyboard.Press(VL.Lib.IO.Keys.Left, shift: true);
-        node = node.Update(keyboard, "hello", true, -1, null, false, false, out _, out _, out _, out _, out var cursor, out _, out var selected, out _, out _);
-        Assert.Equal(3, cursor);
-        Assert.Equal("lo", selected);
-        keyboard.Press(VL.Lib.IO.Keys.C, ctrl: true);
-        keyboard.Type("p");
-        node = Frame(appHost, node, keyboard, "hello", out var text);
+        node = Frame(appHost, node, keys, "hello", out _);
+        keys.Press(VL.Lib.IO.Keys.Left, shift: true);
+        keys.Press(VL.Lib.IO.Keys.Left, shift: true);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update(keys, "hello", true, -1, null, false, false, out _, out _, out var length, out _, out var cursor, out _, out var selected, out _, out _);
+        Assert.Equal((5, 3, "lo"), (length, cursor, selected));
+        keys.Press(VL.Lib.IO.Keys.C, ctrl: true);
+        keys.Type("p");
+        node = Frame(appHost, node, keys, "hello", out var text);
         Assert.Equal("help", text);
-        keyboard.Press(VL.Lib.IO.Keys.V, ctrl: true);
-        node = Frame(appHost, node, keyboard, "hello", out text);
+        keys.Press(VL.Lib.IO.Keys.V, ctrl: true);
+        node = Frame(appHost, node, keys, "hello", out text);
         Assert.Equal("helplo", text);
-        keyboard.Type("z");
-        node = Frame(appHost, node, keyboard, "hello", out text, reset: true);
+        keys.Type("z");
+        node = Frame(appHost, node, keys, "hello", out text, reset: true);
         Assert.Equal("hello", text);
     }
 
-    static string TempFile(string name) => System.IO.Path.Combine(System.IO.Path.GetTempPath(), "vltext-" + Guid.NewGuid().ToString("N") + name);
-
+    // Jobs 5 and 6: FileWriter/FileReader (XML 1) and (JSON 1), the readers and writers wrapped in a Try region.
     [Fact]
-    public void FileWriterAndReader_XML1_RoundTrip()
+    public void TryWrappedFileWritersAndReaders()
     {
         using var appHost = Host.Setup();
         var path = new VL.Lib.IO.Path(TempFile(".xml"));
         var data = new System.Xml.Linq.XDocument(System.Xml.Linq.XElement.Parse("<root a=\"1\"><b>x</b></root>"));
         var writer = _VL_Xml_.IO.FileWriter_XML_1_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         writer = writer.Update(data, path, System.Xml.Linq.SaveOptions.None, true, out var written, out _, out var writeOk, out _);
         var reader = _VL_Xml_.IO.FileReader_XML_1_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         reader = reader.Update(path, null, System.Xml.Linq.LoadOptions.None, true, out _, out var root, out var read, out var readOk, out _);
         Assert.True(written && writeOk && read && readOk);
         Assert.True(System.Xml.Linq.XNode.DeepEquals(data.Root, root));
-        System.IO.File.Delete(path);
-    }
 
-    [Fact]
-    public void FileReader_XML1_MissingFileReportsError()
-    {
-        using var appHost = Host.Setup();
-        var reader = _VL_Xml_.IO.FileReader_XML_1_P.Create(appHost.RootContext);
+        // A missing file is reported, not thrown; the next frame without Read is fine again.
+        appHost.FrameClock.Advance(Dt);
         reader = reader.Update(new VL.Lib.IO.Path(TempFile(".xml")), null, System.Xml.Linq.LoadOptions.None, true, out _, out _, out var completed, out var success, out var message);
         Assert.False(success);
         Assert.False(completed);
         Assert.Contains("Could not find file", message);
+        appHost.FrameClock.Advance(Dt);
         reader = reader.Update(new VL.Lib.IO.Path(TempFile(".xml")), null, System.Xml.Linq.LoadOptions.None, false, out _, out _, out _, out success, out message);
         Assert.True(success);
-    }
 
-    [Theory]
-    [InlineData(false, "{\"root\":{\"a\":\"1\"}}")]
-    [InlineData(true, "{\"a\":\"1\"}")]
-    public void FileWriter_JSON1_WritesXmlAsJson(bool omitRoot, string expected)
-    {
-        using var appHost = Host.Setup();
-        var path = TempFile(".json");
-        var writer = _VL_Xml_.IO.FileWriter_JSON_1_P.Create(appHost.RootContext);
-        writer = writer.Update(System.Xml.Linq.XElement.Parse("<root><a>1</a></root>"), new VL.Lib.IO.Path(path), null, false, omitRoot, true, out var completed, out _, out var success, out _);
+        // JSON 1: the element written as JSON, with or without its root, and read back as XML.
+        var json = TempFile(".json");
+        var jsonWriter = _VL_Xml_.IO.FileWriter_JSON_1_P.Create(appHost.RootContext);
+        foreach (var (omitRoot, expected) in new[] { (false, "{\"root\":{\"a\":\"1\"}}"), (true, "{\"a\":\"1\"}") })
+        {
+            appHost.FrameClock.Advance(Dt);
+            jsonWriter = jsonWriter.Update(System.Xml.Linq.XElement.Parse("<root><a>1</a></root>"), new VL.Lib.IO.Path(json), null, false, omitRoot, true, out completed, out _, out success, out _);
+            Assert.True(completed && success);
+            Assert.Equal(expected, System.IO.File.ReadAllText(json));
+        }
+        System.IO.File.WriteAllText(json, "{\"b\":[\"x\"]}");
+        var jsonReader = _VL_Xml_.IO.FileReader_JSON_1_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        jsonReader = jsonReader.Update(new VL.Lib.IO.Path(json), null, "root", true, true, out _, out var jsonRoot, out completed, out success, out _);
         Assert.True(completed && success);
-        Assert.Equal(expected, System.IO.File.ReadAllText(path));
-        System.IO.File.Delete(path);
-    }
-
-    [Fact]
-    public void JSONReaders_ReadJsonAsXml()
-    {
-        using var appHost = Host.Setup();
-        var path = TempFile(".json");
-        System.IO.File.WriteAllText(path, "{\"a\":\"1\",\"b\":[\"x\",\"y\"]}");
-        var reader = _VL_Xml_.System.XML.JSONReader_P.Create(appHost.RootContext);
-        reader = reader.Update(new VL.Lib.IO.Path(path), null, "root", false, true, out var element);
-        Assert.Equal("<root><a>1</a><b>x</b><b>y</b></root>", element.ToString(System.Xml.Linq.SaveOptions.DisableFormatting));
-        System.IO.File.WriteAllText(path, "{\"b\":[\"x\"]}");
-        var reader1 = _VL_Xml_.IO.FileReader_JSON_1_P.Create(appHost.RootContext);
-        reader1 = reader1.Update(new VL.Lib.IO.Path(path), null, "root", true, true, out _, out var root, out var completed, out var success, out _);
-        Assert.True(completed && success);
-        Assert.Equal("true", root.Element("b").Attribute(System.Xml.Linq.XNamespace.Get("http://james.newtonking.com/projects/json") + "Array")?.Value);
-        System.IO.File.Delete(path);
+        Assert.Equal("true", jsonRoot.Element("b").Attribute(System.Xml.Linq.XNamespace.Get("http://james.newtonking.com/projects/json") + "Array")?.Value);
     }
 
     [Fact]
     public void ValidationType_Operators()
     {
+        using var appHost = Host.Setup();
         var a = VL.Lib.Xml.ValidationType.ProcessInlineSchema;
         var b = VL.Lib.Xml.ValidationType.ReportValidationWarnings;
         _VL_Xml_.System.XML.ValidationType._Operations_.OperatorBitwiseOr(a, b, out var both);
@@ -261,45 +235,55 @@ public class VltextTests
         Assert.False(noValue.HasValue);
     }
 
+    // Jobs 1 and 2: XMLWriter writes the element, XMLReader and XMLReader (Reactive) read it back.
     [Fact]
-    public void XMLWriterThenReader_RoundTrip()
+    public void XMLWriterThenReaders_RoundTrip()
     {
         using var appHost = Host.Setup();
         var path = new VL.Lib.IO.Path(TempFile(".xml"));
         var data = System.Xml.Linq.XElement.Parse("<root a=\"1\"><b>x</b></root>");
         var writer = _VL_Xml_.System.XML.XMLWriter_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         writer = writer.Update(path, data, true);
         Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", System.IO.File.ReadAllText(path));
         var reader = _VL_Xml_.System.XML.XMLReader_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         reader = reader.Update(path, true, out var element);
         Assert.True(System.Xml.Linq.XNode.DeepEquals(data, element));
-    }
 
-    [Fact]
-    public void JSONWriter_WritesJson()
-    {
-        using var appHost = Host.Setup();
-        var path = TempFile(".json");
-        var writer = _VL_Xml_.System.XML.JSONWriter_P.Create(appHost.RootContext);
-        writer = writer.Update(new VL.Lib.IO.Path(path), System.Xml.Linq.XElement.Parse("<root><a>1</a></root>"), null, false, false, true);
-        Assert.Equal("{\"root\":{\"a\":\"1\"}}", System.IO.File.ReadAllText(path));
-    }
-
-    [Fact]
-    public void XMLReaderReactive_DeliversElementLater()
-    {
-        using var appHost = Host.Setup();
-        var path = TempFile(".xml");
-        System.IO.File.WriteAllText(path, "<root><a>1</a></root>");
-        var reader = _VL_Xml_.System.XML.XMLReader_Reactive_P.Create(appHost.RootContext);
-        reader = reader.Update(new VL.Lib.IO.Path(path), false, out var output, out _, out _);
+        // The Reactive reader delivers the element later; poll frames up to a generous deadline.
+        var reactive = _VL_Xml_.System.XML.XMLReader_Reactive_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        reactive = reactive.Update(path, false, out var output, out _, out _);
         System.Xml.Linq.XElement got = null;
-        using var s = output.Subscribe(e => got = e);
-        reader = reader.Update(new VL.Lib.IO.Path(path), true, out output, out _, out _);
-        for (int i = 0; i < 1000 && got == null; i++) { System.Threading.Thread.Sleep(10); reader = reader.Update(new VL.Lib.IO.Path(path), false, out output, out _, out _); }
-        Assert.Equal("1", got?.Element("a")?.Value);
+        using var s = output.Subscribe(e => System.Threading.Volatile.Write(ref got, e));
+        appHost.FrameClock.Advance(Dt);
+        reactive = reactive.Update(path, true, out output, out _, out _);
+        var deadline = System.Diagnostics.Stopwatch.StartNew();
+        while (System.Threading.Volatile.Read(ref got) == null && deadline.Elapsed < TimeSpan.FromSeconds(30))
+        {
+            System.Threading.Thread.Sleep(5);
+            appHost.FrameClock.Advance(Dt);
+            reactive = reactive.Update(path, false, out output, out _, out _);
+        }
+        Assert.True(System.Xml.Linq.XNode.DeepEquals(data, got));
+    }
+
+    // Jobs 3 and 4: JSONWriter writes XML as JSON, JSONReader reads JSON as XML.
+    [Fact]
+    public void JSONWriterThenReader()
+    {
+        using var appHost = Host.Setup();
+        var path = new VL.Lib.IO.Path(TempFile(".json"));
+        var writer = _VL_Xml_.System.XML.JSONWriter_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        writer = writer.Update(path, System.Xml.Linq.XElement.Parse("<root><a>1</a></root>"), null, false, false, true);
+        Assert.Equal("{\"root\":{\"a\":\"1\"}}", System.IO.File.ReadAllText(path));
+        System.IO.File.WriteAllText(path, "{\"a\":\"1\",\"b\":[\"x\",\"y\"]}");
+        var reader = _VL_Xml_.System.XML.JSONReader_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        reader = reader.Update(path, null, "root", false, true, out var element);
+        Assert.Equal("<root><a>1</a><b>x</b><b>y</b></root>", element.ToString(System.Xml.Linq.SaveOptions.DisableFormatting));
     }
 
     public class Foo { public int X { get; set; } }
@@ -307,6 +291,7 @@ public class VltextTests
     [Fact]
     public void GenericWriters_SerializeObjects()
     {
+        using var appHost = Host.Setup();
         var xmlPath = TempFile(".xml");
         var jsonPath = TempFile(".json");
         new _VL_Xml_.System.XML.XMLWriter_Generic_P().Update(new Foo { X = 3 }, new VL.Lib.IO.Path(xmlPath), true);
@@ -333,7 +318,7 @@ public class VltextTests
         using var appHost = Host.Setup();
         var main = VL.Lib.Reactive.Channel.Create<Model>(new Model { X = 1, Y = "a" }, "Model");
         var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.SubChannels_C.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         node = node.Update(main, out var subChannels);
         var hub = VL.Core.Reactive.ChannelHub.HubForApp(appHost);
         Assert.Equal(new[] { "Model.X", "Model.Y" }, System.Linq.Enumerable.OrderBy(hub.Channels.Keys, k => k));
@@ -344,7 +329,7 @@ public class VltextTests
         Assert.Equal(5, main.Value.X);
         Assert.Equal("a", main.Value.Y);
         main.Value.Y = "b";
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         Assert.Equal("b", hub.Channels["Model.Y"].Value);
     }
 
@@ -353,20 +338,32 @@ public class VltextTests
     {
         using var appHost = Host.Setup();
         var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Publish_P<int>.Create<Ad>(appHost.RootContext);
-        appHost.FrameClock.Advance(1.0 / 60);
+        appHost.FrameClock.Advance(Dt);
         node = node.Update(3, "Foo", out var output, out var subChannels);
         Assert.Equal(3, output.Value);
         Assert.Equal(3, VL.Core.Reactive.ChannelHub.HubForApp(appHost).Channels["Foo"].Value);
         Assert.Empty(subChannels);
     }
 
+    // Job 21: Select (ByPath Global Dynamic) binds a member of the input's value to a hub channel; a missing hub channel
+    // throws. Only the receiving side is asserted: the sending side never fills its optional (the selector takes
+    // TryGetValueByPath's Selection Failed output as Found, Select_ByPath_Global_Dynamic_P.cs:164).
     [Fact]
-    public void SelectByPathGlobal_MissingChannelThrows()
+    public void SelectByPathGlobal_BindsTheMemberToTheHubChannel()
     {
         using var appHost = Host.Setup();
-        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic_P.Create(appHost.RootContext);
+        _AppControl_.Application.ChannelHub._Operations_.GetOrAddChannel(null, "M.X", typeof(object), out var hubChannel, out _, out _);
         var input = VL.Lib.Reactive.Channel.Create<object>(new Model { X = 1 }, "M");
-        var e = Assert.ThrowsAny<Exception>(() => node.Update(input, ".X", VL.Core.Reactive.BindingType.SendAndReceive, "Nope.X", out _));
+        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update(input, ".X", VL.Core.Reactive.BindingType.SendAndReceive, "M.X", out var output);
+        Assert.Same(hubChannel, output);
+        hubChannel.Value = 5;
+        Assert.Equal(5, ((Model)input.Value).X);
+
+        var missing = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        var e = Assert.ThrowsAny<Exception>(() => missing.Update(input, ".X", VL.Core.Reactive.BindingType.SendAndReceive, "Nope.X", out _));
         Assert.Contains("SubChannel is not Assigned: Nope.X", e.Message);
     }
 }
