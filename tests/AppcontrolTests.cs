@@ -51,7 +51,7 @@ namespace AppcontrolTests
         }
 
         [Fact]
-        public void PresetsWritesStoredPresetsAndReloadsTheFolder()
+        public void PresetsStoreWriteReloadRenameAndDelete()
         {
             using var appHost = Host.Setup();
             Assert.NotNull(_AppControl_.Application.Presets._Operations_.CreateDefault());
@@ -72,18 +72,12 @@ namespace AppcontrolTests
             Assert.True(found);
             reloaded.Split(out var values, out _, out _);
             Assert.Equal(1f, values["a.x"]);
-        }
 
-        [Fact]
-        public void RenameMovesThePresetAndDeleteRemovesIt()
-        {
-            using var appHost = Host.Setup();
-            var presets = CreatePresets(appHost, TempFolder());
-            presets.StorePreset("a", Preset(appHost.RootContext, ("r.x", 1f)));
-            presets.RenamePreset("a", "b", out var success).GetPresetNames(out var names);
+            // Rename moves the preset, Delete removes it.
+            presets.RenamePreset("scene1", "renamed", out var success).GetPresetNames(out names);
             Assert.True(success);
-            Assert.Equal(new[] { "b" }, names);
-            presets.DeletePreset("b").GetPresetNames(out names);
+            Assert.Equal(new[] { "renamed" }, names);
+            presets.DeletePreset("renamed").GetPresetNames(out names);
             Assert.Empty(names);
         }
 

@@ -347,7 +347,7 @@ public class VltextTests : IDisposable
 
     // Job 21: Select (ByPath Global Dynamic) binds a member of the input's value to a hub channel; a missing hub channel
     // throws. Only the receiving side is asserted: the sending side never fills its optional (the selector takes
-    // TryGetValueByPath's Selection Failed output as Found, Select_ByPath_Global_Dynamic_P.cs:164).
+    // TryGetValueByPath's Selection Failed output as Found, Select_ByPath_Global_Dynamic_P.cs:165).
     [Fact]
     public void SelectByPathGlobal_BindsTheMemberToTheHubChannel()
     {
