@@ -214,41 +214,46 @@ public class VlanimationTests
         Assert.Equal(3f, position);
     }
 
-    [Theory]
-    [InlineData(1f / 60, 2f, 4f, 120f)]   // 2 → 4 in one frame, same direction as 1 → 2
-    [InlineData(1f / 60, 2f, 1f, 0f)]     // the direction changed
-    [InlineData(0.1f, 2f, 4f, 0f)]        // a frame of 0.1 s or longer
-    public void SimpleTrackGivesVelocitiesOfSteadyMotion(float dt, float previous, float current, float velocity)
+    // A6: velocities of a steady motion (1 → 2 → 4 in frames of 1/60 s); none when the direction changes or a frame
+    // takes 0.1 s or longer.
+    [Fact]
+    public void SimpleTrackGivesVelocitiesOfSteadyMotion()
     {
         using var appHost = Host.Setup();
-        var track = SimpleTrack_C<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext, appHost.RootContext, appHost.FrameClock, 0f);
-        foreach (var value in new[] { 1f, previous, current })
+        foreach (var (dt, previous, current, velocity) in new[] { (1f / 60, 2f, 4f, 120f), (1f / 60, 2f, 1f, 0f), (0.1f, 2f, 4f, 0f) })
         {
-            appHost.FrameClock.Advance(dt);
-            track = track.Update(value, out _);
+            var track = SimpleTrack_C<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext, appHost.RootContext, appHost.FrameClock, 0f);
+            foreach (var value in new[] { 1f, previous, current })
+            {
+                appHost.FrameClock.Advance(dt);
+                track = track.Update(value, out _);
+            }
+            ((ITrack_I)track).GetVelocities(out var velocities);
+            Assert.Equal(velocity, Assert.Single(velocities), 2);
         }
-        ((ITrack_I)track).GetVelocities(out var velocities);
-        Assert.Equal(velocity, Assert.Single(velocities), 2);
     }
 
-    [Theory]
-    [InlineData(false, 5f)]   // an S-curve over the filter time: halfway at half the time
-    [InlineData(true, 10f)]   // Jump (at frame 6) restarts the filter at the goto position
-    public void BezierFilterMovesToGotoWithinFilterTime(bool jump, float halfway)
+    // A7: an S-curve over the filter time, halfway at half the time; Jump (at frame 6) restarts the filter at the goto
+    // position.
+    [Fact]
+    public void BezierFilterMovesToGotoWithinFilterTime()
     {
         using var appHost = Host.Setup();
-        var filter = BezierFilter_P<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext);
-        float position = 0, previous = 0;
-        for (int frame = 0; frame <= 61; frame++)
+        foreach (var (jump, halfway) in new[] { (false, 5f), (true, 10f) })
         {
-            appHost.FrameClock.Advance(Dt);
-            filter = filter.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(frame < 2 ? 0f : 10f, 1f, appHost.FrameClock, 0.5f, 1f / 3, jump && frame == 6, out position);
-            Assert.True(position >= previous);
-            previous = position;
-            if (frame == 31)
-                Assert.Equal(halfway, position, 2);
+            var filter = BezierFilter_P<float>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext);
+            float position = 0, previous = 0;
+            for (int frame = 0; frame <= 61; frame++)
+            {
+                appHost.FrameClock.Advance(Dt);
+                filter = filter.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(frame < 2 ? 0f : 10f, 1f, appHost.FrameClock, 0.5f, 1f / 3, jump && frame == 6, out position);
+                Assert.True(position >= previous);
+                previous = position;
+                if (frame == 31)
+                    Assert.Equal(halfway, position, 2);
+            }
+            Assert.Equal(10f, position);
         }
-        Assert.Equal(10f, position);
     }
 }
 

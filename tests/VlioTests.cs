@@ -235,17 +235,19 @@ public class VlioTests : IDisposable
         Assert.DoesNotContain("lo", names);
     }
 
-    [Theory]
-    [InlineData("127.0.0.1", "127.0.0.1")]
-    [InlineData("nowhere", "0.0.0.0")]
-    public void ToDatagramAddressesThePayload(string address, string expected)
+    // Job 9: ToDatagram addresses the payload; an unparsable address gives 0.0.0.0.
+    [Fact]
+    public void ToDatagramAddressesThePayload()
     {
         using var appHost = Host.Setup();
         var node = ToDatagram_P.Create(appHost.RootContext);
-        appHost.FrameClock.Advance(Dt);
-        node = node.Update(new byte[] { 1, 2, 3 }, address, 4444, out var datagram);
-        Assert.Equal(new IPEndPoint(IPAddress.Parse(expected), 4444), datagram.RemoteEndPoint);
-        Assert.Equal(new byte[] { 1, 2, 3 }, datagram.Payload.ToArray());
+        foreach (var (address, expected) in new[] { ("127.0.0.1", IPAddress.Loopback), ("nowhere", IPAddress.Any) })
+        {
+            appHost.FrameClock.Advance(Dt);
+            node = node.Update(new byte[] { 1, 2, 3 }, address, 4444, out var datagram);
+            Assert.Equal(new IPEndPoint(expected, 4444), datagram.RemoteEndPoint);
+            Assert.Equal(new byte[] { 1, 2, 3 }, datagram.Payload.ToArray());
+        }
     }
 
     [Fact]

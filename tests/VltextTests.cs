@@ -206,16 +206,17 @@ public class VltextTests : IDisposable
         public IEnumerable<Attribute> Attributes { get; init; } = Array.Empty<Attribute>();
     }
 
-    [Theory]
-    [InlineData(1, true, true)]
-    [InlineData(2, true, false)]
-    [InlineData(1, false, false)]
-    public void FilterForEntries_IncludesShallowPublishableEntries(int depth, bool publishable, bool expected)
+    // Job 23: FilterForEntries includes entries shallower than MaxDepth whose key may be published.
+    [Fact]
+    public void FilterForEntries_IncludesShallowPublishableEntries()
     {
         using var appHost = Host.Setup();
         var filter = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.FilterForEntries_C.Create(appHost.RootContext, 2);
-        var key = new Key { Attributes = new Attribute[] { new VL.Core.EditorAttributes.CanBePublishedAttribute(publishable) } };
-        Assert.Equal(expected, ((VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter)filter).Include(".X", "X", 1, depth, key));
+        foreach (var (depth, publishable, expected) in new[] { (1, true, true), (2, true, false), (1, false, false) })
+        {
+            var key = new Key { Attributes = new Attribute[] { new VL.Core.EditorAttributes.CanBePublishedAttribute(publishable) } };
+            Assert.Equal(expected, ((VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter)filter).Include(".X", "X", 1, depth, key));
+        }
     }
 
     [Fact]
