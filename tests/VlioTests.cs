@@ -91,6 +91,17 @@ public class VlioTests : IDisposable
         reader = reader.Update(PathOf("a.txt"), Utf8, true, out var output);
         Assert.Equal("héllo", output);
 
+        // FileReader (String 1) reads in the background after a one-frame Read pulse.
+        var reader1 = FileReader_String_1_P.Create(appHost.RootContext);
+        int pulse = 0;
+        string text = null;
+        Frames(appHost, () =>
+        {
+            reader1 = reader1.Update(PathOf("a.txt"), Utf8, ++pulse == 1, out text, out _, out _, out var onCompleted);
+            return onCompleted;
+        });
+        Assert.Equal("héllo", text);
+
         // The Reactive reader emits the text once for a one-frame Read pulse.
         var reactive = FileReader_String_Reactive_P.Create(appHost.RootContext);
         var received = new System.Collections.Concurrent.ConcurrentQueue<string>();
@@ -209,6 +220,11 @@ public class VlioTests : IDisposable
         appHost.FrameClock.Advance(Dt);
         node = node.Update("no address", out result, out isValid);
         Assert.Equal((IPAddress.Any, false), (result, isValid));
+
+        var endPoint = IPEndPoint_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        endPoint = endPoint.Update(IPAddress.Loopback, 4444, out var joined);
+        Assert.Equal(new IPEndPoint(IPAddress.Loopback, 4444), joined);
 
         var resolver = IPEndPointResolver_P.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
