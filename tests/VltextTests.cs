@@ -346,9 +346,8 @@ public class VltextTests : IDisposable
         Assert.Empty(subChannels);
     }
 
-    // Job 21: Select (ByPath Global Dynamic) binds a member of the input's value to a hub channel; a missing hub channel
-    // throws. Only the receiving side is asserted: the sending side never fills its optional (the selector takes
-    // TryGetValueByPath's Selection Failed output as Found, Select_ByPath_Global_Dynamic_P.cs:165).
+    // Job 21: Select (ByPath Global Dynamic) binds a member of the input's value to a hub channel both ways; a missing
+    // hub channel throws.
     [Fact]
     public void SelectByPathGlobal_BindsTheMemberToTheHubChannel()
     {
@@ -361,6 +360,8 @@ public class VltextTests : IDisposable
         Assert.Same(hubChannel, output);
         hubChannel.Value = 5;
         Assert.Equal(5, ((Model)input.Value).X);
+        input.Value = new Model { X = 7 };
+        Assert.Equal(7, hubChannel.Value);
 
         var missing = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.Select_ByPath_Global_Dynamic_P.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
