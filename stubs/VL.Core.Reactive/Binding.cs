@@ -7,9 +7,6 @@ namespace VL.Core.Reactive
     [Flags]
     public enum BindingUserEditingCapabilities
     {
-        None = 0,
-        Edit = 1,
-        Remove = 2,
     }
 
     public interface IModule

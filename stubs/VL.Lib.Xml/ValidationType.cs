@@ -6,11 +6,7 @@ namespace VL.Lib.Xml
     [Flags]
     public enum ValidationType
     {
-        None = 0,
         ProcessInlineSchema = 1,
-        ProcessSchemaLocation = 2,
         ReportValidationWarnings = 4,
-        ProcessIdentityConstraints = 8,
-        AllowXmlAttributes = 16,
     }
 }

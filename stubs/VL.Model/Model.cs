@@ -3,7 +3,7 @@ namespace VL.Model
 {
     public enum PinVisibility { Visible, Optional, Hidden, OnlyInspector, OnlyInInspector = OnlyInspector, OnlyInEditMode, OnlyInSpread, Important, Automatic }
 
-    public enum PinGroupKind { None, Regular, Dictionary }
+    public enum PinGroupKind { None, Regular }
 
-    public enum SolutionUpdateKind { Default, DontCompile, TweakLast }
+    public enum SolutionUpdateKind { Default }
 }
