@@ -78,7 +78,6 @@ namespace VL.Core
         public ServiceRegistry(AppHost appHost = null) { AppHost = appHost; }
 
         public AppHost AppHost { get; }
-        public static ServiceRegistry Current => current.Value;
         public static ServiceRegistry CurrentOrGlobal => current.Value ?? AppHost.CurrentOrGlobal.Services;
 
         public CurrentSubscription MakeCurrentIfNone()

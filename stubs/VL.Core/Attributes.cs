@@ -43,18 +43,13 @@ namespace VL.Core.Import
         public SmellAttribute(SymbolSmell value) { Value = value; }
         public SymbolSmell Value { get; set; }
         public SymbolSmell SymbolSmell { get => Value; set => Value = value; }
-        public string DocumentId { get; set; }
-        public string PersistentId { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class CategoryAttribute : Attribute
     {
-        public CategoryAttribute() { }
         public CategoryAttribute(string name) { Name = name; }
         public string Name { get; set; }
-        public string DocumentId { get; set; }
-        public string PersistentId { get; set; }
     }
 }
 
@@ -66,8 +61,6 @@ namespace VL.Core.CompilerServices
         public NameAttribute() { }
         public NameAttribute(string name) { Name = name; }
         public string Name { get; set; }
-        public string DocumentId { get; set; }
-        public string PersistentId { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.All)]

@@ -1,6 +1,5 @@
-// Stands in for the runtime's object graph: a node met while crawling a value (its name, value, type, the key it
-// was reached by and its path from the root), the filter that says which nodes a crawl includes, and values that
-// carry attributes.
+// Stands in for the runtime's object graph: a node met while crawling a value (its name, value, type and its
+// path from the root), and the filter that says which nodes a crawl includes.
 using System;
 using System.Collections.Generic;
 
@@ -13,16 +12,12 @@ namespace VL.Core
             Name = name;
             Value = value;
             Type = type;
-            Tag = tag;
-            AccessedVia = accessedVia;
             Path = path;
         }
 
         public string Name { get; }
         public object Value { get; }
         public Type Type { get; }
-        public object Tag { get; }
-        public object AccessedVia { get; }
         public string Path { get; }
     }
 

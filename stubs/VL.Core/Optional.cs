@@ -15,7 +15,6 @@ namespace VL.Core
         public T Value => HasValue ? value : throw new InvalidOperationException("Optional has no value.");
 
         public T TryGetValue(T defaultValue) => HasValue ? value : defaultValue;
-        public bool TryGetValue(out T result) { result = value; return HasValue; }
 
         public static implicit operator Optional<T>(T value) => new Optional<T>(value);
 
