@@ -8,14 +8,12 @@ namespace VL.Core.EditorAttributes
     [AttributeUsage(AttributeTargets.All)]
     public sealed class MinAttribute : Attribute
     {
-        public MinAttribute(object value) { Value = value; }
         public object Value { get; }
     }
 
     [AttributeUsage(AttributeTargets.All)]
     public sealed class MaxAttribute : Attribute
     {
-        public MaxAttribute(object value) { Value = value; }
         public object Value { get; }
     }
 

@@ -3,6 +3,6 @@ namespace VL.Lib.Collections
 {
     public sealed partial class Spread<T>
     {
-        public T ValueOrDefault(int index, T defaultValue = default) => index >= 0 && index < Count ? this[index] : defaultValue;
+        public T ValueOrDefault(int index) => index >= 0 && index < Count ? this[index] : default;
     }
 }

@@ -10,13 +10,11 @@ namespace VL.Lib.Collections
 {
     public interface ISpread : IEnumerable
     {
-        int Count { get; }
     }
 
     public sealed partial class Spread<T> : IReadOnlyList<T>, ISpread, IEquatable<Spread<T>>
     {
         public static readonly Spread<T> Empty = new Spread<T>(ImmutableArray<T>.Empty);
-        public static Spread<T> Default => Empty;
         public static Spread<T> CreateDefault() => Empty;
 
         readonly ImmutableArray<T> array;
@@ -27,15 +25,12 @@ namespace VL.Lib.Collections
         public static Spread<T> Create(IEnumerable<T> items) => new Spread<T>(items.ToImmutableArray());
 
         public int Count => array.Length;
-        public bool IsEmpty => array.Length == 0;
         public T this[int index] => array[index];
 
         public ReadOnlySpan<T> AsSpan() => array.AsSpan();
         public ImmutableArray<T> AsImmutableArray() => array;
 
         public SpreadBuilder<T> ToBuilder() => new SpreadBuilder<T>(this);
-
-        public Spread<T> SetItem(int index, T value) => new Spread<T>(array.SetItem(index, value));
 
         public ImmutableArray<T>.Enumerator GetEnumerator() => array.GetEnumerator();
         IEnumerator<T> IEnumerable<T>.GetEnumerator() => ((IEnumerable<T>)array).GetEnumerator();
@@ -53,7 +48,6 @@ namespace VL.Lib.Collections
     {
         public static Spread<T> Create<T>(params T[] items) => Spread<T>.Create(items);
         public static Spread<T> ToSpread<T>(this IEnumerable<T> items) => items as Spread<T> ?? Spread<T>.Create(items);
-        public static Spread<T> ToSpread<T>(this ImmutableArray<T> items) => new Spread<T>(items);
     }
 
     public partial class SpreadBuilder<T> : IReadOnlyList<T>
@@ -76,7 +70,7 @@ namespace VL.Lib.Collections
         }
 
         public int Count => builder.Count;
-        public T this[int index] { get => builder[index]; set => builder[index] = value; }
+        public T this[int index] => builder[index];
 
         public void Add(T item) => builder.Add(item);
         public void AddRange(IEnumerable<T> items) => builder.AddRange(items);
@@ -123,8 +117,5 @@ namespace VL.Core.CompilerServices
     public static partial class CollectionExtensions
     {
         public static ReadOnlySpan<T> AsSpan<T>(Spread<T> spread) => spread is null ? default : spread.AsSpan();
-
-        public static Spread<object> CreateSpreadOfObjects<T>(IEnumerable<T> items)
-            => items is null ? Spread<object>.Empty : Spread<object>.Create(items.Cast<object>());
     }
 }

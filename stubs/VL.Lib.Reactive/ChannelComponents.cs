@@ -21,13 +21,5 @@ namespace VL.Lib.Reactive
                 lock (list)
                     list.Remove(component);
         }
-
-        public static IReadOnlyList<object> GetComponents(this IChannel channel)
-        {
-            if (!components.TryGetValue(channel, out var list))
-                return new object[0];
-            lock (list)
-                return list.ToArray();
-        }
     }
 }
