@@ -16,7 +16,7 @@ namespace VL.Lib.Reactive
     public interface IChannel : IDisposable, VL.Core.IHasAttributes
     {
         Type ClrTypeOfValues { get; }
-        object Object { get; set; }
+        object Object { get; }
         string LatestAuthor { get; }
         string Path { get; }
         bool IsValid { get; }
@@ -36,7 +36,7 @@ namespace VL.Lib.Reactive
     public abstract class Channel : IChannel
     {
         public abstract Type ClrTypeOfValues { get; }
-        public abstract object Object { get; set; }
+        public abstract object Object { get; }
         public abstract string LatestAuthor { get; }
         public string Path { get; set; }
         public bool IsValid { get; set; } = true;
@@ -72,7 +72,7 @@ namespace VL.Lib.Reactive
 
         public override string LatestAuthor => author;
 
-        public override object Object { get => Value; set => SetObjectAndAuthor(value, null); }
+        public override object Object => Value;
 
         public override void SetObjectAndAuthor(object value, string author) => SetValueAndAuthor(value is T t ? t : default, author);
 
