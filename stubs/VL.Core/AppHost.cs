@@ -20,10 +20,10 @@ namespace VL.Core
         static readonly AsyncLocal<AppHost> current = new();
         static AppHost global;
 
-        public AppHost(string appBasePath = null, IConfiguration configuration = null)
+        public AppHost()
         {
-            AppBasePath = appBasePath ?? AppContext.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
-            Configuration = configuration ?? new ConfigurationBuilder().Build();
+            AppBasePath = AppContext.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
+            Configuration = new ConfigurationBuilder().Build();
             LoggerFactory = Microsoft.Extensions.Logging.LoggerFactory.Create(b => { });
             Services = new ServiceRegistry(this);
             RootContext = NodeContext.Create(this);

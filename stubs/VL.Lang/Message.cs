@@ -12,16 +12,12 @@ namespace VL.Lang
     {
         public Message(UniqueId elementId, MessageSeverity severity, string what, string why = "", string how = "", string doc = "", bool? fading = null)
         {
-            ElementId = elementId; Severity = severity; What = what; Why = why; How = how; Doc = doc; Fading = fading;
+            ElementId = elementId; Severity = severity; What = what;
         }
 
         public UniqueId ElementId { get; }
         public MessageSeverity Severity { get; }
         public string What { get; }
-        public string Why { get; }
-        public string How { get; }
-        public string Doc { get; }
-        public bool? Fading { get; }
 
         public override string ToString() => $"{Severity} on {ElementId}: {What}";
     }
