@@ -1,5 +1,5 @@
-// Stands in for the runtime's keyed synchronizer: one state per key of the input, created for a new key, kept and
-// updated for a key still present, disposed for a key that is gone; the outputs come in the order of the keys.
+// Stands in for the runtime's keyed synchronizer whose inputs are their own keys: the synchronizer (Synchronizer.cs)
+// with each input as its key.
 using System;
 using System.Collections.Generic;
 using VL.Core;
@@ -9,36 +9,13 @@ namespace VL.Lib.Control
 {
     public sealed class SynchronizerInputIsKey<TState, TKey, TOut> : IDisposable
     {
-        Dictionary<TKey, TState> states = new Dictionary<TKey, TState>();
+        readonly Synchronizer<TState, TKey, TOut> synchronizer;
 
-        public SynchronizerInputIsKey(NodeContext context) { }
+        public SynchronizerInputIsKey(NodeContext context) { synchronizer = new Synchronizer<TState, TKey, TOut>(context); }
 
         public void Update(IEnumerable<TKey> keys, Func<TKey, TState> create, Func<TState, TKey, Tuple<TState, TOut>> update, out Spread<TOut> outputs)
-        {
-            var next = new Dictionary<TKey, TState>();
-            var builder = new SpreadBuilder<TOut>();
-            foreach (var key in keys)
-            {
-                if (next.ContainsKey(key))
-                    continue;
-                if (!states.TryGetValue(key, out var state))
-                    state = create(key);
-                var r = update(state, key);
-                next[key] = r.Item1;
-                builder.Add(r.Item2);
-            }
-            foreach (var pair in states)
-                if (!next.ContainsKey(pair.Key))
-                    (pair.Value as IDisposable)?.Dispose();
-            states = next;
-            outputs = builder.Commit();
-        }
+            => synchronizer.Update(keys, key => key, create, update, out outputs);
 
-        public void Dispose()
-        {
-            foreach (var state in states.Values)
-                (state as IDisposable)?.Dispose();
-            states.Clear();
-        }
+        public void Dispose() => synchronizer.Dispose();
     }
 }
