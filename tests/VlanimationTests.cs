@@ -100,6 +100,12 @@ public class VlanimationTests
         appHost.FrameClock.Advance(0.5);
         delay = delay.Update("x", false, 1f, null, false, out output, out count);
         Assert.Equal(("c", 1), (output, count));
+        // An entry exactly Duration old is output, not lost.
+        appHost.FrameClock.Advance(Dt);
+        delay = delay.Update("d", true, 1f, null, false, out output, out count);
+        appHost.FrameClock.Advance(1);
+        delay = delay.Update("x", false, 1f, null, false, out output, out count);
+        Assert.Equal("d", output);
     }
 
     // A5: recording keyframes (Track) and playing them (Sequencer).
@@ -161,6 +167,7 @@ public class VlanimationTests
         var range = new Optional<VL.Lib.Mathematics.Range<Vector3>>(new VL.Lib.Mathematics.Range<Vector3>(new Vector3(-1), new Vector3(1, 2, 3)));
         var (a, b) = (new Random(7), new Random(7));
         var units = new System.Collections.Generic.HashSet<int>();
+        var tops = new System.Collections.Generic.HashSet<long>();
         for (int i = 0; i < 50; i++)
         {
             _VL_Random_.__AdaptiveNodeLookup__UNEp0IfLnzzQSREnB6DIOD.NextValue(a, range, out Vector3 v);
@@ -170,8 +177,14 @@ public class VlanimationTests
             // Without a range the unit range 0..1 is used; both ends come up for whole numbers.
             _VL_Random_.__AdaptiveNodeLookup__UNEp0IfLnzzQSREnB6DIOD.NextValue(generator.Random, default(Optional<VL.Lib.Mathematics.Range<int>>), out int unit);
             units.Add(unit);
+            // A range up to the largest integer draws both ends too.
+            _VL_Random_.__AdaptiveNodeLookup__UNEp0IfLnzzQSREnB6DIOD.NextValue(generator.Random, new Optional<VL.Lib.Mathematics.Range<int>>(new VL.Lib.Mathematics.Range<int>(int.MaxValue - 1, int.MaxValue)), out int top);
+            _VL_Random_.__AdaptiveNodeLookup__UNEp0IfLnzzQSREnB6DIOD.NextValue(generator.Random, new Optional<VL.Lib.Mathematics.Range<long>>(new VL.Lib.Mathematics.Range<long>(long.MaxValue - 1, long.MaxValue)), out long longTop);
+            tops.Add(top);
+            tops.Add(longTop);
         }
         Assert.Equal(new[] { 0, 1 }, units.OrderBy(u => u));
+        Assert.Equal(new[] { int.MaxValue - 1, int.MaxValue, long.MaxValue - 1, long.MaxValue }, tops.OrderBy(t => t));
     }
 
     static Spread<Spread<float>> Grid(params float[][] rows) => Spread<Spread<float>>.Create(rows.Select(r => Spread<float>.Create(r)).ToArray());

@@ -491,9 +491,13 @@ public class VlioTests : IDisposable
         var syncer = ClockSyncer_P.Create(appHost.RootContext);
         appHost.FrameClock.Advance(Dt);
         syncer = syncer.Update("127.0.0.1", FreePort(), 0f, true, out var clock, out isOpen, out _, out _, out _);
-        syncer.Dispose();
         Assert.False(isOpen);
         Assert.NotNull(clock);
+        // Nor on an address that does not parse.
+        appHost.FrameClock.Advance(Dt);
+        syncer = syncer.Update("bogus", FreePort(), 0f, true, out clock, out isOpen, out _, out _, out _);
+        syncer.Dispose();
+        Assert.False(isOpen);
     }
 
     [Fact]

@@ -137,6 +137,15 @@ public class VltextTests : IDisposable
         keys.Press(VL.Lib.IO.Keys.V, ctrl: true);
         node = Frame(appHost, node, keys, "hello", out text);
         Assert.Equal("helplo", text);
+        // Cut takes the selection to the clipboard, then erases it.
+        for (var i = 0; i < 3; i++) keys.Press(VL.Lib.IO.Keys.Left, shift: true);
+        node = Frame(appHost, node, keys, "hello", out _);
+        keys.Press(VL.Lib.IO.Keys.X, ctrl: true);
+        node = Frame(appHost, node, keys, "hello", out text);
+        Assert.Equal("hel", text);
+        keys.Press(VL.Lib.IO.Keys.V, ctrl: true);
+        node = Frame(appHost, node, keys, "hello", out text);
+        Assert.Equal("helplo", text);
         keys.Type("z");
         node = Frame(appHost, node, keys, "hello", out text, reset: true);
         Assert.Equal("hello", text);

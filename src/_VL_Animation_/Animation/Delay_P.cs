@@ -162,13 +162,11 @@ namespace _VL_Animation_.Animation
                     normalFlow112.Dequeue();
                 }
                 
-                _CoreLibBasics_.Primitive.Float64._Operations_.OperatorLessThan(node_Key, OperatorMinus_out1, out var 
-                        Bool_out119);
                 // The newest old-enough entry becomes the output and the next Prev. If none
                 // qualifies, the last Prev is kept. Example: now 10, Duration 1 gives a threshold
                 // of 9. Entries at 8.5, 8.9 and 9.4 drop the first two, output the value stamped
                 // 8.9, and keep 9.4.
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean<KeyValuePair<double, T>>(Bool_out119, enum_while_in, node, out var 
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean<KeyValuePair<double, T>>(NOT_out, enum_while_in, node, out var 
                         Switch_Boolean_out1);
                 enum_while_in = 
                         Switch_Boolean_out1;

@@ -15,13 +15,18 @@ namespace _VL_Random_.Math
     /// </summary>
     public static class _Operations_
     {
-        static int I(Random r, int a, int b) => r.Next(global::System.Math.Min(a, b), global::System.Math.Max(a, b) + 1);
+        // Max + 1 overflows at the type's largest value: such a range is drawn wider (int), one lower and moved up (long), or from 64 random bits (the whole long range).
+        static int I(Random r, int a, int b) => global::System.Math.Max(a, b) < int.MaxValue ? r.Next(global::System.Math.Min(a, b), global::System.Math.Max(a, b) + 1) : (int)r.NextInt64(global::System.Math.Min(a, b), int.MaxValue + 1L);
 
-        static long L(Random r, long a, long b) => r.NextInt64(global::System.Math.Min(a, b), global::System.Math.Max(a, b) + 1);
+        static long L(Random r, long a, long b)
+        {
+            long lo = global::System.Math.Min(a, b), hi = global::System.Math.Max(a, b);
+            return hi < long.MaxValue ? r.NextInt64(lo, hi + 1) : lo > long.MinValue ? r.NextInt64(lo - 1, hi) + 1 : r.NextInt64(int.MinValue, int.MaxValue + 1L) << 32 | r.NextInt64(0, 1L << 32);
+        }
 
         static float F(Random r, float a, float b) => a + (b - a) * r.NextSingle();
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Ab1cDe2FgH3iJk4LmN5oPq")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Qfun6TY8p1Ut0wyahFdYvt")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<int>> Range_In, [Pin(Name = "Result")] out int Result_Out)
         {
@@ -111,7 +116,7 @@ namespace _VL_Random_.Math
             Result_Out = new Vector2(F(r, a.X, b.X), F(r, a.Y, b.Y));
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Jk1lMn2OpQ3rSt4UvW5xYz")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "9qVq4w3mZWRgqtyiXfIr99")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Vector3>> Range_In, [Pin(Name = "Result")] out Vector3 Result_Out)
         {

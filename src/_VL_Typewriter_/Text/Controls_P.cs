@@ -37,6 +37,7 @@ namespace _VL_Typewriter_.Text
         {
             var data = ControlData_R.Create(__GetContext__().CreateSubContext("AjFNjMAblDQMnPebi4p4Dw", "BkX123cZXEFLIj0OwbWFEz"));
             var any = true;
+            ControlData_R erase = null;
             if (Input_In is KeyDownNotification down)
             {
                 var ctrl = down.CtrlKey;
@@ -55,7 +56,7 @@ namespace _VL_Typewriter_.Text
                     case Keys.Enter: data.InsertNewLine = true; break;
                     case Keys.A when ctrl: data.SelectAll = true; break;
                     case Keys.C when ctrl: data.CopyToClipboard = true; break;
-                    case Keys.X when ctrl: data.CopyToClipboard = true; data.EraseSelected = true; break;
+                    case Keys.X when ctrl: data.CopyToClipboard = true; erase = ControlData_R.Create(__GetContext__().CreateSubContext("AjFNjMAblDQMnPebi4p4Dw", "BkX123cZXEFLIj0OwbWFEz")); erase.EraseSelected = true; break;
                     case Keys.V when ctrl: data.PasteFromClipboard = true; data.ClipboardText = TextBuilder_C.Clipboard; break;
                     default: any = false; break;
                 }
@@ -68,7 +69,8 @@ namespace _VL_Typewriter_.Text
             }
             else
                 any = false;
-            Output_Out = any ? Spread<ControlData_R>.Create(data) : Spread<ControlData_R>.Empty;
+            // Cut gives two events, copy first and erase second, so the clipboard takes the selection before it goes.
+            Output_Out = any ? (erase == null ? Spread<ControlData_R>.Create(data) : Spread<ControlData_R>.Create(data, erase)) : Spread<ControlData_R>.Empty;
             return this;
         }
 
