@@ -36,7 +36,7 @@ namespace _VL_Random_.Math
             Result_Out = I(r, a, b);
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Bc2dEf3GhI4jKl5MnO6pQr")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "k5eQkodCXxvfe686iPX8D4")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<long>> Range_In, [Pin(Name = "Result")] out long Result_Out)
         {
@@ -46,7 +46,7 @@ namespace _VL_Random_.Math
             Result_Out = L(r, a, b);
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Cd3eFg4HiJ5kLm6NoP7qRs")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "NIgSK4GyeqbbhfsoC2AHfP")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<float>> Range_In, [Pin(Name = "Result")] out float Result_Out)
         {
@@ -56,7 +56,7 @@ namespace _VL_Random_.Math
             Result_Out = F(r, a, b);
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "De4fGh5IjK6lMn7OpQ8rSt")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "bhaCCQgv0ZFAeVxdU2IdeO")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<byte>> Range_In, [Pin(Name = "Result")] out byte Result_Out)
         {
@@ -66,7 +66,7 @@ namespace _VL_Random_.Math
             Result_Out = (byte)I(r, a, b);
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Ef5gHi6JkL7mNo8PqR9sTu")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "LZLUE2mZfAyyllcRFiN6os")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Int2>> Range_In, [Pin(Name = "Result")] out Int2 Result_Out)
         {
@@ -76,7 +76,7 @@ namespace _VL_Random_.Math
             Result_Out = new Int2(I(r, a.X, b.X), I(r, a.Y, b.Y));
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Fg6hIj7KlM8nOp9QrS1tUv")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "UAW2hq1q0kQ5yGqpxn9c7L")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<double>> Range_In, [Pin(Name = "Result")] out double Result_Out)
         {
@@ -86,7 +86,7 @@ namespace _VL_Random_.Math
             Result_Out = a + (b - a) * r.NextDouble();
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Gh7iJk8LmN9oPq1RsT2uVw")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "ZkEheIagdTE3k1ZkpBN7yZ")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Int3>> Range_In, [Pin(Name = "Result")] out Int3 Result_Out)
         {
@@ -96,7 +96,7 @@ namespace _VL_Random_.Math
             Result_Out = new Int3(I(r, a.X, b.X), I(r, a.Y, b.Y), I(r, a.Z, b.Z));
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Hi8jKl9MnO1pQr2StU3vWx")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "sEwpLjEDNJKqD9m7Kz6GnE")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Int4>> Range_In, [Pin(Name = "Result")] out Int4 Result_Out)
         {
@@ -106,7 +106,7 @@ namespace _VL_Random_.Math
             Result_Out = new Int4(I(r, a.X, b.X), I(r, a.Y, b.Y), I(r, a.Z, b.Z), I(r, a.W, b.W));
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Ij9kLm1NoP2qRs3TuV4wXy")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "LObnVT67oGka1YSLhHGLDJ")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Vector2>> Range_In, [Pin(Name = "Result")] out Vector2 Result_Out)
         {
@@ -126,7 +126,7 @@ namespace _VL_Random_.Math
             Result_Out = new Vector3(F(r, a.X, b.X), F(r, a.Y, b.Y), F(r, a.Z, b.Z));
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Kl2mNo3PqR4sTu5VwX6yZa")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "uzhA7mp3F2fHavcINwN64k")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Vector4>> Range_In, [Pin(Name = "Result")] out Vector4 Result_Out)
         {
@@ -136,7 +136,7 @@ namespace _VL_Random_.Math
             Result_Out = new Vector4(F(r, a.X, b.X), F(r, a.Y, b.Y), F(r, a.Z, b.Z), F(r, a.W, b.W));
         }
 
-        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "Lm3nOp4QrS5tUv6WxY7zAb")]
+        [Element(DocumentId = "UNEp0IfLnzzQSREnB6DIOD", PersistentId = "KJ0V0WtxG1POTD9YqPkLsi")]
         [Name("Random")]
         public static void NextValue([Pin(Name = "Input")] Random Input_In, [Pin(Name = "Range")] Optional<Range<Color4>> Range_In, [Pin(Name = "Result")] out Color4 Result_Out)
         {
