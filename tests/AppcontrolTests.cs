@@ -117,13 +117,17 @@ namespace AppcontrolTests
         {
             using var appHost = Host.Setup();
             var x = HubChannel("x", typeof(float));
+            var v = HubChannel("v", typeof(Stride.Core.Mathematics.Vector3));
             appHost.FrameClock.Advance(100);
             _AppControl_.Application.Transitions._Operations_.GetTransitionsRuntime(appHost, out var runtime);
             runtime.TriggerTransition_Objects(2, appHost.RootContext, "x", _AppControl_.Application.Transitions.ITransitionModel._Operations_.CreateDefault(), 10f, default, true);
+            runtime.TriggerTransition_Objects(2, appHost.RootContext, "v", _AppControl_.Application.Transitions.ITransitionModel._Operations_.CreateDefault(), new Stride.Core.Mathematics.Vector3(10, 20, -10), default, true);
             appHost.FrameClock.Advance(0.5);
             Assert.Equal(1.5625f, (float)x.Value, 2);
             appHost.FrameClock.Advance(0.5);
             Assert.Equal(5f, (float)x.Value, 2);
+            // A Vector3 channel moves through the same curve, component by component.
+            Assert.Equal(0f, (new Stride.Core.Mathematics.Vector3(5, 10, -5) - (Stride.Core.Mathematics.Vector3)v.Value).Length(), 2);
             appHost.FrameClock.Advance(1);
             Assert.Equal(10f, (float)x.Value, 4);
 
@@ -176,12 +180,14 @@ namespace AppcontrolTests
         {
             using var appHost = Host.Setup();
             HubChannel("l.x", typeof(float));
+            HubChannel("l.v", typeof(Stride.Core.Mathematics.Vector3));
             var presets = CreatePresets(appHost, TempFolder());
             var lerp = new LerpPresets_P(appHost.RootContext);
-            lerp.Update(presets, Preset(appHost.RootContext, ("l.x", 0f)), Preset(appHost.RootContext, ("l.x", 10f), ("l.y", 1f)), 0.25f, true, out var output);
+            lerp.Update(presets, Preset(appHost.RootContext, ("l.x", 0f), ("l.v", Stride.Core.Mathematics.Vector3.Zero)), Preset(appHost.RootContext, ("l.x", 10f), ("l.y", 1f), ("l.v", new Stride.Core.Mathematics.Vector3(4, 8, -4))), 0.25f, true, out var output);
             output.Split(out var values, out _, out _);
             Assert.Equal(2.5f, values["l.x"]);
-            Assert.Single(values);
+            Assert.Equal(new Stride.Core.Mathematics.Vector3(1, 2, -1), values["l.v"]);
+            Assert.Equal(2, values.Count);
         }
 
         [Fact]

@@ -231,6 +231,16 @@ public class VlanimationTests
             ((ITrack_I)track).GetVelocities(out var velocities);
             Assert.Equal(velocity, Assert.Single(velocities), 2);
         }
+
+        // A Vector2 gives one velocity per component.
+        var track2 = SimpleTrack_C<Vector2>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext, appHost.RootContext, appHost.FrameClock, Vector2.Zero);
+        foreach (var value in new[] { new Vector2(1, 4), new Vector2(2, 2), new Vector2(4, 0) })
+        {
+            appHost.FrameClock.Advance(Dt);
+            track2 = track2.Update(value, out _);
+        }
+        ((ITrack_I)track2).GetVelocities(out var velocities2);
+        Assert.Equal(new[] { 120f, -120f }, velocities2.Select(v => MathF.Round(v)));
     }
 
     // A7: an S-curve over the filter time, halfway at half the time; Jump (at frame 6) restarts the filter at the goto
@@ -254,6 +264,18 @@ public class VlanimationTests
             }
             Assert.Equal(10f, position);
         }
+
+        // A Vector2 moves the same way on each component.
+        var filter2 = BezierFilter_P<Vector2>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(appHost.RootContext);
+        var position2 = Vector2.Zero;
+        for (int frame = 0; frame <= 61; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            filter2 = filter2.Update<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(frame < 2 ? Vector2.Zero : new Vector2(10, -10), 1f, appHost.FrameClock, 0.5f, 1f / 3, false, out position2);
+            if (frame == 31)
+                Assert.Equal(0f, (new Vector2(5, -5) - position2).Length(), 2);
+        }
+        Assert.Equal(new Vector2(10, -10), position2);
     }
 }
 
