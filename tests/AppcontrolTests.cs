@@ -5,6 +5,7 @@ using System.Linq;
 using _AppControl_.Application;
 using _AppControl_.Application.Presets;
 using _AppControl_.Application.Transitions;
+using Microsoft.Extensions.Configuration;
 using VL.Core;
 using VL.Lib.Collections;
 using VL.Lib.Reactive;
@@ -39,28 +40,25 @@ namespace AppcontrolTests
             return folder;
         }
 
-        // The presets build file names with a Windows separator; here those files land beside the folder.
         public void Dispose()
         {
             foreach (var folder in folders)
-            {
                 Directory.Delete(folder, true);
-                foreach (var file in Directory.GetFiles(System.IO.Path.GetDirectoryName(folder), System.IO.Path.GetFileName(folder) + "\\*"))
-                    File.Delete(file);
-            }
         }
 
         [Fact]
         public void PresetsStoreWriteReloadRenameAndDelete()
         {
             using var appHost = Host.Setup();
-            Assert.NotNull(_AppControl_.Application.Presets._Operations_.CreateDefault());
             var folder = TempFolder();
-            var presets = CreatePresets(appHost, folder);
+            appHost.Configuration = new ConfigurationBuilder().AddInMemoryCollection(new System.Collections.Generic.Dictionary<string, string> { ["Presets:Folder"] = folder }).Build();
+            // The store the start registers keeps its presets in the configured folder.
+            var presets = _AppControl_.Application.Presets._Operations_.CreateDefault();
             presets.StorePreset("scene1", Preset(appHost.RootContext, ("a.x", 1f)));
             appHost.FrameClock.Advance(Host.FrameSeconds);
             presets.GetPresetNames(out var names).GetFileForPreset("scene1", out var file).GetPreset("nope", out var found, out var missing);
             Assert.Equal(new[] { "scene1" }, names);
+            Assert.Equal(System.IO.Path.Combine(folder, "scene1.xml"), file.Name);
             Assert.True(File.Exists(file.Name));
             Assert.False(found);
             missing.Split(out var missingValues, out _, out _);
@@ -132,6 +130,77 @@ namespace AppcontrolTests
             Assert.Equal(4f, x.Value);
         }
     
+        [Fact]
+        public void GoToValueAnimatesTheHubChannel()
+        {
+            using var appHost = Host.Setup();
+            var g = HubChannel("g", typeof(float));
+            var node = GoToValue_P.Create(appHost.RootContext);
+            var model = _AppControl_.Application.Transitions.ITransitionModel._Operations_.CreateDefault();
+            // Applied on the first frame only; the transition then runs on by itself.
+            foreach (var (seconds, apply, expected) in new[] { (Host.FrameSeconds, true, 0f), (1, false, 5f), (1, false, 10f) })
+            {
+                appHost.FrameClock.Advance(seconds);
+                FrameSynchronizationContext.Pump(appHost);
+                node = node.Update("g", 2, model, 10f, true, appHost.RootContext, apply);
+                Assert.Equal(expected, (float)g.Value, 2);
+            }
+        }
+
+        static Track_C TrackOf(AppHost appHost, IChannel<object> channel, out TransitionsRuntime_C runtime)
+        {
+            _AppControl_.Application.Transitions._Operations_.GetTransitionsRuntime(appHost, out runtime);
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            runtime.Tracks_(out var tracks);
+            return tracks[channel];
+        }
+
+        [Fact]
+        public void QueuedTransitionsRemembersEachActiveTransitionOnce()
+        {
+            using var appHost = Host.Setup();
+            var track = TrackOf(appHost, HubChannel("q", typeof(float)), out var runtime);
+            var queued = QueuedTransitions_P.Create(appHost.RootContext);
+            var model = _AppControl_.Application.Transitions.ITransitionModel._Operations_.CreateDefault();
+            ITransition_I active = null;
+            System.Collections.Generic.IEnumerable<ITransition_I> remembered = null;
+            foreach (var final in new[] { 5f, 8f })
+            {
+                runtime.TriggerTransition_Objects(2, appHost.RootContext, "q", model, final, default, true);
+                for (int i = 0; i < 2; i++)
+                {
+                    appHost.FrameClock.Advance(Host.FrameSeconds);
+                    FrameSynchronizationContext.Pump(appHost);
+                    queued = queued.Update(400, runtime, appHost.FrameClock.Time, track, 86400, out remembered, out active);
+                }
+            }
+            runtime.ActiveTransitions(out var transitions);
+            Assert.Same(transitions["q"], active);
+            Assert.Equal(2, remembered.Count());
+            Assert.Same(active, remembered.Last());
+        }
+
+        [Fact]
+        public void RecordingTrackRecordsAndReplaysIntoTheChannel()
+        {
+            using var appHost = Host.Setup();
+            var r = HubChannel("r", typeof(float));
+            var track = TrackOf(appHost, r, out var runtime);
+            var recording = RecordingTrack_C.Create(appHost.RootContext, track, runtime, appHost);
+            var times = new System.Collections.Generic.List<double>();
+            for (int i = 1; i <= 5; i++)
+            {
+                r.Value = i * 10f;
+                appHost.FrameClock.Advance(Host.FrameSeconds);
+                FrameSynchronizationContext.Pump(appHost);
+                times.Add(appHost.FrameClock.Time);
+                recording = recording.Update(true, appHost.FrameClock.Time);
+            }
+            recording.DoReplay(times[1]);
+            FrameSynchronizationContext.Pump(appHost);
+            Assert.Equal(20f, (float)r.Value, 3);
+        }
+
         [Fact]
         public void ComponentsOfValuesAndBack()
         {

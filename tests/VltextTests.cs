@@ -334,6 +334,31 @@ public class VltextTests : IDisposable
         Assert.Equal("b", hub.Channels["Model.Y"].Value);
     }
 
+    // A plain object that reports its changes.
+    public sealed class Notifying : System.ComponentModel.INotifyPropertyChanged
+    {
+        int width;
+        public int Width { get => width; set { width = value; PropertyChanged?.Invoke(this, new(nameof(Width))); } }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+    }
+
+    [Fact]
+    public void EnsureMutatingProperties_ReportedChangeReachesThePropertyChannel()
+    {
+        using var appHost = Host.Setup();
+        var value = new Notifying();
+        var width = VL.Lib.Reactive.Channel.Create<object>(null);
+        var node = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.SubChannelsBinding.ChannelManager.EnsureMutatingPropertiesAreReflectedInChannels_C.Create(appHost.RootContext, VL.Lib.Reactive.Channel.Create<object>(value), ".Width", width);
+        for (int i = 1; i <= 2; i++)
+        {
+            value.Width = i * 3;
+            appHost.FrameClock.Advance(Dt);
+            VL.Core.FrameSynchronizationContext.Pump(appHost);
+            node = node.Update();
+            Assert.Equal(i * 3, width.Value);
+        }
+    }
+
     [Fact]
     public void Publish_MakesPublicChannel()
     {

@@ -456,9 +456,9 @@ namespace _AppControl_.Application
         {
             var folder = PresetFolder;
             _CoreLibBasics_.IO.Path._Operations_.ToString(folder, out var folderString);
-            // The path is built with a backslash separator. For example, folder "C:\app\presets"
+            // The path is built with the platform's separator. For example, folder "C:\app\presets"
             // and name "scene1" give "C:\app\presets\scene1.xml".
-            _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(folderString, "\\", out var fileString);
+            _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(folderString, System.IO.Path.DirectorySeparatorChar.ToString(), out var fileString);
             _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(fileString, PresetName_In, out fileString);
             _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(fileString, ".xml", out fileString);
             _CoreLibBasics_.IO._Operations_.ToPath(fileString, out var file);

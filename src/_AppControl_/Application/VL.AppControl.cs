@@ -183,7 +183,7 @@ namespace _AppControl_.Application.Presets
                 _CoreLibBasics_.System.Application.ConfigItem_P<System.String> __config_203 = _CoreLibBasics_.System.Application.ConfigItem_P<System.String>.CreateDefault<__AdaptiveImplementations__NdfSuUoimRdNn7HA9H1DF5>();
                 __config_203 = _CoreLibBasics_.System.Application.ConfigItem_P<System.String>.Create<__AdaptiveImplementations__NdfSuUoimRdNn7HA9H1DF5>(nc_7.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "AJGm52CxIwiXG028k0TZUX"));
                 // No explicit configuration is passed, so the config item looks up the
-                // "Presets:Folder" key with "" as its default.
+                // "Presets:Folder" key in the app host's configuration, with "" as its default.
                 Microsoft.Extensions.Configuration.IConfiguration __pin_ConfigurationIn_0 = null;
                 System.String __pin_ConfigDefault_0 = "";
                 System.String __pin_ConfigValue_0;

@@ -13,8 +13,9 @@ using NodeContext = VL.Core.NodeContext;
 namespace _CoreLibBasics_.System.Application
 {
     /// <summary>
-    /// The ConfigItem of the adaptive implementation AdM: the value of a key of a configuration section,
-    /// parsed with AdM's TryParse; the Default where the key is missing or does not parse.
+    /// The ConfigItem of the adaptive implementation AdM: the value of a key of a configuration section
+    /// (with no section, of the app host's configuration), parsed with AdM's TryParse; the Default where
+    /// the key is missing or does not parse.
     /// </summary>
     [Serializable]
     [ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "AMn6N3GJj3WOehKFytqM2e")]
@@ -26,7 +27,7 @@ namespace _CoreLibBasics_.System.Application
         [ElementAttribute(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "voMhMezdYMFP2MJ70ZZuoU")]
         public override ConfigItem_P<T> Update<AdM>(IConfiguration Section_In, string Key_In, T Default_In, out T Value_Out)
         {
-            var text = Section_In?[Key_In];
+            var text = (Section_In ?? global::VL.Core.AppHost.Current.Configuration)?[Key_In];
             AdM.TryParse(text, out var value, out var success);
             // A missing key reads as null, which is no value: the Default stands.
             Value_Out = text != null && success ? value : Default_In;
