@@ -52,6 +52,16 @@ public class VlanimationTests
             }
             Assert.Equal(end, position, 3);
         }
+
+        // Filter Time 0 for a frame (a NaN function), then 1 again: it rests at 1, then moves on toward 5.
+        var damped = Damper_P.Create(appHost.RootContext, appHost.FrameClock);
+        float at = 0;
+        foreach (var (goal, filterTime) in new[] { (1f, 1f), (1f, 0f), (1f, 1f), (5f, 1f), (5f, 1f) })
+        {
+            appHost.FrameClock.Advance(Dt);
+            damped = damped.Update(goal, filterTime, false, false, false, out at, out _, out _, out _, out _);
+        }
+        Assert.Equal(5 - 4 * (1 + 2 * Math.PI * Dt) * Math.Exp(-2 * Math.PI * Dt), at, 3);
     }
 
     // A2: the frame-based spring.
@@ -128,10 +138,11 @@ public class VlanimationTests
         using var appHost = Host.Setup();
         var wanderer = _VL_Animation_.Animation.FrameBased.Wanderer__3D_P.Create(appHost.RootContext, new Vector3(0.5f, 0, 0), appHost.FrameClock);
         var previous = new Vector3(0.5f, 0, 0);
+        // Smoothing 0 on frame 5 leaves no NaN behind.
         for (int frame = 0; frame < 10; frame++)
         {
             appHost.FrameClock.Advance(Dt);
-            wanderer = wanderer.Update(Vector3.Zero, new Vector3(2), VL.Lib.Mathematics.RangeMapping.Mirror, Vector3.UnitX, 0f, new Vector3(0.5f), 0.01f, 1f, false, true, out var position);
+            wanderer = wanderer.Update(Vector3.Zero, new Vector3(2), VL.Lib.Mathematics.RangeMapping.Mirror, Vector3.UnitX, 0f, new Vector3(0.5f), 0.01f, frame == 5 ? 0f : 1f, false, true, out var position);
             Assert.Equal(0.01f, (position - previous).Length(), 4);
             previous = position;
         }

@@ -27,7 +27,7 @@ namespace _VL_Animation_.Animation
         [Smell(SymbolSmell.Hidden | SymbolSmell.Internal)]
         [return: Pin(IsState = true)]
         public Oscillator_Generic_P<T> Update<AdM>([Pin(Name = "Goto Position")] T Goto_Position_In, [SerializedDefaultValue("1", false), Pin(Name = "Filter Time")] float Filter_Time_In, [Pin(Name = "Cycles")] float Cycles_In, [Pin(Name = "Cyclic")] bool Cyclic_In, [Pin(Name = "Jump")] bool Jump_In, bool Force_New_Func_In, [Pin(Name = "Position")] out T Position_Out, [Pin(Name = "Velocity")] out T Velocity_Out, [Pin(Name = "Acceleration")] out T Acceleration_Out, out IOscillatorFunction_I<T> Function_Out, [Pin(Name = "Has Changed")] out bool Has_Changed_Out)
-            where AdM : struct, IAdaptiveCreateDefault<T>, IAdaptiveCreateOscillator<T>, IAdaptiveOperatorMinus<T>, IAdaptiveOperatorPlus<T>, IAdaptiveRound_Float<T>
+            where AdM : struct, IAdaptiveCreateDefault<T>, IAdaptiveCreateOscillator<T>, IAdaptiveOperatorMinus<T>, IAdaptiveOperatorPlus<T>, IAdaptiveRound_Float<T>, IAdaptiveIsNaN<T>, IAdaptiveZero_Component<T>, IAdaptiveAvoidNaN<T>
         {
             _CoreLibBasics_.Animation.IClock._Operations_.Seconds(__slot_G2XoQVxAXavQYoPYuXeytN, out var now);
             var onOpen = __p_CAhlqRlMINvP8u7J2uIFMm.Update(false, out var opened);
@@ -45,7 +45,13 @@ namespace _VL_Animation_.Animation
             }
             else
                 function.Sample(now, out position, out velocity, out acceleration);
-            bool hasChanged = opened || newFilterTime || newGoto || cache.InputsChanged(shape) || Jump_In || Force_New_Func_In;
+            // A Filter Time of 0 leaves a function that gives NaN: Goto Position at rest stands in
+            // for its state, and a new function starts from there.
+            AdM.IsNaN(position, out var isNaN);
+            AdM.Zero_Component(out var zero);
+            AdM.AvoidNaN(position, Goto_Position_In, out position);
+            AdM.AvoidNaN(velocity, zero, out velocity);
+            bool hasChanged = opened || newFilterTime || newGoto || cache.InputsChanged(shape) || Jump_In || Force_New_Func_In || isNaN;
             if (hasChanged)
             {
                 var target = Goto_Position_In;
@@ -69,9 +75,9 @@ namespace _VL_Animation_.Animation
                 function.Sample(now, out position, out velocity, out acceleration);
                 cache = cache.Update(shape, __GetContext__().IsImmutable, false, null, ValueTuple.Create(function));
             }
-            Position_Out = position;
-            Velocity_Out = velocity;
-            Acceleration_Out = acceleration;
+            AdM.AvoidNaN(position, Goto_Position_In, out Position_Out);
+            AdM.AvoidNaN(velocity, zero, out Velocity_Out);
+            AdM.AvoidNaN(acceleration, zero, out Acceleration_Out);
             Function_Out = function;
             Has_Changed_Out = hasChanged;
             return __WITH__(__slot_G2XoQVxAXavQYoPYuXeytN, function, onOpen, filterTimeChanged, gotoChanged, cache);
