@@ -501,7 +501,7 @@ namespace _AppControl_.Application
             var appBasePath = _CoreLibBasics_.System.Application.AppHost._Operations_.CreateDefault().AppBasePath;
             // With no folder given, presets live in "presets" under the app base path, for example
             // "C:\app\presets".
-            _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(appBasePath, "\\presets", out var defaultFolderString);
+            _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(appBasePath, System.IO.Path.DirectorySeparatorChar + "presets", out var defaultFolderString);
             _CoreLibBasics_.IO._Operations_.ToPath(defaultFolderString, out var defaultFolder);
             var presetFolder = PresetFolder_In.TryGetValue(defaultFolder);
 
