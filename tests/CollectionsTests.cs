@@ -270,10 +270,20 @@ public class CollectionsTests
         node = node.Update(new System.Collections.Generic.List<int> { 1, 2, 3 }, out var first);
         appHost.FrameClock.Advance(Host.FrameSeconds);
         node = node.Update(new System.Collections.Generic.List<int> { 1, 2, 3 }, out var again);
-        node.Update(new[] { 1, 2 }, out var shorter);
+        node = node.Update(new[] { 1, 2 }, out var shorter);
+        appHost.FrameClock.Advance(Host.FrameSeconds);
+        // A sequence that throws gives an empty spread instead of the exception.
+        node.Update(Throwing(), out var recovered);
         Assert.Equal(new[] { 1, 2, 3 }, first);
         Assert.Same(first, again);
         Assert.Equal(new[] { 1, 2 }, shorter);
+        Assert.Empty(recovered);
+
+        static System.Collections.Generic.IEnumerable<int> Throwing()
+        {
+            yield return 1;
+            throw new System.InvalidOperationException();
+        }
     }
 
     [Fact]

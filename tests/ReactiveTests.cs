@@ -67,6 +67,8 @@ public class ReactiveTests
         return list;
     }
 
+    static int Count<T>(List<T> list) { lock (list) return list.Count; }
+
     [Fact]
     public void MergeChannelBindsBothWays()
     {
@@ -105,6 +107,41 @@ public class ReactiveTests
         b.OnNext(3);
         Assert.Equal(3, a.Value);
         Assert.Equal(pushes, count);
+    }
+
+    [Fact]
+    public void ConsumeUntypedWritesTheValuesOfATypedChannelIntoA()
+    {
+        using var appHost = Host.Setup();
+        var node = _VL_Reactive_.Reactive.Channel_Ungeneric.Consume_MbyPcDZvWoEM2mAT7Fc47Y.Create(appHost.RootContext);
+        var a = Channel.Create<object>(null);
+        var b = Channel.Create(1.5);
+        appHost.FrameClock.Advance(Dt);
+        FrameSynchronizationContext.Pump(appHost);
+        node = node.Update(a, b, false, out _);
+        b.Value = 2.5;
+        Assert.Equal(2.5, a.Value);
+    }
+
+    [Fact]
+    public void AsyncTaskHeldOnRunPublishesTheResultsOfFinishedWorks()
+    {
+        using var appHost = Host.Setup();
+        _VL_Reactive_.Reactive.AsyncTask._Operations_.Create_H<int>(appHost.RootContext, out var task);
+        Func<int, CancellationToken, Tuple<int, int>> work = (s, ct) => { Thread.Sleep(50); return Tuple.Create(s + 1, s + 1); };
+        _VL_Reactive_.Reactive.AsyncTask._Operations_.Update_H<int, int>(task, () => 0, work, false, false, out task, out var result, out _);
+        var got = Collect(result, out _);
+        var watch = System.Diagnostics.Stopwatch.StartNew();
+        // Run is held on every frame; a frame is far shorter than the work.
+        while (Count(got) < 3)
+        {
+            Assert.True(watch.ElapsedMilliseconds < 20000, "timed out");
+            appHost.FrameClock.Advance(Dt);
+            FrameSynchronizationContext.Pump(appHost);
+            _VL_Reactive_.Reactive.AsyncTask._Operations_.Update_H<int, int>(task, () => 0, work, true, false, out task, out _, out _);
+            Thread.Sleep(16);
+        }
+        lock (got) Assert.Equal(new[] { 1, 2, 3 }, got.GetRange(0, 3));
     }
 
     [Fact]

@@ -50,7 +50,7 @@ namespace VL.Core.Reactive
         {
             var initial = type.IsValueType ? Activator.CreateInstance(type) : null;
             var create = typeof(Channel).GetMethod(nameof(Channel.Create)).MakeGenericMethod(type);
-            return ((Channel)create.Invoke(null, new object[] { initial, key })).ChannelOfObject;
+            return (IChannel<object>)create.Invoke(null, new object[] { initial, key });
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the runtime's immutable Spread<T> and its builder: an immutable list over an array, with a builder
-// whose Commit hands back the previous spread when the contents are the same.
+// whose Commit hands back the previous spread when the contents are the same (CollectionBuilders' builder is a struct
+// over one; its default commits an empty spread).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -103,9 +104,13 @@ namespace VL.Core.Utils
         /// <summary>A builder whose Commit returns <paramref name="previous"/> when the built contents equal it.</summary>
         public static SpreadBuilder<T> GetBuilder<T>(Spread<T> previous, int capacity) => new SpreadBuilder<T>(previous, capacity);
 
-        public sealed class SpreadBuilder<T> : VL.Lib.Collections.SpreadBuilder<T>
+        /// <summary>A struct over a builder (copies share it); the default one commits an empty spread.</summary>
+        public readonly struct SpreadBuilder<T>
         {
-            public SpreadBuilder(Spread<T> previous, int capacity) : base(previous, capacity) { }
+            readonly VL.Lib.Collections.SpreadBuilder<T> builder;
+            public SpreadBuilder(Spread<T> previous, int capacity) { builder = new VL.Lib.Collections.SpreadBuilder<T>(previous, capacity); }
+            public void Add(T item) => builder.Add(item);
+            public Spread<T> Commit() => builder?.Commit() ?? Spread<T>.Empty;
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stands in for the runtime's AsyncTask<T>: runs a work function on the thread pool when asked, keeps the work's
-// state from run to run, and pushes each result on one observable. A new run cancels the one still in progress.
+// state from run to run, and pushes each result on one observable. Runs go one after another: of the runs asked for
+// while one is in progress only the latest starts after it; Abort cancels the running work and drops its result.
 using System;
 using System.Reactive.Subjects;
 using System.Threading;
@@ -16,6 +17,7 @@ namespace VL.Lib.Reactive
         Task running = Task.CompletedTask;
         object state;
         bool hasState;
+        int latest;
 
         public AsyncTask(NodeContext context) { }
 
@@ -29,12 +31,14 @@ namespace VL.Lib.Reactive
                 cancellation?.Cancel();
             if (!run)
                 return;
-            cancellation?.Cancel();
-            var cts = cancellation = new CancellationTokenSource();
+            if (cancellation == null || cancellation.IsCancellationRequested)
+                cancellation = new CancellationTokenSource();
+            var cts = cancellation;
+            var id = Interlocked.Increment(ref latest);
             lock (gate)
                 running = running.ContinueWith(_ =>
                 {
-                    if (cts.IsCancellationRequested)
+                    if (cts.IsCancellationRequested || id != Volatile.Read(ref latest))
                         return;
                     if (!hasState)
                     {

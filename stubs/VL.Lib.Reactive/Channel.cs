@@ -122,7 +122,7 @@ namespace VL.Lib.Reactive
             subject.OnCompleted();
         }
 
-        public override IChannel<object> ChannelOfObject => channelOfObject ??= this as IChannel<object> ?? new ObjectView(this);
+        public override IChannel<object> ChannelOfObject => channelOfObject ??= this as Channel<object> ?? new ObjectView(this);
 
         public override IChannel<Spread<Attribute>> Attributes
             => attributes ??= new Channel<Spread<Attribute>>(Spread<Attribute>.Empty) { Path = Path };

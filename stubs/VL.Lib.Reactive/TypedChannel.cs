@@ -1,5 +1,6 @@
 // Stands in for the runtime's typed channels being channels of object as well: a channel of T that is also an
 // IChannel<object> (values are boxed on the way out, unboxed on the way in), so regions over channels of any type work.
+// Its untyped view (ChannelOfObject) is a Channel<object> that follows it both ways.
 using System;
 
 namespace VL.Lib.Reactive
@@ -14,7 +15,5 @@ namespace VL.Lib.Reactive
 
         IDisposable IObservable<object>.Subscribe(IObserver<object> observer)
             => Subscribe(System.Reactive.Observer.Create<T>(v => observer.OnNext(v), observer.OnError, observer.OnCompleted));
-
-        public override IChannel<object> ChannelOfObject => this;
     }
 }
