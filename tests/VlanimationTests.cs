@@ -62,6 +62,26 @@ public class VlanimationTests
             damped = damped.Update(goal, filterTime, false, false, false, out at, out _, out _, out _, out _);
         }
         Assert.Equal(5 - 4 * (1 + 2 * Math.PI * Dt) * Math.Exp(-2 * Math.PI * Dt), at, 3);
+
+        // The 2D and 3D nodes run the generic oscillator with the Vector2 and Vector3 operations; after half a second
+        // each component is where the float one is: Cycles 1 overshoots to 1 + e^(−π), the dampers reach 1 − (1 + π)·e^(−π).
+        var oscillator2 = Oscillator__2D_P.Create(appHost.RootContext, appHost.FrameClock);
+        var damper2 = Damper__2D_P.Create(appHost.RootContext, appHost.FrameClock);
+        var oscillator3 = Oscillator__3D_P.Create(appHost.RootContext, appHost.FrameClock);
+        var damper3 = Damper__3D_P.Create(appHost.RootContext, appHost.FrameClock);
+        Vector2 goal2 = new(1, 2), o2 = default, d2 = default;
+        Vector3 goal3 = new(1, 2, 3), o3 = default, d3 = default;
+        for (int frame = 0; frame <= 30; frame++)
+        {
+            appHost.FrameClock.Advance(Dt);
+            oscillator2 = oscillator2.Update(goal2, 1f, 1f, false, false, false, out o2, out _, out _, out _, out _);
+            damper2 = damper2.Update(goal2, 1f, false, false, false, out d2, out _, out _, out _, out _);
+            oscillator3 = oscillator3.Update(goal3, 1f, 1f, false, false, false, out o3, out _, out _, out _, out _);
+            damper3 = damper3.Update(goal3, 1f, false, false, false, out d3, out _, out _, out _, out _);
+        }
+        float over = 1 + MathF.Exp(-MathF.PI), under = 1 - (1 + MathF.PI) * MathF.Exp(-MathF.PI);
+        Assert.All(new[] { (o2 - goal2 * over).Length(), (d2 - goal2 * under).Length(), (o3 - goal3 * over).Length(), (d3 - goal3 * under).Length() },
+            e => Assert.InRange(e, 0, 1e-3f));
     }
 
     // A2: the frame-based spring.

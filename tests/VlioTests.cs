@@ -251,6 +251,26 @@ public class VlioTests : IDisposable
         Assert.DoesNotContain("lo", names);
     }
 
+    // IPs (Ethernet) and IPs (Wifi) list one adapter type each; IPs lists the Ethernet ones, then the Wifi ones.
+    [Fact]
+    public void IPsEthernetAndWifiListOneTypeEach()
+    {
+        using var appHost = Host.Setup();
+        var all = IPs_P.Create(appHost.RootContext);
+        var ethernet = IPs_Ethernet_P.Create(appHost.RootContext);
+        var wifi = IPs_Wifi_P.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        all = all.Update(false, false, out var addresses, out var names, out _, out _, out _);
+        ethernet = ethernet.Update(false, false, out var eAddresses, out var eNames, out var eDescriptions, out var eIsUp);
+        wifi = wifi.Update(false, false, out var wAddresses, out var wNames, out var wDescriptions, out var wIsUp);
+        Assert.Equal(addresses, eAddresses.Concat(wAddresses));
+        Assert.Equal(names, eNames.Concat(wNames));
+        Assert.All(addresses, a => Assert.True(IPAddress.TryParse(a, out _)));
+        Assert.Equal(new[] { eAddresses.Count, wAddresses.Count }, new[] { eDescriptions.Count, wDescriptions.Count });
+        Assert.Equal(eIsUp.Concat(wIsUp), addresses.Select(_ => true));
+        Assert.DoesNotContain("lo", names);
+    }
+
     // Job 9: ToDatagram addresses the payload; an unparsable address gives 0.0.0.0.
     [Fact]
     public void ToDatagramAddressesThePayload()
@@ -264,6 +284,23 @@ public class VlioTests : IDisposable
             Assert.Equal(new IPEndPoint(expected, 4444), datagram.RemoteEndPoint);
             Assert.Equal(new byte[] { 1, 2, 3 }, datagram.Payload.ToArray());
         }
+    }
+
+    // Job 9: ToDatagrams turns each byte sequence of the input into a datagram to the given endpoint.
+    [Fact]
+    public void ToDatagramsAddressesEachPayload()
+    {
+        using var appHost = Host.Setup();
+        var node = ToDatagrams_P.Create(appHost.RootContext);
+        var input = new System.Reactive.Subjects.Subject<System.Collections.Generic.IEnumerable<byte>>();
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update(input, "127.0.0.1", 4444, out var datagrams);
+        var received = new System.Collections.Generic.List<VL.Lib.IO.Socket.Datagram>();
+        using var subscription = datagrams.Subscribe(received.Add);
+        input.OnNext(new byte[] { 1, 2, 3 });
+        var datagram = Assert.Single(received);
+        Assert.Equal(new IPEndPoint(IPAddress.Loopback, 4444), datagram.RemoteEndPoint);
+        Assert.Equal(new byte[] { 1, 2, 3 }, datagram.Payload.ToArray());
     }
 
     [Fact]

@@ -52,7 +52,7 @@ public class VltextTests : IDisposable
     }
 
     [Fact]
-    public void DefaultDarkTheme_BuildsPalette()
+    public void DefaultThemes_BuildPalettes()
     {
         using var appHost = Host.Setup();
         var theme = _VL_Themes_.Graphics.Themes.DefaultDarkTheme_P.Create(appHost.RootContext);
@@ -62,6 +62,14 @@ public class VltextTests : IDisposable
         Assert.Equal(0.1206f, palette.BackgroundModerate.G, 4);
         Assert.Equal(1f, palette.BackgroundModerate.A);
         Assert.NotEqual(default, palette.Accent);
+
+        // The light theme starts from light grey and shades toward its complement.
+        var light = _VL_Themes_.Graphics.Themes.DefaultLightTheme_P.Create(appHost.RootContext);
+        light.Split(out var lightPalette);
+        Assert.Equal(0.9020f, lightPalette.Background.R, 4);
+        Assert.Equal(0.0980f, lightPalette.BackgroundComplement.R, 4);
+        Assert.Equal(0.8618f, lightPalette.BackgroundModerate.G, 4);
+        Assert.Equal(new Color4(1, 0.41580003f, 0, 1), lightPalette.Accent);
     }
 
     [Fact]
@@ -89,6 +97,19 @@ public class VltextTests : IDisposable
         node = node.Update("A", out var second);
         Assert.NotNull(first);
         Assert.Same(first, second);
+    }
+
+    [Fact]
+    public void LoggerGeneric_LogsThroughTheHostFactory()
+    {
+        using var appHost = Host.Setup();
+        var capture = new CaptureFactory();
+        appHost.LoggerFactory = capture;
+        var node = _VL_Logging_.System.Logging.Logger_Generic_P<VltextTests>.Create(appHost.RootContext);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update(out var logger);
+        logger.LogInformation("hello");
+        Assert.Equal(new[] { ("VltextTests", "hello") }, capture.Entries);
     }
 
     sealed class Keyboard : IKeyboard
