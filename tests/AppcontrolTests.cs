@@ -77,6 +77,13 @@ namespace AppcontrolTests
             Assert.Equal(new[] { "renamed" }, names);
             presets.DeletePreset("renamed").GetPresetNames(out names);
             Assert.Empty(names);
+
+            // A store of its own deletes the preset file from its own folder.
+            var own = CreatePresets(appHost, TempFolder());
+            own.StorePreset("p", Preset(appHost.RootContext, ("a.x", 2f)));
+            appHost.FrameClock.Advance(Host.FrameSeconds);
+            own.GetFileForPreset("p", out var ownFile).DeletePreset("p");
+            Assert.False(File.Exists(ownFile.Name));
         }
 
         [Fact]

@@ -241,9 +241,8 @@ namespace _AppControl_.Application
             // and the file delete still runs.
             var remaining = presets.Remove(Name_In);
             _VL_Reactive_.Reactive.Channel._Operations_.SetValue<IChannel<ImmutableDictionary<string, PresetModel_R>>, ImmutableDictionary<string, PresetModel_R>>(modelChannel, remaining, "", true, out var output);
-            // The file path here comes from a fresh default instance's GetFileForPreset, not from
-            // this instance.
-            _AppControl_.Application.Presets._Operations_.CreateDefault().GetFileForPreset(Name_In, out var file);
+            // The file path here comes from this instance's GetFileForPreset.
+            this.GetFileForPreset(Name_In, out var file);
             _CoreLibBasics_.IO.Path._Operations_.Delete(file, false, true, out var deleted);
             return this;
         }
