@@ -1,6 +1,5 @@
 using System;
 using VL.Core;
-using Import = VL.Core.Import;
 using VL.Core.CompilerServices;
 using _CoreLibBasics_.System.Application;
 using _CoreLibBasics_.Primitive.Object;
@@ -20,12 +19,12 @@ public static class _Operations_
     /// <param name="Transitions_Factory_Out">A instance of the transition factory.</param>
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "FA47qJL8G3nLVzLu6B9VT7")]
     [ShowCategoryAttribute(false)]
-    [Import.SmellAttribute((VL.Core.SymbolSmell)20)]
+    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)20)]
     public static void CreateTransitionFactory
     (
-        [Import. Pin(Name="Input")]
+        [VL.Core.Import. Pin(Name="Input")]
         VL.Core.AppHost Input_In,
-        [Import. Pin(Name="Transitions Factory")]
+        [VL.Core.Import. Pin(Name="Transitions Factory")]
         out ITransitionsFactory_I Transitions_Factory_Out
     )
     {
