@@ -40,7 +40,7 @@ namespace _AppControl_.Application.Transitions
 
 		/// <summary>
 		/// Shared by all tracks that were given the same dictionary, keyed by channel. Each track
-		/// adds itself when created and removes its channel when disposed.
+		/// adds itself when created and removes its own entry when disposed.
 		/// </summary>
 		[global::VL.AppServices.CompilerServices.ElementAttribute(PersistentId = "ROc44PtG94HPXDDVC0QgQw", DocumentId = "NdfSuUoimRdNn7HA9H1DF5")]
 		public global::System.Collections.Concurrent.ConcurrentDictionary<VL.Lib.Reactive.IChannel, Track_C> Tracks;
@@ -446,9 +446,10 @@ namespace _AppControl_.Application.Transitions
 		{
 			try
 			{
-				// Removal uses the channel as the key. TryRemove does nothing when the key is
-				// missing, so disposing twice does not throw.
-				Tracks.TryRemove(Channel, out var removedTrack);
+				// Removal uses the channel as the key and only removes the entry while it still
+				// points to this track. TryRemove does nothing when the key is missing, so
+				// disposing twice does not throw.
+				Tracks.TryRemove(new global::System.Collections.Generic.KeyValuePair<VL.Lib.Reactive.IChannel, Track_C>(Channel, this));
 				return this;
 			}
 			finally
