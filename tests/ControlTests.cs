@@ -143,7 +143,7 @@ public class ControlTests
         Assert.Equal(5, v1Frames);
         Assert.Equal(0.5f, runningAtHalf, 2);
         Assert.True(timerValue);
-        Assert.Equal(new[] { 12 }, counterFlopBangs);
+        Assert.Equal(new[] { 11 }, counterFlopBangs);
         Assert.Equal(new[] { 1, 5, 9 }, triggerBangs);
     }
 

@@ -509,10 +509,9 @@ namespace _CoreLibBasics_.Control
             // The count is read only after both Up and Reset have run, so it reflects this frame's
             // bang and any reset from this frame.
             counter = counter.GetValue(out var count);
-            // Result is true only when count strictly exceeds Bang Count, so with the default of 2
-            // the output fires on the third pulse counted in the window, not the second. Comparing
-            // with greater-or-equal would fire one pulse earlier.
-            _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(count, Bang_Count_In, out var result_in);
+            // Result is true when count reaches Bang Count, so with the default of 2
+            // the output fires on the second pulse counted in the window.
+            var result_in = count >= Bang_Count_In;
             // Stores this frame's result so the GetValue call at the top of the next Update can
             // read it.
             frame_delay = frame_delay.SetValue(result_in);
