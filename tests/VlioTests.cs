@@ -185,7 +185,7 @@ public class VlioTests : IDisposable
     }
 
     [Fact]
-    public void FileCopierCopiesOverWithoutTruncating()
+    public void FileCopierCopiesOverALongerTarget()
     {
         using var appHost = Host.Setup();
         File.WriteAllText(PathOf("a"), "12345");
@@ -198,7 +198,7 @@ public class VlioTests : IDisposable
             return onCompleted;
         });
         copier.Dispose();
-        Assert.Equal("12345fghij", File.ReadAllText(PathOf("b")));
+        Assert.Equal("12345", File.ReadAllText(PathOf("b")));
     }
 
     static int FreePort()
