@@ -220,8 +220,8 @@ namespace _VL_HTTP_.IO.HTTP
                 var lhs_2451 = default(int);
                 // Result is read only after a successful completion, so polling never blocks the frame
                 // while the download runs and a faulted or cancelled task does not throw here.
-                if((is_completed = ((System.Threading.Tasks.Task)temp_2334).IsCompleted) && element__3401)
-                    lhs_2451 = temp_2334.Result;
+                if(is_completed = ((System.Threading.Tasks.Task)temp_2334).IsCompleted)
+                    lhs_2451 = element__3401 ? temp_2334.Result : default(int);
                 else lhs_2451 = default(int);
                 element = lhs_2451;
                 // up is true only for a successful completion. A cancelled or faulted task
