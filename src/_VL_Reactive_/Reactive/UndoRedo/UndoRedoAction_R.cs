@@ -147,16 +147,17 @@ namespace _VL_Reactive_.Reactive.UndoRedo
         [return: Pin(IsState = true)]
         public UndoRedoAction_R __CreateDefault__() 
         {
-            // All three fields null means this instance already matches the default, so no copy is
-            // made. Otherwise a copy is given each field's own default, leaving this instance
-            // untouched.
-            if (Equals(Channel, null)
+            // All three fields already holding their defaults means this instance matches the
+            // default, so no copy is made. Otherwise a copy is given each field's own default,
+            // leaving this instance untouched.
+            var defaultChannel = _VL_Reactive_.Reactive.Channel_Ungeneric._Operations_.CreateDefault();
+            if (Equals(Channel, defaultChannel)
                 && Equals(Old_Value, null)
                 && Equals(New_Value, null))
                 return this;
         
             var result = new UndoRedoAction_R(this);
-            result.Channel = _VL_Reactive_.Reactive.Channel_Ungeneric._Operations_.CreateDefault();
+            result.Channel = defaultChannel;
             result.Old_Value = _CoreLibBasics_.Primitive.Object._Operations_.CreateDefault();
             result.New_Value = _CoreLibBasics_.Primitive.Object._Operations_.CreateDefault();
             return result;
