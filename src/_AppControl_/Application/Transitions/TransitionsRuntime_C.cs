@@ -82,9 +82,9 @@ namespace _AppControl_.Application.Transitions {
                     string key__AcUwMVdBxq0OhFOxBqzkyr_ = default(string);
                     ITransition_I transitionIteration__AcUwMVdBxq0OhFOxBqzkyr_ = default(ITransition_I);
                     _VL_Collections_.Collections.Common.KeyValuePair._Operations_.Split<string, ITransition_I>(transitionsIteration_, out key__AcUwMVdBxq0OhFOxBqzkyr_, out transitionIteration__AcUwMVdBxq0OhFOxBqzkyr_);
-                    ITransition_I transition_AcUwMVdBxq0OhFOxBqzkyr_ = transitionIteration__AcUwMVdBxq0OhFOxBqzkyr_.Update(seconds, out bool hasFinished__AcUwMVdBxq0OhFOxBqzkyr_);
+                    ITransition_I transition_AcUwMVdBxq0OhFOxBqzkyr_ = transitionIteration__AcUwMVdBxq0OhFOxBqzkyr_.Update(seconds, out bool isAlive__AcUwMVdBxq0OhFOxBqzkyr_);
                     bool transitionIsFinished__AcUwMVdBxq0OhFOxBqzkyr_ = default(bool);
-                    _CoreLibBasics_.Primitive.Boolean._Operations_.NOT(hasFinished__AcUwMVdBxq0OhFOxBqzkyr_, out transitionIsFinished__AcUwMVdBxq0OhFOxBqzkyr_);
+                    _CoreLibBasics_.Primitive.Boolean._Operations_.NOT(isAlive__AcUwMVdBxq0OhFOxBqzkyr_, out transitionIsFinished__AcUwMVdBxq0OhFOxBqzkyr_);
                     __EHPP0xDbuL1PW6yrIHVDWx __state_AcUwMVdBxq0OhFOxBqzkyr_if_AcUwMVdBxq0OhFOxBqzkyr_ = VL.AppServices.CompilationHelper.Restore<__EHPP0xDbuL1PW6yrIHVDWx>(__state_AcUwMVdBxq0OhFOxBqzkyr.__if_AcUwMVdBxq0OhFOxBqzkyr, nc_27);
                     if (transitionIsFinished__AcUwMVdBxq0OhFOxBqzkyr_) {
                         if (__state_AcUwMVdBxq0OhFOxBqzkyr_if_AcUwMVdBxq0OhFOxBqzkyr_ == null) {
