@@ -300,9 +300,9 @@ namespace _AppControl_.Application.Transitions {
                     _VL_Animation_.Animation.ITrack_I track_NaN_1 = track_NaN;
                     TransitionCreationParameters_R transitionCreationParameters_BaseOutput = TransitionCreationParameters_R.Create(nc_14.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "FNj5ozEREI7F3G8uYg52pQ"), key, channel2, transitionModel_opNresultOp_2, channel_OUT_objectNvalue, duration, finalValue, finalVelocity, clampingByDefault, track_NaN_1, componentsProviderFactory_in_Patch, frameClock_in_Patch, context_Patch, default(VL.Core.Optional<double>));
                     transitionsFactory_in_Patch.CreateTransition(transitionCreationParameters_BaseOutput, out ITransition_I transitionFactory_UnPatch);
-                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(transitionFactory_UnPatch, out bool isFactoryAssigned_StatePin, out bool isFactoryAssigned_Pin);
+                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(transitionFactory_UnPatch, out bool isFactoryAssigned, out bool isFactoryNotAssigned);
                     ITransition_I Create_Output;
-                    if (isFactoryAssigned_Pin) {
+                    if (isFactoryNotAssigned) {
                         VL.Core.NodeContext subContext = nc_14.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "N137MfCSjZkLGnhEtwCQFB");
                         // The empty transition gets a fixed length of 1 second, independent of the
                         // requested duration.
