@@ -111,13 +111,13 @@ namespace _VL_CoreLib_IO_.IO
             var createMode = __slot_T2cueZ7c1VrPyG7tO8qd9w;
             var appendMode = __slot_IHBXfeKQbdxPtdINYRLd0G;
             var switchInput = Append_In;
-            var switchTrue = createMode;
-            var switchFalse = appendMode;
+            var modeWhenNotAppending = createMode;
+            var modeWhenAppending = appendMode;
             // The Append pin selects which of the two stored modes goes to the file node. A change
             // of mode is passed to the file node on the frame it happens.
             _CoreLibBasics_.Control._Operations_.Switch_Boolean<System.IO.FileMode>(switchInput
-                , switchTrue
-                , switchFalse
+                , modeWhenNotAppending
+                , modeWhenAppending
                 , out var fileMode);
             var filePath = File_Path_In;
             var openMode = fileMode;
