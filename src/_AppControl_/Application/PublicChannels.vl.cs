@@ -72,9 +72,9 @@ namespace _AppControl_.Application
                 // Sub nodes
                 global::_CoreLibBasics_.Primitive.TypeHelpers._Operations_.TypeOf<T>(defaultValue, out var clrType);
                 // Looks the channel up under the given path, or creates it, with the value type
-                // taken from the default value's runtime type. IsNew is ignored. IsValid feeds
-                // only the second warning further down.
-                global::_AppControl_.Application.ChannelHub._Operations_.GetOrAddChannel(null, path, clrType, out var Output, out var IsNew, out var IsValid);
+                // taken from the default value's runtime type. IsNew is ignored. TypeChanged (the
+                // existing channel holds values of another type) feeds only the second warning.
+                global::_AppControl_.Application.ChannelHub._Operations_.GetOrAddChannel(null, path, clrType, out var Output, out var IsNew, out var TypeChanged);
                 // The hub channel may have been created elsewhere with another value type. If it
                 // is not an IChannel<T>, the cast fails, channel becomes the shared fallback
                 // default channel, and the success flag goes false.
@@ -189,9 +189,9 @@ namespace _AppControl_.Application
                 
                 global::_CoreLibBasics_.Primitive.String._Operations_.IsNullOrWhiteSpace(path, out var IsNullOrWhiteSpace_out);
                 global::_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(IsNullOrWhiteSpace_out, out var NOT_out);
-                // The second warning is active whenever the hub returned a valid channel and the
+                // The second warning is active whenever the hub channel's type changed and the
                 // path is not blank.
-                global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(IsValid, NOT_out, out var AND_out);
+                global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(TypeChanged, NOT_out, out var AND_out);
                 var Warn_Lazy = __p_KOOiBU4aAkZOZtL42x15ql;
                 Warn_Lazy = Warn_Lazy.Update(AND_out, new global::VL.Lang.MessageInfoProducer(message_1));
                 Path_Out = path;
