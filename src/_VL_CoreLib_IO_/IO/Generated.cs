@@ -147,20 +147,20 @@ namespace _VL_CoreLib_IO_.IO
             __v_Writer.Update(__p_Input_In, __p_Data_In, __p_Position_In, __p_Write_In, __p_Dispose_On_Completed_In, out __v_Progress_Out, out __v_In_Progress_Out);
             var __v_TogEdge = __p_CCRWtWEhtw5NwurUPWneQm;
             var __p_Input_In_2 = __v_In_Progress_Out;
-            bool __v_Down_Out, __v_OnChanged_Out;
-            // On Completed comes from an edge detector on In Progress. It fires on any change of
-            // In Progress, so it pulses for one frame when writing starts as well as when it ends.
-            __v_TogEdge = __v_TogEdge.Update(__p_Input_In_2, out __v_Down_Out, out __v_OnChanged_Out);
-            var __v_Changed_Out = __v_OnChanged_Out;
+            bool __v_Up_Out, __v_Down_Out;
+            // On Completed comes from an edge detector on In Progress. It takes the down edge,
+            // so it pulses for one frame when In Progress turns false, that is when writing ends.
+            __v_TogEdge = __v_TogEdge.Update(__p_Input_In_2, out __v_Up_Out, out __v_Down_Out);
+            var __v_Completed_Out = __v_Down_Out;
 
             var __v_Progress_Out2 = __v_Progress_Out;
 
             var __v_In_Progress_Out2 = __v_In_Progress_Out;
 
-            var __v_Changed_Out2 = __v_Changed_Out;
+            var __v_Completed_Out2 = __v_Completed_Out;
             Progress_Out = __v_Progress_Out2;
             In_Progress_Out = __v_In_Progress_Out2;
-            On_Completed_Out = __v_Changed_Out2;
+            On_Completed_Out = __v_Completed_Out2;
             var ___result = this;
             // When the context is immutable, the instance is never changed in place. A new copy is
             // made only if one of the three state members was replaced during this frame.
