@@ -115,11 +115,11 @@ namespace _VL_CoreLib_IO_.IO
             bool discardIfBusy = (bool)(false);
             VL.Lib.Collections.Spread<byte> data;
             float progress;
-            bool completed;
+            bool inProgress;
             // A discard count of zero and discardIfBusy false are fixed here, so the Read pin is
             // the only per-frame control the patch exposes over the reader besides the stream
             // provider.
-            __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1.Update(resourceProviderStream, discardCount, b, discardIfBusy, out data, out progress, out completed);
+            __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1.Update(resourceProviderStream, discardCount, b, discardIfBusy, out data, out progress, out inProgress);
             VL.Lib.Collections.Spread<byte> spread = data;
             float num2 = progress;
             _CoreLibBasics_.Control.TogEdge_P __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p_RPfC3bLzlJMNAzsrk1jcJk;
@@ -128,12 +128,12 @@ namespace _VL_CoreLib_IO_.IO
             // The edge detector sees the reader's completed flag once per Update, so its rising
             // output is true only on the first call after that flag turns from false to true,
             // which gives On Completed its one-frame pulse.
-            __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p___p_RPfC3bLzlJMNAzsrk1jcJk__1.Update(completed, out b2, out onrise);
+            __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p___p_RPfC3bLzlJMNAzsrk1jcJk__1.Update(inProgress, out b2, out onrise);
             bool flag = onrise;
-            bool completed1 = completed;
+            bool inProgress1 = inProgress;
             Data_Out = spread;
             Progress_Out = num2;
-            In_Progress_Out = completed1;
+            In_Progress_Out = inProgress1;
             On_Completed_Out = flag;
             FileReader__1_P resultInstance = this;
             // In an immutable context the current object is never changed: if any child state came
@@ -426,11 +426,11 @@ namespace _VL_CoreLib_IO_.IO
             long discardCount = (long)(0);
             bool discardIfBusy = (bool)(false);
             float progress;
-            bool completed;
+            bool inProgress;
             string stringOutput;
             // The stream provider, encoding and Read pin all reach the reader on every call,
             // together with a fixed discard count of zero and discardIfBusy false.
-            __p___p_AGD3Y8fsppfMO65qQI30Mk__1.ReadAllString(resourceProviderStream, encoding, discardCount, b, discardIfBusy, out progress, out completed, out stringOutput);
+            __p___p_AGD3Y8fsppfMO65qQI30Mk__1.ReadAllString(resourceProviderStream, encoding, discardCount, b, discardIfBusy, out progress, out inProgress, out stringOutput);
             float num2 = progress;
             _CoreLibBasics_.Control.TogEdge_P __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p_FR8ra9zFYWpPmXgyDAeVDV;
             bool b2;
@@ -438,13 +438,13 @@ namespace _VL_CoreLib_IO_.IO
             // The edge detector sees the reader's completed flag once per Update, so its rising
             // output is true only on the first call after that flag turns from false to true,
             // which gives On Completed its one-frame pulse; the level output is not used.
-            __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p___p_FR8ra9zFYWpPmXgyDAeVDV__1.Update(completed, out b2, out onrise);
+            __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p___p_FR8ra9zFYWpPmXgyDAeVDV__1.Update(inProgress, out b2, out onrise);
             bool flag = onrise;
-            bool completed1 = completed;
+            bool inProgress1 = inProgress;
             string str = stringOutput;
             Data_Out = str;
             Progress_Out = num2;
-            In_Progress_Out = completed1;
+            In_Progress_Out = inProgress1;
             On_Completed_Out = flag;
             FileReader_String_1_P resultInstance = this;
             // In an immutable context the current object is never changed: if any child state came
