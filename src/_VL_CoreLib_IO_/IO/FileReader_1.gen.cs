@@ -123,13 +123,13 @@ namespace _VL_CoreLib_IO_.IO
             VL.Lib.Collections.Spread<byte> spread = data;
             float num2 = progress;
             _CoreLibBasics_.Control.TogEdge_P __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p_RPfC3bLzlJMNAzsrk1jcJk;
-            bool b2;
-            bool onrise;
-            // The edge detector sees the reader's completed flag once per Update, so its rising
-            // output is true only on the first call after that flag turns from false to true,
+            bool upEdge;
+            bool downEdge;
+            // The edge detector sees the reader's in-progress flag once per Update, so its down
+            // edge is true only on the first call after that flag turns from true to false,
             // which gives On Completed its one-frame pulse.
-            __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p___p_RPfC3bLzlJMNAzsrk1jcJk__1.Update(inProgress, out b2, out onrise);
-            bool flag = onrise;
+            __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p___p_RPfC3bLzlJMNAzsrk1jcJk__1.Update(inProgress, out upEdge, out downEdge);
+            bool flag = downEdge;
             bool inProgress1 = inProgress;
             Data_Out = spread;
             Progress_Out = num2;
@@ -433,13 +433,13 @@ namespace _VL_CoreLib_IO_.IO
             __p___p_AGD3Y8fsppfMO65qQI30Mk__1.ReadAllString(resourceProviderStream, encoding, discardCount, b, discardIfBusy, out progress, out inProgress, out stringOutput);
             float num2 = progress;
             _CoreLibBasics_.Control.TogEdge_P __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p_FR8ra9zFYWpPmXgyDAeVDV;
-            bool b2;
-            bool onrise;
-            // The edge detector sees the reader's completed flag once per Update, so its rising
-            // output is true only on the first call after that flag turns from false to true,
-            // which gives On Completed its one-frame pulse; the level output is not used.
-            __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p___p_FR8ra9zFYWpPmXgyDAeVDV__1.Update(inProgress, out b2, out onrise);
-            bool flag = onrise;
+            bool upEdge;
+            bool downEdge;
+            // The edge detector sees the reader's in-progress flag once per Update, so its down
+            // edge is true only on the first call after that flag turns from true to false,
+            // which gives On Completed its one-frame pulse; the up edge is not used.
+            __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p___p_FR8ra9zFYWpPmXgyDAeVDV__1.Update(inProgress, out upEdge, out downEdge);
+            bool flag = downEdge;
             bool inProgress1 = inProgress;
             string str = stringOutput;
             Data_Out = str;
