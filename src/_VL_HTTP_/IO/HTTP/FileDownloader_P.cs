@@ -110,10 +110,10 @@ namespace _VL_HTTP_.IO.HTTP
             var gate_17 = (object)(Http_Client_In);
             var output_144 = default(VL.Lib.Collections.Spread<float>);
             var p6135b0d2de574c5c8d352d4b47d67e4a = __p_PVTlzlmzYvXOV4CweIxxFV;
-            bool down_539, up_7269;
-            // down_539 is true only in the frame where Download turns from false to true. Holding
+            bool up_539, down_7269;
+            // up_539 is true only in the frame where Download turns from false to true. Holding
             // Download true does not start further downloads.
-            p6135b0d2de574c5c8d352d4b47d67e4a = p6135b0d2de574c5c8d352d4b47d67e4a.Update(Download_In, out down_539, out up_7269);
+            p6135b0d2de574c5c8d352d4b47d67e4a = p6135b0d2de574c5c8d352d4b47d67e4a.Update(Download_In, out up_539, out down_7269);
             var get_6976 = (System.Net.Http.HttpClient)(Http_Client_In);
             var get_2403 = (string)(Remote_File_Url_In);
             var p9274f515b5844ae6bb23b6484d22e4c6 = __p_LuTr9ldIRWEMHtFvozJt8x;
@@ -133,7 +133,7 @@ namespace _VL_HTTP_.IO.HTTP
             var cache_get_5322_outputs = p117ff9f5824e49ca9c3265e98d82a592.Outputs;
             // The cache inputs are the empty tuple, so the Download rising edge is what starts a
             // new download and replaces the stored task and token source.
-            if(down_539)
+            if(up_539)
             {
                 if(push_1)
                     p117ff9f5824e49ca9c3265e98d82a592.DisposeOutputs();
