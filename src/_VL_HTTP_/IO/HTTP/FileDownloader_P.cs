@@ -251,15 +251,15 @@ namespace _VL_HTTP_.IO.HTTP
             _CoreLibBasics_.Control._Operations_.Switch<float, __AdaptiveImplementations__GLM1d2Y2hD2MHwjLKXZpSR>(rhs_2611, output_144, out output_1564);
             var element_1221 = output_1564;
             var p22fffb8e763a4c899ad9a37d46553c6a = __p_CY3tDSG5P7nNDziNwpJW6P;
-            bool bang_2197, up_6794;
+            bool bang_2197, down_6794;
             // Edge detection turns the lasting IsCompletedSuccessfully flag into a single-frame On
             // Completed bang.
-            p22fffb8e763a4c899ad9a37d46553c6a = p22fffb8e763a4c899ad9a37d46553c6a.Update(up, out bang_2197, out up_6794);
+            p22fffb8e763a4c899ad9a37d46553c6a = p22fffb8e763a4c899ad9a37d46553c6a.Update(up, out bang_2197, out down_6794);
             var bang_2199 = (bool)(bang_2197);
             var p044c00f748944e80b500f1e4751f9d7e = __p_FGkDqKUs6LQObyAUaR2GV5;
-            bool bang_0150, up_9517;
+            bool bang_0150, down_9517;
             // The same is done for cancellation, so On Canceled fires once per cancelled task.
-            p044c00f748944e80b500f1e4751f9d7e = p044c00f748944e80b500f1e4751f9d7e.Update(is_canceled, out bang_0150, out up_9517);
+            p044c00f748944e80b500f1e4751f9d7e = p044c00f748944e80b500f1e4751f9d7e.Update(is_canceled, out bang_0150, out down_9517);
             var element_9665 = bang_0150;
             var element_6929 = element;
             FileDownloader_P switch_output_0;
