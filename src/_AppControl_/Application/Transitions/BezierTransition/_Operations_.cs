@@ -75,7 +75,7 @@ public static class _Operations_
                 {
                     bool isRising;
                     // Strictly greater: when Final equals Start, the transition counts as falling
-                    // and takes the range below Final.
+                    // and takes the range above Final.
                     _CoreLibBasics_.Primitive.Float32._Operations_. OperatorGreater(
                         final,        start,        out isRising    );
                     float positiveInfinity;
@@ -88,8 +88,8 @@ public static class _Operations_
                     _CoreLibBasics_.Primitive.Float32._Operations_. NegativeInfinity(
                         out negativeInfinity    );
                     Range<float> below;
-                    // Falling case: values are clamped to at most Final. For example, Start 10 and
-                    // Final 0 give the range from negative infinity to 0.
+                    // Rising case: values are clamped to at most Final. For example, Start 0 and
+                    // Final 10 give the range from negative infinity to 10.
                     _CoreLibBasics_.Math.Ranges.Range._Operations_. Range_Join(
                         negativeInfinity,        upperEnd,        out below    );
                     Range<float> selected;
