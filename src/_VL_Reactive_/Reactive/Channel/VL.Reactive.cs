@@ -23,8 +23,8 @@ namespace _VL_Reactive_.Reactive.Channel
             // The definition id is set on the context before construction, so the instance and
             // every sub-context it creates afterwards are tied to this node's definition.
             Node_Context = Node_Context.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "DpPt6eoTxqMI1sJpoAYIl8");
-            var fenrolio_pb_currentInstanceBeingConstructed = new SelectEnumFlag_P<T>(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return fenrolio_pb_currentInstanceBeingConstructed.__Create__(Node_Context);
+            var currentInstanceBeingConstructed = new SelectEnumFlag_P<T>(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return currentInstanceBeingConstructed.__Create__(Node_Context);
         }
 
         [VL.AppServices.CompilerServices.ElementAttribute]
@@ -40,12 +40,12 @@ namespace _VL_Reactive_.Reactive.Channel
             if (__instanceBeingConstructed__ != null) return VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
             try
             {
-                var fenrolio_pb_currentInstanceBeingConstructed = new SelectEnumFlag_P<T>(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "DpPt6eoTxqMI1sJpoAYIl8"), VL.Core.PatchedObject.NewIdentity());
+                var currentInstanceBeingConstructed = new SelectEnumFlag_P<T>(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "DpPt6eoTxqMI1sJpoAYIl8"), VL.Core.PatchedObject.NewIdentity());
                 // The instance under construction is recorded only for the time __CreateDefault__
                 // runs. The finally below clears it, so an exception cannot leave it set and make
                 // later calls look recursive.
-                __instanceBeingConstructed__ = fenrolio_pb_currentInstanceBeingConstructed;
-                return fenrolio_pb_currentInstanceBeingConstructed.__CreateDefault__();
+                __instanceBeingConstructed__ = currentInstanceBeingConstructed;
+                return currentInstanceBeingConstructed.__CreateDefault__();
             }
             finally
             {
@@ -63,7 +63,7 @@ namespace _VL_Reactive_.Reactive.Channel
             // Reads the flag-selector state, pushes both channels through the merge selector, and
             // hands back either this instance or, in an immutable context, a copy that holds the
             // new selector state.
-            var fenrolio_pb_return = this;
+            var result = this;
             // A fresh FlagSelectors is built on every call, so the ToFlagState and ToValue
             // delegates always see this call's Flag, Channel A and Allow Only One Flag inputs
             // rather than values captured on an earlier call.
@@ -100,7 +100,7 @@ namespace _VL_Reactive_.Reactive.Channel
             // selector state really differs, so an unchanged state returns the same instance.
             if (__GetContext__().IsImmutable)
             {
-                var objectWithInput = fenrolio_pb_return;
+                var objectWithInput = result;
                 if (!object.Equals(mergeSelector, __p_Kgv2BDGdPbmLQTJjoQhVsM))
                 {
                     objectWithInput = new SelectEnumFlag_P<T>(this);
@@ -111,7 +111,7 @@ namespace _VL_Reactive_.Reactive.Channel
             // In a mutable context the new selector state is stored in place and this instance is
             // returned.
             __p_Kgv2BDGdPbmLQTJjoQhVsM = mergeSelector;
-            return fenrolio_pb_return;
+            return result;
         }
 
         [return: VL.Core.Import.PinAttribute(IsState = true)]
@@ -128,18 +128,18 @@ namespace _VL_Reactive_.Reactive.Channel
                 // node a stable identity inside this node.
                 __p_Kgv2BDGdPbmLQTJjoQhVsM = Merge_Selector_P<T, bool>.Create(nodeContext.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "Kgf6LUKmLbhAAASuaFmGhA"));
             }
-            var fenrolio_pb_currentInstanceBeingConstructed = this;
-            fenrolio_pb_currentInstanceBeingConstructed.__p_Kgv2BDGdPbmLQTJjoQhVsM = __p_Kgv2BDGdPbmLQTJjoQhVsM;
-            return fenrolio_pb_currentInstanceBeingConstructed;
+            var currentInstanceBeingConstructed = this;
+            currentInstanceBeingConstructed.__p_Kgv2BDGdPbmLQTJjoQhVsM = __p_Kgv2BDGdPbmLQTJjoQhVsM;
+            return currentInstanceBeingConstructed;
         }
 
         [return: VL.Core.Import.PinAttribute(IsState = true)]
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
         public SelectEnumFlag_P<T> __CreateDefault__()
         {
-            var fenrolio_pb_currentInstanceBeingConstructed = this;
-            fenrolio_pb_currentInstanceBeingConstructed.__p_Kgv2BDGdPbmLQTJjoQhVsM = Merge_Selector_P<T, bool>.CreateDefault();
-            return fenrolio_pb_currentInstanceBeingConstructed;
+            var currentInstanceBeingConstructed = this;
+            currentInstanceBeingConstructed.__p_Kgv2BDGdPbmLQTJjoQhVsM = Merge_Selector_P<T, bool>.CreateDefault();
+            return currentInstanceBeingConstructed;
         }
 
         public void Dispose()
@@ -287,8 +287,8 @@ namespace _VL_Reactive_.Reactive.Channel
         public static EnsureValidChannel_P<T> Create([VL.Core.Import.PinAttribute(Visibility = VL.Model.PinVisibility.Hidden, Name = "Node Context")] VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "LD9orA86WeJRNw3GGMEer9");
-            var fenrolio_pb_currentInstanceBeingConstructed = new EnsureValidChannel_P<T>(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return fenrolio_pb_currentInstanceBeingConstructed.__Create__(Node_Context);
+            var currentInstanceBeingConstructed = new EnsureValidChannel_P<T>(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return currentInstanceBeingConstructed.__Create__(Node_Context);
         }
 
         [VL.AppServices.CompilerServices.ElementAttribute]
@@ -303,9 +303,9 @@ namespace _VL_Reactive_.Reactive.Channel
             if (__instanceBeingConstructed__ != null) return VL.AppServices.CompilationHelper.ReportRecursive(__instanceBeingConstructed__);
             try
             {
-                var fenrolio_pb_currentInstanceBeingConstructed = new EnsureValidChannel_P<T>(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "LD9orA86WeJRNw3GGMEer9"), VL.Core.PatchedObject.NewIdentity());
-                __instanceBeingConstructed__ = fenrolio_pb_currentInstanceBeingConstructed;
-                return fenrolio_pb_currentInstanceBeingConstructed.__CreateDefault__();
+                var currentInstanceBeingConstructed = new EnsureValidChannel_P<T>(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("AeLw27X3UZTPbUKzkJqoag", "LD9orA86WeJRNw3GGMEer9"), VL.Core.PatchedObject.NewIdentity());
+                __instanceBeingConstructed__ = currentInstanceBeingConstructed;
+                return currentInstanceBeingConstructed.__CreateDefault__();
             }
             finally
             {
@@ -318,10 +318,10 @@ namespace _VL_Reactive_.Reactive.Channel
         public EnsureValidChannel_P<T> __Create__([VL.Core.Import.PinAttribute(Visibility = VL.Model.PinVisibility.Hidden, Name = "Node Context")] VL.Core.NodeContext Node_Context)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var fenrolio_pb_currentInstanceBeingConstructed = this;
+            var currentInstanceBeingConstructed = this;
             // Starts with an empty cache, so the first Update builds its state from scratch.
-            fenrolio_pb_currentInstanceBeingConstructed.__cache_Srwsg1BUdUoMxurS2h4ZbJ = default;
-            return fenrolio_pb_currentInstanceBeingConstructed;
+            currentInstanceBeingConstructed.__cache_Srwsg1BUdUoMxurS2h4ZbJ = default;
+            return currentInstanceBeingConstructed;
         }
 
         [Serializable]
@@ -355,9 +355,9 @@ namespace _VL_Reactive_.Reactive.Channel
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
         public EnsureValidChannel_P<T> __CreateDefault__()
         {
-            var fenrolio_pb_currentInstanceBeingConstructed = this;
-            fenrolio_pb_currentInstanceBeingConstructed.__cache_Srwsg1BUdUoMxurS2h4ZbJ = default;
-            return fenrolio_pb_currentInstanceBeingConstructed;
+            var currentInstanceBeingConstructed = this;
+            currentInstanceBeingConstructed.__cache_Srwsg1BUdUoMxurS2h4ZbJ = default;
+            return currentInstanceBeingConstructed;
         }
 
         public void Dispose()
