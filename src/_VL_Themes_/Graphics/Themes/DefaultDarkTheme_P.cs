@@ -86,8 +86,8 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
         var Error = __slot_SReoBxJ2nn4LxbhEPsGU87;
         var Warning = __slot_KDA6kh6hwZBNOcmu7JKgt7;
         var Notification = __slot_UgSjSuTyoodOUAlpzaxH6V;
-        var Info = __slot_SA2R9qctwLMMKmr7hu1fkA;
-        var Success = __slot_K7c5LuL2aBiQDVi0xBTQkC;
+        var Success = __slot_SA2R9qctwLMMKmr7hu1fkA;
+        var Info = __slot_K7c5LuL2aBiQDVi0xBTQkC;
         var _Output_ = __p_EWmN32mAaEKLXraTtHuoFf;
             // Replaces whatever the field held before with a new theme bound to a sub context of
             // this node, and later steps build on that new object.
@@ -133,7 +133,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
             ;
         // Runs after Update, on the theme object Update returned, so the accent colours are
         // applied to the fully derived theme. Its six arguments are also positional.
-        _Output_ = _Output_                                                    .SetAccent(Accent, Error, Warning, Notification, Info, Success)
+        _Output_ = _Output_                                                    .SetAccent(Accent, Error, Warning, Notification, Success, Info)
             ;
 
         var _result_ = this;
