@@ -167,10 +167,10 @@ namespace _CoreLibBasics_.Control
 
 
                     global::System.Boolean rvDn_Compute_Greater_Out;
-                    // Strictly greater: with Frames = 3 the count reaches 4 on the fourth running
-                    // frame, which turns the output off one frame later through the delay, so
-                    // Value is high for 4 frames. Frames = 0 or below ends the pulse after its
-                    // first frame.
+                    // Strictly greater: with Frames = 3 the count reaches 4 on the fifth running
+                    // frame (the first one compares 0), which turns the output off one frame later
+                    // through the delay, so Value is high for 5 frames, Frames + 2. Frames = -1 or
+                    // below ends the pulse after its first frame.
                     _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(IW4W_Integrator_Out, Frames_In, out rvDn_Compute_Greater_Out);
 
 
