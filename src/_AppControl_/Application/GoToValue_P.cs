@@ -79,8 +79,8 @@ namespace _AppControl_.Application {
             // Its type must fit the channel's type.
             _CoreLibBasics_.Primitive.Object._Operations_.AsObject<T>(Value_In, out @__v4__);
             VL.Core.Optional<Object> @__v5__;
-            // No explicit start value is given, so the transition starts from the channel's
-            // current value.
+            // No final velocity is given, so a transition that uses one takes its default one.
+            // It starts from the channel's current value, which the runtime reads itself.
             _CoreLibBasics_.Primitive.Optional._Operations_.NoValue<Object>(out @__v5__);
             Boolean @ClampingByDefault = Clamping_By_Default_In;
             // The channel path is not checked here. Whether the channel exists is left to the
