@@ -118,9 +118,9 @@ namespace _CoreLibBasics_.Primitive
 			}), enabled, ChangeTracker__flag__, out var node_ProcessOutput, out var ProcessOutput__flag__);
 			
 			
-			// Active reports the flag of the managed process, so it is true only while a
-			// connection exists; the sender's own Active result is returned as the process output
-			// and not read here.
+			// Active reports the output of the managed process, which is the sender's own Active
+			// result as the update step above returns it; the process is always enabled, so it is
+			// this frame's result.
 			Active_Out=ProcessOutput__flag__;
 			
 			var @________returnValueBack= this;
