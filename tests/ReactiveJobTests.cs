@@ -10,7 +10,7 @@ using VL.Lib.Collections;
 using VL.Lib.Reactive;
 using Xunit;
 
-// One test per job of the Reactive issue: the host set up as the start sets it up, each node made through its own
+// One test per Reactive job: the host set up as the start sets it up, each node made through its own
 // Create, updated on frames (frame clock advanced, main-loop work pumped), its Result subscribed.
 public class ReactiveJobTests
 {
