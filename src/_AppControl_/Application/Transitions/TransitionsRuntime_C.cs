@@ -82,9 +82,9 @@ namespace _AppControl_.Application.Transitions {
                     string key__AcUwMVdBxq0OhFOxBqzkyr_ = default(string);
                     ITransition_I transitionIteration__AcUwMVdBxq0OhFOxBqzkyr_ = default(ITransition_I);
                     _VL_Collections_.Collections.Common.KeyValuePair._Operations_.Split<string, ITransition_I>(transitionsIteration_, out key__AcUwMVdBxq0OhFOxBqzkyr_, out transitionIteration__AcUwMVdBxq0OhFOxBqzkyr_);
-                    ITransition_I transition_AcUwMVdBxq0OhFOxBqzkyr_ = transitionIteration__AcUwMVdBxq0OhFOxBqzkyr_.Update(seconds, out bool hasFinished__AcUwMVdBxq0OhFOxBqzkyr_);
+                    ITransition_I transition_AcUwMVdBxq0OhFOxBqzkyr_ = transitionIteration__AcUwMVdBxq0OhFOxBqzkyr_.Update(seconds, out bool isAlive__AcUwMVdBxq0OhFOxBqzkyr_);
                     bool transitionIsFinished__AcUwMVdBxq0OhFOxBqzkyr_ = default(bool);
-                    _CoreLibBasics_.Primitive.Boolean._Operations_.NOT(hasFinished__AcUwMVdBxq0OhFOxBqzkyr_, out transitionIsFinished__AcUwMVdBxq0OhFOxBqzkyr_);
+                    _CoreLibBasics_.Primitive.Boolean._Operations_.NOT(isAlive__AcUwMVdBxq0OhFOxBqzkyr_, out transitionIsFinished__AcUwMVdBxq0OhFOxBqzkyr_);
                     __EHPP0xDbuL1PW6yrIHVDWx __state_AcUwMVdBxq0OhFOxBqzkyr_if_AcUwMVdBxq0OhFOxBqzkyr_ = VL.AppServices.CompilationHelper.Restore<__EHPP0xDbuL1PW6yrIHVDWx>(__state_AcUwMVdBxq0OhFOxBqzkyr.__if_AcUwMVdBxq0OhFOxBqzkyr, nc_27);
                     if (transitionIsFinished__AcUwMVdBxq0OhFOxBqzkyr_) {
                         if (__state_AcUwMVdBxq0OhFOxBqzkyr_if_AcUwMVdBxq0OhFOxBqzkyr_ == null) {
@@ -300,9 +300,9 @@ namespace _AppControl_.Application.Transitions {
                     _VL_Animation_.Animation.ITrack_I track_NaN_1 = track_NaN;
                     TransitionCreationParameters_R transitionCreationParameters_BaseOutput = TransitionCreationParameters_R.Create(nc_14.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "FNj5ozEREI7F3G8uYg52pQ"), key, channel2, transitionModel_opNresultOp_2, channel_OUT_objectNvalue, duration, finalValue, finalVelocity, clampingByDefault, track_NaN_1, componentsProviderFactory_in_Patch, frameClock_in_Patch, context_Patch, default(VL.Core.Optional<double>));
                     transitionsFactory_in_Patch.CreateTransition(transitionCreationParameters_BaseOutput, out ITransition_I transitionFactory_UnPatch);
-                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(transitionFactory_UnPatch, out bool isFactoryAssigned_StatePin, out bool isFactoryAssigned_Pin);
+                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(transitionFactory_UnPatch, out bool isFactoryAssigned, out bool isFactoryNotAssigned);
                     ITransition_I Create_Output;
-                    if (isFactoryAssigned_Pin) {
+                    if (isFactoryNotAssigned) {
                         VL.Core.NodeContext subContext = nc_14.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "N137MfCSjZkLGnhEtwCQFB");
                         // The empty transition gets a fixed length of 1 second, independent of the
                         // requested duration.
