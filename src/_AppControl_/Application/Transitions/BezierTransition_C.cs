@@ -401,21 +401,21 @@ namespace _AppControl_.Application.Transitions
             this.Clock = clock;
             Starting_Time = startingTime;
             var startTime = startingTime;
-            Parameters_In.Values(out var initialValue, out var finalValue, out var initialVelocity, out var isCyclic, out var track);
+            Parameters_In.Values(out var initialValue, out var finalValue, out var finalVelocity, out var clampingByDefault, out var track);
             components.GetComponents(initialValue, out var initial);
-            // The velocity at the start of each curve comes from the track, not from the initial
+            // The velocity at the start of each curve comes from the track, not from the final
             // velocity parameter. The parameter is used as the per-component target velocity
             // passed to ConstructBezier.
             track.GetVelocities(out var velocity);
             components.GetComponents(finalValue, out var final);
-            object initialVelocityValue = initialVelocity;
+            object finalVelocityValue = finalVelocity;
             VL.Lib.Collections.Spread<float> velocity2;
-            // A given initial velocity is split into components by the same provider as the
+            // A given final velocity is split into components by the same provider as the
             // values, so it must have the same component layout as initialValue. Without one, the
             // statically deserialized default spread is used for every transition.
-            if (initialVelocity.HasValue)
+            if (finalVelocity.HasValue)
             {
-                components.GetComponents(initialVelocityValue, out var givenVelocity);
+                components.GetComponents(finalVelocityValue, out var givenVelocity);
                 velocity2 = givenVelocity;
             }
             else
@@ -451,10 +451,10 @@ namespace _AppControl_.Application.Transitions
                     // The target velocity is read with a 0 fallback, so an index past the end of
                     // velocity2 uses velocity 0 instead of wrapping like the other inputs.
                     global::_VL_Collections_.Collections.Spread._Operations_.GetSlice<float>(velocity2, 0f, i, out var sliceVelocity);
-                    // The value range is derived from the channel's attributes and the cyclic flag
+                    // The value range is derived from the channel's attributes and the clamping flag
                     // for each component pair. It is computed before the curve is built, so
-                    // wrapping or limits can shape the curve between p0 and p1.
-                    global::_AppControl_.Application.Transitions.BezierTransition._Operations_.GetValueRange(channelAttributes, isCyclic, p0, p1, out var valueRange);
+                    // limits can shape the curve between p0 and p1.
+                    global::_AppControl_.Application.Transitions.BezierTransition._Operations_.GetValueRange(channelAttributes, clampingByDefault, p0, p1, out var valueRange);
                     global::_AppControl_.Application.Transitions.BezierTransitionHelpers._Operations_.ConstructBezier(p0, v0, p1, sliceVelocity, valueRange, model, out var bezier);
                     builder.Add(bezier);
                 }

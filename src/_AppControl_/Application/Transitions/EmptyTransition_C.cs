@@ -239,13 +239,13 @@ namespace _AppControl_.Application.Transitions
                 double local_secondsTime1 = local_secondsTime;
                 object value1;
                 object value2;
-                VL.Core.Optional<object> FinalValue;
-                bool IsCyclic;
+                VL.Core.Optional<object> FinalVelocity;
+                bool ClampingByDefault;
                 global::_VL_Animation_.Animation.ITrack_I Track;
                 // The first value becomes the held starting value and the second the final value;
-                // the optional final value, the cyclic flag and the track are not used by this
+                // the optional final velocity, the clamping flag and the track are not used by this
                 // transition.
-                Parameters_In.Values(out value1, out value2, out FinalValue, out IsCyclic, out Track);
+                Parameters_In.Values(out value1, out value2, out FinalVelocity, out ClampingByDefault, out Track);
                 @this.Value = value1;
                 @this.Final_Value = value2;
                 string Key;
