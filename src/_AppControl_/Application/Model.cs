@@ -105,15 +105,15 @@ namespace _AppControl_.Application {
                     // The argument group starts null so that the first collection builder call
                     // below has no previous spread to reuse.
                     @__state__ = new __VIrLjqTx1b8M4HbE0tRGtC() { __pin_group_Argument_In_LFuhoGmZTwCPGxb2eanBoN = null };
-                    @__state__.__p_EhKiP5Cy7djNVMoaF3bQl2 = _AppControl_.Application.TriggerPreset_Model_P.Create(@__node_Context__.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "EhIeR8Tj5wuNCMgaX5vGm8"));
-                    @__state__.__p_LFuhoGmZTwCPGxb2eanBoN = _VL_Logging_.System.Logging.Log_P.Create(@__node_Context__.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "LFvovYdPEzOSIeo0yxaDwE"));
+                    @__state__.__p_EhIeR8Tj5wuNCMgaX5vGm8 = _AppControl_.Application.TriggerPreset_Model_P.Create(@__node_Context__.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "EhIeR8Tj5wuNCMgaX5vGm8"));
+                    @__state__.__p_LFvovYdPEzOSIeo0yxaDwE = _VL_Logging_.System.Logging.Log_P.Create(@__node_Context__.CreateSubContext("NdfSuUoimRdNn7HA9H1DF5", "LFvovYdPEzOSIeo0yxaDwE"));
                 }
                 Boolean @__v1__;
                 _AppControl_.Application.Presets.PresetModel_R @__v2__;
                 // The found flag goes into the model's Apply input. A missing preset name
                 // therefore starts no transitions, but the log entry below is still written.
                 @Presets.GetPreset(@PresetName, out @__v1__, out @__v2__);
-                var @__v3__ = @__state__.__p_EhKiP5Cy7djNVMoaF3bQl2.Update(@__v2__, @TransitionDuration, @Transition, @PickChannelsManually, @Channels, @ClampingByDefault, @Context, @__v1__);
+                var @__v3__ = @__state__.__p_EhIeR8Tj5wuNCMgaX5vGm8.Update(@__v2__, @TransitionDuration, @Transition, @PickChannelsManually, @Channels, @ClampingByDefault, @Context, @__v1__);
                 // The builder is seeded with the previous spread. When the content is equal it can
                 // hand back the same instance, which keeps the equality checks below true and
                 // avoids a new state object.
@@ -122,31 +122,31 @@ namespace _AppControl_.Application {
                 @__builder__.Add(Preset_Name_In);
                 VL.Lib.Collections.Spread<Object> @__v4__ = @__builder__.Commit();
                 // Logging happens on every apply, whether or not the preset was found.
-                var @__v5__ = @__state__.__p_LFuhoGmZTwCPGxb2eanBoN.Update("Tirggered Preset {0}", __v_Vs6KJYjyTx8OsDhKYGSOzM, default(EventId), @__v4__, "", default(Exception), true);
+                var @__v5__ = @__state__.__p_LFvovYdPEzOSIeo0yxaDwE.Update("Tirggered Preset {0}", __v_Vs6KJYjyTx8OsDhKYGSOzM, default(EventId), @__v4__, "", default(Exception), true);
                 // In an immutable context the shared state must not be mutated. A copy is made
                 // only if one of the three results changed, otherwise the existing state is
                 // reused.
                 if (this.__GetContext__().IsImmutable)
                 {
                     __VIrLjqTx1b8M4HbE0tRGtC __otherState__;
-                    if ((object.Equals(@__v3__, @__state__.__p_EhKiP5Cy7djNVMoaF3bQl2) && object.Equals(@__v4__, @__state__.__pin_group_Argument_In_LFuhoGmZTwCPGxb2eanBoN) && object.Equals(@__v5__, @__state__.__p_LFuhoGmZTwCPGxb2eanBoN)))
+                    if ((object.Equals(@__v3__, @__state__.__p_EhIeR8Tj5wuNCMgaX5vGm8) && object.Equals(@__v4__, @__state__.__pin_group_Argument_In_LFuhoGmZTwCPGxb2eanBoN) && object.Equals(@__v5__, @__state__.__p_LFvovYdPEzOSIeo0yxaDwE)))
                     {
                         __otherState__ = @__state__;
                     }
                     else
                     {
                         __otherState__ = new __VIrLjqTx1b8M4HbE0tRGtC(@__state__);
-                        __otherState__.__p_EhKiP5Cy7djNVMoaF3bQl2 = @__v3__;
+                        __otherState__.__p_EhIeR8Tj5wuNCMgaX5vGm8 = @__v3__;
                         __otherState__.__pin_group_Argument_In_LFuhoGmZTwCPGxb2eanBoN = @__v4__;
-                        __otherState__.__p_LFuhoGmZTwCPGxb2eanBoN = @__v5__;
+                        __otherState__.__p_LFvovYdPEzOSIeo0yxaDwE = @__v5__;
                     }
                     @__state__ = __otherState__;
                 }
                 else
                 {
-                    @__state__.__p_EhKiP5Cy7djNVMoaF3bQl2 = @__v3__;
+                    @__state__.__p_EhIeR8Tj5wuNCMgaX5vGm8 = @__v3__;
                     @__state__.__pin_group_Argument_In_LFuhoGmZTwCPGxb2eanBoN = @__v4__;
-                    @__state__.__p_LFuhoGmZTwCPGxb2eanBoN = @__v5__;
+                    @__state__.__p_LFvovYdPEzOSIeo0yxaDwE = @__v5__;
                 }
             }
             // Presets is passed through unchanged, which lets nodes be chained on the same
@@ -282,10 +282,10 @@ RuntimeHelpers.EnsureSufficientExecutionStack();
         {
             [Element(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "EhIeR8Tj5wuNCMgaX5vGm8", IsManaged=true, IsAutoGenerated=true)]
             [Name("TriggerPreset (Model)")]
-            public _AppControl_.Application.TriggerPreset_Model_P __p_EhKiP5Cy7djNVMoaF3bQl2;
+            public _AppControl_.Application.TriggerPreset_Model_P __p_EhIeR8Tj5wuNCMgaX5vGm8;
             
             [Element(DocumentId = "NdfSuUoimRdNn7HA9H1DF5", PersistentId = "LFvovYdPEzOSIeo0yxaDwE", IsManaged=true, IsAutoGenerated=true)]
-            public _VL_Logging_.System.Logging.Log_P __p_LFuhoGmZTwCPGxb2eanBoN;
+            public _VL_Logging_.System.Logging.Log_P __p_LFvovYdPEzOSIeo0yxaDwE;
             
             [Element(IsAutoGenerated=true)]
             public VL.Lib.Collections.Spread<Object> __pin_group_Argument_In_LFuhoGmZTwCPGxb2eanBoN;
@@ -296,16 +296,16 @@ RuntimeHelpers.EnsureSufficientExecutionStack();
             
             public __VIrLjqTx1b8M4HbE0tRGtC(__VIrLjqTx1b8M4HbE0tRGtC other)
             {
-                this.__p_EhKiP5Cy7djNVMoaF3bQl2 = other.__p_EhKiP5Cy7djNVMoaF3bQl2;
-                this.__p_LFuhoGmZTwCPGxb2eanBoN = other.__p_LFuhoGmZTwCPGxb2eanBoN;
+                this.__p_EhIeR8Tj5wuNCMgaX5vGm8 = other.__p_EhIeR8Tj5wuNCMgaX5vGm8;
+                this.__p_LFvovYdPEzOSIeo0yxaDwE = other.__p_LFvovYdPEzOSIeo0yxaDwE;
                 this.__pin_group_Argument_In_LFuhoGmZTwCPGxb2eanBoN = other.__pin_group_Argument_In_LFuhoGmZTwCPGxb2eanBoN;
             }
             
             void IDisposable.Dispose()
             {
                 // The log is disposed before the model, the reverse of their creation order.
-                CompilationHelper.ShieldedDisposeForManagedFields(this.__p_LFuhoGmZTwCPGxb2eanBoN);
-                CompilationHelper.ShieldedDisposeForManagedFields(this.__p_EhKiP5Cy7djNVMoaF3bQl2);
+                CompilationHelper.ShieldedDisposeForManagedFields(this.__p_LFvovYdPEzOSIeo0yxaDwE);
+                CompilationHelper.ShieldedDisposeForManagedFields(this.__p_EhIeR8Tj5wuNCMgaX5vGm8);
             }
         }
     }
