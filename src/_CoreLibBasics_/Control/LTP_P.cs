@@ -14,8 +14,8 @@ namespace _CoreLibBasics_.Control
             var __return__ = this;
             AdM.CreateDefault(out var lastValue);
             __return__.LastValue = lastValue;
-            __return__.__p_PIjXo3YMIWSNJXoTbzrAVq = Changed_P<T>.CreateDefault<AdM>();
-            __return__.__p_EnycE5iUq67OHsxsR1wQws = Changed_P<T>.CreateDefault<AdM>();
+            __return__.__p_PIgEc1TNNKLAFEyBobgUCc = Changed_P<T>.CreateDefault<AdM>();
+            __return__.__p_EnrbH5qLb28RReooT0fKpd = Changed_P<T>.CreateDefault<AdM>();
             __return__.__p_QsiidOhcNSMOJWRmS12131 = Changed_P<T>.CreateDefault<AdM>();
             return __return__;
         }

@@ -51,7 +51,7 @@ namespace _CoreLibBasics_.Control
             var context = Node_Context;
             var clock = Clock_In;
             var self = this;
-            var stopwatch = self.__p_F2D75xjdnDGPro4DO8HFXr;
+            var stopwatch = self.__p_F2Z17lmfaFOHje6OB2XHVt;
             
            {
             // The stopwatch gets its own sub context, keeping its identity separate from this
@@ -67,7 +67,7 @@ namespace _CoreLibBasics_.Control
             }
             var result = self;
             
-            result.__p_F2D75xjdnDGPro4DO8HFXr = stopwatch;
+            result.__p_F2Z17lmfaFOHje6OB2XHVt = stopwatch;
             return result;
         }
         
@@ -106,7 +106,7 @@ namespace _CoreLibBasics_.Control
             // The stopwatch is reset whenever Set is low or Reset is high, so elapsed time only
             // accumulates while Set stays held and Reset stays low.
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(notSet, reset, out var resetStopwatch);
-            var stopwatch = __p_F2D75xjdnDGPro4DO8HFXr;
+            var stopwatch = __p_F2Z17lmfaFOHje6OB2XHVt;
             stopwatch = stopwatch.Update(set, resetStopwatch, out var elapsed);
             var time = Time_In;
             // The output turns on only once elapsed time is strictly greater than Time; at exactly
@@ -130,19 +130,19 @@ namespace _CoreLibBasics_.Control
             {
                 TimerFlop_P tmp1;
                 if (
-                object.Equals(stopwatch, __p_F2D75xjdnDGPro4DO8HFXr))
+                object.Equals(stopwatch, __p_F2Z17lmfaFOHje6OB2XHVt))
                     tmp1 = tmp0;
                 else
                 {
                     var tmp2 = new TimerFlop_P(this);
-                    tmp2.__p_F2D75xjdnDGPro4DO8HFXr = stopwatch;
+                    tmp2.__p_F2Z17lmfaFOHje6OB2XHVt = stopwatch;
                     tmp1 = tmp2;
                 }
                 tmp0 = tmp1;
             }
             else
             {
-                __p_F2D75xjdnDGPro4DO8HFXr = stopwatch;
+                __p_F2Z17lmfaFOHje6OB2XHVt = stopwatch;
             }
 
             return tmp0;
@@ -154,7 +154,7 @@ namespace _CoreLibBasics_.Control
         {
             var self = this;
             // The default stopwatch is created without the clock passed to Create.
-            __p_F2D75xjdnDGPro4DO8HFXr = _CoreLibBasics_.Animation.Stopwatch_P.CreateDefault();
+            __p_F2Z17lmfaFOHje6OB2XHVt = _CoreLibBasics_.Animation.Stopwatch_P.CreateDefault();
             
             return self;
         }
@@ -175,7 +175,7 @@ namespace _CoreLibBasics_.Control
             {
                 // The stopwatch is disposed in the finally block, so it is released even if the
                 // empty try ever gains work that throws.
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_F2D75xjdnDGPro4DO8HFXr);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_F2Z17lmfaFOHje6OB2XHVt);
             }
         }
         public TimerFlop_P()
@@ -189,45 +189,45 @@ namespace _CoreLibBasics_.Control
         
         public TimerFlop_P(TimerFlop_P other) : base(other)
         {
-            __p_F2D75xjdnDGPro4DO8HFXr = other.__p_F2D75xjdnDGPro4DO8HFXr;
+            __p_F2Z17lmfaFOHje6OB2XHVt = other.__p_F2Z17lmfaFOHje6OB2XHVt;
         }
 
         protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
         {
-            return __WITH__(global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_F2Z17lmfaFOHje6OB2XHVt", ref __p_F2D75xjdnDGPro4DO8HFXr));
+            return __WITH__(global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_F2Z17lmfaFOHje6OB2XHVt", ref __p_F2Z17lmfaFOHje6OB2XHVt));
         }
 
-        internal TimerFlop_P __WITH__(_CoreLibBasics_.Animation.Stopwatch_P __p_F2D75xjdnDGPro4DO8HFXr)
+        internal TimerFlop_P __WITH__(_CoreLibBasics_.Animation.Stopwatch_P __p_F2Z17lmfaFOHje6OB2XHVt)
         {
             var tmp3 = this;
             if (this.__GetContext__().IsImmutable)
             {
                 TimerFlop_P tmp4;
                 if (
-                  object.Equals(__p_F2D75xjdnDGPro4DO8HFXr, this.__p_F2D75xjdnDGPro4DO8HFXr))
+                  object.Equals(__p_F2Z17lmfaFOHje6OB2XHVt, this.__p_F2Z17lmfaFOHje6OB2XHVt))
                     tmp4 = tmp3;
                 else
                 {
                     var tmp5 = new TimerFlop_P(this);
-                    tmp5.__p_F2D75xjdnDGPro4DO8HFXr = __p_F2D75xjdnDGPro4DO8HFXr;
+                    tmp5.__p_F2Z17lmfaFOHje6OB2XHVt = __p_F2Z17lmfaFOHje6OB2XHVt;
                     tmp4 = tmp5;
                 }
                 tmp3 = tmp4;
             }
             else
             {
-                this.__p_F2D75xjdnDGPro4DO8HFXr = __p_F2D75xjdnDGPro4DO8HFXr;
+                this.__p_F2Z17lmfaFOHje6OB2XHVt = __p_F2Z17lmfaFOHje6OB2XHVt;
             }
             return tmp3;
         }
 
         protected override object __ReadProperty__(string key)
         {
-            if (key == "__p_F2Z17lmfaFOHje6OB2XHVt") return __p_F2D75xjdnDGPro4DO8HFXr;
+            if (key == "__p_F2Z17lmfaFOHje6OB2XHVt") return __p_F2Z17lmfaFOHje6OB2XHVt;
             return null;
         }
         [Element(DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "F2Z17lmfaFOHje6OB2XHVt", IsManaged = true, IsAutoGenerated = true)]
-        public _CoreLibBasics_.Animation.Stopwatch_P __p_F2D75xjdnDGPro4DO8HFXr;
+        public _CoreLibBasics_.Animation.Stopwatch_P __p_F2Z17lmfaFOHje6OB2XHVt;
     }
     #endregion PatchGraph
 }
