@@ -31,7 +31,7 @@ namespace _VL_Animation_.Animation
             bool Cyclic_In4 = Cyclic_In;
             bool Jump_In5 = Jump_In;
             bool Force_New_Func_In6 = Force_New_Func_In;
-            var __pVar__p_BWYsvo7VMqhNeOqJVeXT14 = __p_BWYsvo7VMqhNeOqJVeXT14;
+            var __pVar__p_BWYsvo7VMqhNeOqJVeXT14 = __p_BWPifq9QFyoQuNxDGnVS96;
             LVector2 Position_Out7;
             LVector2 Velocity_Out8;
             LVector2 Acceleration_Out9;
@@ -75,7 +75,7 @@ namespace _VL_Animation_.Animation
         public Oscillator__2D_P SetClock( VL.Lib.Animation.IClock New_Clock_In)
         {
             VL.Lib.Animation.IClock New_Clock_In2 = New_Clock_In;
-            var @__pVar__p_BWYsvo7VMqhNeOqJVeXT14 = __p_BWYsvo7VMqhNeOqJVeXT14;
+            var @__pVar__p_BWYsvo7VMqhNeOqJVeXT14 = __p_BWPifq9QFyoQuNxDGnVS96;
             
             
             
@@ -90,11 +90,11 @@ namespace _VL_Animation_.Animation
         {
             // A key missing from values keeps the current inner oscillator, so a partial
             // dictionary changes only the fields it names.
-            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_BWPifq9QFyoQuNxDGnVS96", ref __p_BWYsvo7VMqhNeOqJVeXT14));
+            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_BWPifq9QFyoQuNxDGnVS96", ref __p_BWPifq9QFyoQuNxDGnVS96));
         }
                 
         internal Oscillator__2D_P __WITH__(
-                   Oscillator_Generic_P<LVector2> __p_BWYsvo7VMqhNeOqJVeXT14)
+                   Oscillator_Generic_P<LVector2> __p_BWPifq9QFyoQuNxDGnVS96)
         {
             Oscillator__2D_P _result = this;
             // In an immutable context this instance is never changed. A changed inner oscillator
@@ -102,18 +102,18 @@ namespace _VL_Animation_.Animation
             // instance so callers can skip work on identity.
             if (__GetContext__().IsImmutable)
             {
-                if (object.Equals(__p_BWYsvo7VMqhNeOqJVeXT14, this.__p_BWYsvo7VMqhNeOqJVeXT14))
+                if (object.Equals(__p_BWPifq9QFyoQuNxDGnVS96, this.__p_BWPifq9QFyoQuNxDGnVS96))
                 {
                     return _result;
                 }
                 _result = new Oscillator__2D_P(this);
-                _result.__p_BWYsvo7VMqhNeOqJVeXT14 = __p_BWYsvo7VMqhNeOqJVeXT14;
+                _result.__p_BWPifq9QFyoQuNxDGnVS96 = __p_BWPifq9QFyoQuNxDGnVS96;
             }
             else
             {
                 // In a mutable context the field is overwritten in place and the same instance is
                 // returned.
-                this.__p_BWYsvo7VMqhNeOqJVeXT14 = __p_BWYsvo7VMqhNeOqJVeXT14;
+                this.__p_BWPifq9QFyoQuNxDGnVS96 = __p_BWPifq9QFyoQuNxDGnVS96;
             }
             return _result;
         }
@@ -123,7 +123,7 @@ namespace _VL_Animation_.Animation
             // The only readable key is the inner oscillator's field name, and any other key gives
             // null.
             if (key == "__p_BWPifq9QFyoQuNxDGnVS96")
-                return __p_BWYsvo7VMqhNeOqJVeXT14;
+                return __p_BWPifq9QFyoQuNxDGnVS96;
             return null;
         }
     }
@@ -184,13 +184,13 @@ namespace _VL_Animation_.Animation
             var node_Context = Node_Context; 
             var clock_In = Clock_In as VL.Lib.Animation.IClock;
             
-            Oscillator_Generic_P<LVector2> __p_BWYsvo7VMqhNeOqJVeXT14_local = __p_BWYsvo7VMqhNeOqJVeXT14;
+            Oscillator_Generic_P<LVector2> __p_BWYsvo7VMqhNeOqJVeXT14_local = __p_BWPifq9QFyoQuNxDGnVS96;
             var clock = clock_In;
             
             // The inner oscillator gets a sub-context keyed by the field's persistent id, so its
             // identity stays stable across rebuilds.
             __p_BWYsvo7VMqhNeOqJVeXT14_local = Oscillator_Generic_P<LVector2>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(node_Context.CreateSubContext("U2O4IiXgnrTMwv9Zd92a14", "BWPifq9QFyoQuNxDGnVS96"), clock);
-            __p_BWYsvo7VMqhNeOqJVeXT14 = __p_BWYsvo7VMqhNeOqJVeXT14_local;
+            __p_BWPifq9QFyoQuNxDGnVS96 = __p_BWYsvo7VMqhNeOqJVeXT14_local;
             return this;
         }
         
@@ -201,7 +201,7 @@ namespace _VL_Animation_.Animation
         [return:Pin(IsState = true)]
         public Oscillator__2D_P __CreateDefault__()
         {
-            __p_BWYsvo7VMqhNeOqJVeXT14 = Oscillator_Generic_P<LVector2>.CreateDefault<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>();
+            __p_BWPifq9QFyoQuNxDGnVS96 = Oscillator_Generic_P<LVector2>.CreateDefault<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>();
             return this;
         }
         
@@ -215,7 +215,7 @@ namespace _VL_Animation_.Animation
             {
                 // Disposal of the managed inner oscillator sits in finally, so it runs even if the
                 // try block throws.
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_BWYsvo7VMqhNeOqJVeXT14);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_BWPifq9QFyoQuNxDGnVS96);
             }
         }
         
@@ -253,7 +253,7 @@ namespace _VL_Animation_.Animation
         {
             // Shallow copy: the new instance shares the same inner oscillator reference until
             // __WITH__ replaces it.
-            __p_BWYsvo7VMqhNeOqJVeXT14 = other.__p_BWYsvo7VMqhNeOqJVeXT14;
+            __p_BWPifq9QFyoQuNxDGnVS96 = other.__p_BWPifq9QFyoQuNxDGnVS96;
         }
     }
     
@@ -269,7 +269,7 @@ namespace _VL_Animation_.Animation
         /// </summary>
         [Element(DocumentId = "U2O4IiXgnrTMwv9Zd92a14", PersistentId = "BWPifq9QFyoQuNxDGnVS96", IsManaged = true, IsAutoGenerated = true)]
         [VL.Core.CompilerServices.Name("Oscillator (Generic)")]
-        public Oscillator_Generic_P<LVector2> __p_BWYsvo7VMqhNeOqJVeXT14;
+        public Oscillator_Generic_P<LVector2> __p_BWPifq9QFyoQuNxDGnVS96;
     }
     
     partial class Oscillator__3D_P : IDisposable
@@ -286,7 +286,7 @@ namespace _VL_Animation_.Animation
             bool Cyclic_In4 = Cyclic_In;
             bool Jump_In5 = Jump_In;
             bool Force_New_Func_In6 = Force_New_Func_In;
-            var __pVar__p_Svd4FlFB131NJa3utFegmv = __p_Svd4FlFB131NJa3utFegmv;
+            var __pVar__p_Svd4FlFB131NJa3utFegmv = __p_Svh6KeBZ828LCa7xiHdzew;
             LVector3 Position_Out7;
             LVector3 Velocity_Out8;
             LVector3 Acceleration_Out9;
@@ -330,7 +330,7 @@ namespace _VL_Animation_.Animation
         public Oscillator__3D_P SetClock( VL.Lib.Animation.IClock New_Clock_In)
         {
             VL.Lib.Animation.IClock New_Clock_In2 = New_Clock_In;
-            var @__pVar__p_Svd4FlFB131NJa3utFegmv = __p_Svd4FlFB131NJa3utFegmv;
+            var @__pVar__p_Svd4FlFB131NJa3utFegmv = __p_Svh6KeBZ828LCa7xiHdzew;
             
             
             
@@ -345,11 +345,11 @@ namespace _VL_Animation_.Animation
         {
             // A key missing from values keeps the current inner oscillator, so a partial
             // dictionary changes only the fields it names.
-            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_Svh6KeBZ828LCa7xiHdzew", ref __p_Svd4FlFB131NJa3utFegmv));
+            return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_Svh6KeBZ828LCa7xiHdzew", ref __p_Svh6KeBZ828LCa7xiHdzew));
         }
                 
         internal Oscillator__3D_P __WITH__(
-                   Oscillator_Generic_P<LVector3> __p_Svd4FlFB131NJa3utFegmv)
+                   Oscillator_Generic_P<LVector3> __p_Svh6KeBZ828LCa7xiHdzew)
         {
             Oscillator__3D_P _result = this;
             // In an immutable context this instance is never changed. A changed inner oscillator
@@ -357,18 +357,18 @@ namespace _VL_Animation_.Animation
             // instance so callers can skip work on identity.
             if (__GetContext__().IsImmutable)
             {
-                if (object.Equals(__p_Svd4FlFB131NJa3utFegmv, this.__p_Svd4FlFB131NJa3utFegmv))
+                if (object.Equals(__p_Svh6KeBZ828LCa7xiHdzew, this.__p_Svh6KeBZ828LCa7xiHdzew))
                 {
                     return _result;
                 }
                 _result = new Oscillator__3D_P(this);
-                _result.__p_Svd4FlFB131NJa3utFegmv = __p_Svd4FlFB131NJa3utFegmv;
+                _result.__p_Svh6KeBZ828LCa7xiHdzew = __p_Svh6KeBZ828LCa7xiHdzew;
             }
             else
             {
                 // In a mutable context the field is overwritten in place and the same instance is
                 // returned.
-                this.__p_Svd4FlFB131NJa3utFegmv = __p_Svd4FlFB131NJa3utFegmv;
+                this.__p_Svh6KeBZ828LCa7xiHdzew = __p_Svh6KeBZ828LCa7xiHdzew;
             }
             return _result;
         }
@@ -378,7 +378,7 @@ namespace _VL_Animation_.Animation
             // The only readable key is the inner oscillator's field name, and any other key gives
             // null.
             if (key == "__p_Svh6KeBZ828LCa7xiHdzew")
-                return __p_Svd4FlFB131NJa3utFegmv;
+                return __p_Svh6KeBZ828LCa7xiHdzew;
             return null;
         }
     }
@@ -439,13 +439,13 @@ namespace _VL_Animation_.Animation
             var node_Context = Node_Context; 
             var clock_In = Clock_In as VL.Lib.Animation.IClock;
             
-            Oscillator_Generic_P<LVector3> __p_Svd4FlFB131NJa3utFegmv_local = __p_Svd4FlFB131NJa3utFegmv;
+            Oscillator_Generic_P<LVector3> __p_Svd4FlFB131NJa3utFegmv_local = __p_Svh6KeBZ828LCa7xiHdzew;
             var clock = clock_In;
             
             // The inner oscillator gets a sub-context keyed by the field's persistent id, so its
             // identity stays stable across rebuilds.
             __p_Svd4FlFB131NJa3utFegmv_local = Oscillator_Generic_P<LVector3>.Create<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>(node_Context.CreateSubContext("U2O4IiXgnrTMwv9Zd92a14", "Svh6KeBZ828LCa7xiHdzew"), clock);
-            __p_Svd4FlFB131NJa3utFegmv = __p_Svd4FlFB131NJa3utFegmv_local;
+            __p_Svh6KeBZ828LCa7xiHdzew = __p_Svd4FlFB131NJa3utFegmv_local;
             return this;
         }
         
@@ -456,7 +456,7 @@ namespace _VL_Animation_.Animation
         [return:Pin(IsState = true)]
         public Oscillator__3D_P __CreateDefault__()
         {
-            __p_Svd4FlFB131NJa3utFegmv = Oscillator_Generic_P<LVector3>.CreateDefault<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>();
+            __p_Svh6KeBZ828LCa7xiHdzew = Oscillator_Generic_P<LVector3>.CreateDefault<__AdaptiveImplementations__U2O4IiXgnrTMwv9Zd92a14>();
             return this;
         }
         
@@ -470,7 +470,7 @@ namespace _VL_Animation_.Animation
             {
                 // Disposal of the managed inner oscillator sits in finally, so it runs even if the
                 // try block throws.
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Svd4FlFB131NJa3utFegmv);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Svh6KeBZ828LCa7xiHdzew);
             }
         }
         
@@ -508,7 +508,7 @@ namespace _VL_Animation_.Animation
         {
             // Shallow copy: the new instance shares the same inner oscillator reference until
             // __WITH__ replaces it.
-            __p_Svd4FlFB131NJa3utFegmv = other.__p_Svd4FlFB131NJa3utFegmv;
+            __p_Svh6KeBZ828LCa7xiHdzew = other.__p_Svh6KeBZ828LCa7xiHdzew;
         }
     }
     
@@ -524,6 +524,6 @@ namespace _VL_Animation_.Animation
         /// </summary>
         [Element(DocumentId = "U2O4IiXgnrTMwv9Zd92a14", PersistentId = "Svh6KeBZ828LCa7xiHdzew", IsManaged = true, IsAutoGenerated = true)]
         [VL.Core.CompilerServices.Name("Oscillator (Generic)")]
-        public Oscillator_Generic_P<LVector3> __p_Svd4FlFB131NJa3utFegmv;
+        public Oscillator_Generic_P<LVector3> __p_Svh6KeBZ828LCa7xiHdzew;
     }
 }
