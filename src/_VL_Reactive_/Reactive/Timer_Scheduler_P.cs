@@ -82,18 +82,18 @@ namespace _VL_Reactive_.Reactive
             var Period_1 = Period_In;
             var Scheduler_2 = Scheduler_In;
             var Due_Time_PFF4CcxlHmUPtR7V8VsyRT_Out = Due_Time_In;
-            var __p_PFF4CcxlHmUPtR7V8VsyRT = this.__p_PFF4CcxlHmUPtR7V8VsyRT.Update(Due_Time_PFF4CcxlHmUPtR7V8VsyRT_Out, out var Due_Time_PFF4CcxlHmUPtR7V8VsyRT_Out_Changed, out var Due_Time_PFF4CcxlHmUPtR7V8VsyRT_Out_PinChanged);
+            var __p_PFW2SugfHkSYgX0Z1LikDO = this.__p_PFW2SugfHkSYgX0Z1LikDO.Update(Due_Time_PFF4CcxlHmUPtR7V8VsyRT_Out, out var Due_Time_PFF4CcxlHmUPtR7V8VsyRT_Out_Changed, out var Due_Time_PFF4CcxlHmUPtR7V8VsyRT_Out_PinChanged);
             var Period_1_VAVwIPOFDzNNfaurnKfKeF_Out = Period_In;
             var __p_VAVwIPOFDzNNfaurnKfKeF = this.__p_VAVwIPOFDzNNfaurnKfKeF.Update(Period_1_VAVwIPOFDzNNfaurnKfKeF_Out, out var Period_1_VAVwIPOFDzNNfaurnKfKeF_Out_Changed, out var Period_1_VAVwIPOFDzNNfaurnKfKeF_Out_PinChanged);
             var Scheduler_2_HeUoU7voZXFPJfO5AYlMQQ_Out = Scheduler_In;
-            var __p_HeUoU7voZXFPJfO5AYlMQQ = this.__p_HeUoU7voZXFPJfO5AYlMQQ.Update(Scheduler_2_HeUoU7voZXFPJfO5AYlMQQ_Out, out var Scheduler_2_HeUoU7voZXFPJfO5AYlMQQ_Out_Changed, out var Scheduler_2_HeUoU7voZXFPJfO5AYlMQQ_Out_PinChanged);
+            var __p_HeUcY6llOJHYEsK2QTkVFJ = this.__p_HeUcY6llOJHYEsK2QTkVFJ.Update(Scheduler_2_HeUoU7voZXFPJfO5AYlMQQ_Out, out var Scheduler_2_HeUoU7voZXFPJfO5AYlMQQ_Out_Changed, out var Scheduler_2_HeUoU7voZXFPJfO5AYlMQQ_Out_PinChanged);
             // A change on any of the three inputs counts as a change. For example, false, false,
             // true gives true after the two ORs.
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(Due_Time_PFF4CcxlHmUPtR7V8VsyRT_Out_Changed, Period_1_VAVwIPOFDzNNfaurnKfKeF_Out_Changed, out var __out_for_or_const_GQ0Bvh8uEWFRY7LzoUIc4A);
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(__out_for_or_const_GQ0Bvh8uEWFRY7LzoUIc4A, Scheduler_2_HeUoU7voZXFPJfO5AYlMQQ_Out_Changed, out var __out_for_or_const_GQ0Bvh8uEWFRY7LzoUIc4A2);
             // The lambda and the combined flag go to the factory child together. Changed_Out
             // reports the same flag.
-            var __p_GfurezGAb9aPw3oZfrn3OU = this.__p_GfurezGAb9aPw3oZfrn3OU.Update<IObservable<long>, __AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(() =>
+            var __p_GfthyiKBt1pIi2iUrwq9GM = this.__p_GfthyiKBt1pIi2iUrwq9GM.Update<IObservable<long>, __AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(() =>
             {
                 // The app host is made current for the factory call only when none is current.
                 // Disposing the scope restores the previous state.
@@ -113,22 +113,22 @@ namespace _VL_Reactive_.Reactive
             // unchanged. Callers must keep the returned instance.
             if (__GetContext__().IsImmutable)
             {
-                if (!System.Object.Equals(__p_PFF4CcxlHmUPtR7V8VsyRT, this.__p_PFF4CcxlHmUPtR7V8VsyRT) || !System.Object.Equals(__p_VAVwIPOFDzNNfaurnKfKeF, this.__p_VAVwIPOFDzNNfaurnKfKeF) || !System.Object.Equals(__p_HeUoU7voZXFPJfO5AYlMQQ, this.__p_HeUoU7voZXFPJfO5AYlMQQ) || !System.Object.Equals(__p_GfurezGAb9aPw3oZfrn3OU, this.__p_GfurezGAb9aPw3oZfrn3OU))
+                if (!System.Object.Equals(__p_PFW2SugfHkSYgX0Z1LikDO, this.__p_PFW2SugfHkSYgX0Z1LikDO) || !System.Object.Equals(__p_VAVwIPOFDzNNfaurnKfKeF, this.__p_VAVwIPOFDzNNfaurnKfKeF) || !System.Object.Equals(__p_HeUcY6llOJHYEsK2QTkVFJ, this.__p_HeUcY6llOJHYEsK2QTkVFJ) || !System.Object.Equals(__p_GfthyiKBt1pIi2iUrwq9GM, this.__p_GfthyiKBt1pIi2iUrwq9GM))
                 {
                     __this__ = new Timer_Scheduler_P(this);
-                    __this__.__p_PFF4CcxlHmUPtR7V8VsyRT = __p_PFF4CcxlHmUPtR7V8VsyRT;
+                    __this__.__p_PFW2SugfHkSYgX0Z1LikDO = __p_PFW2SugfHkSYgX0Z1LikDO;
                     __this__.__p_VAVwIPOFDzNNfaurnKfKeF = __p_VAVwIPOFDzNNfaurnKfKeF;
-                    __this__.__p_HeUoU7voZXFPJfO5AYlMQQ = __p_HeUoU7voZXFPJfO5AYlMQQ;
-                    __this__.__p_GfurezGAb9aPw3oZfrn3OU = __p_GfurezGAb9aPw3oZfrn3OU;
+                    __this__.__p_HeUcY6llOJHYEsK2QTkVFJ = __p_HeUcY6llOJHYEsK2QTkVFJ;
+                    __this__.__p_GfthyiKBt1pIi2iUrwq9GM = __p_GfthyiKBt1pIi2iUrwq9GM;
                 }
             }
             else
             {
                 // In a mutable context the children are overwritten in place and this is returned.
-                this.__p_PFF4CcxlHmUPtR7V8VsyRT = __p_PFF4CcxlHmUPtR7V8VsyRT;
+                this.__p_PFW2SugfHkSYgX0Z1LikDO = __p_PFW2SugfHkSYgX0Z1LikDO;
                 this.__p_VAVwIPOFDzNNfaurnKfKeF = __p_VAVwIPOFDzNNfaurnKfKeF;
-                this.__p_HeUoU7voZXFPJfO5AYlMQQ = __p_HeUoU7voZXFPJfO5AYlMQQ;
-                this.__p_GfurezGAb9aPw3oZfrn3OU = __p_GfurezGAb9aPw3oZfrn3OU;
+                this.__p_HeUcY6llOJHYEsK2QTkVFJ = __p_HeUcY6llOJHYEsK2QTkVFJ;
+                this.__p_GfthyiKBt1pIi2iUrwq9GM = __p_GfthyiKBt1pIi2iUrwq9GM;
             }
             return __this__;
         }
@@ -141,20 +141,20 @@ namespace _VL_Reactive_.Reactive
             // overflowing the stack.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var __node_context__1 = Node_Context;
-            var __p_PFF4CcxlHmUPtR7V8VsyRT = this.__p_PFF4CcxlHmUPtR7V8VsyRT;
+            var __p_PFW2SugfHkSYgX0Z1LikDO = this.__p_PFW2SugfHkSYgX0Z1LikDO;
             // Each child gets its own sub-context, keyed by the same persistent id as its field.
-            __p_PFF4CcxlHmUPtR7V8VsyRT = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.Create<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(__node_context__1.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "PFW2SugfHkSYgX0Z1LikDO"), true);
+            __p_PFW2SugfHkSYgX0Z1LikDO = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.Create<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(__node_context__1.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "PFW2SugfHkSYgX0Z1LikDO"), true);
             var __p_VAVwIPOFDzNNfaurnKfKeF = this.__p_VAVwIPOFDzNNfaurnKfKeF;
             __p_VAVwIPOFDzNNfaurnKfKeF = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.Create<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(__node_context__1.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "VAVwIPOFDzNNfaurnKfKeF"), true);
-            var __p_GfurezGAb9aPw3oZfrn3OU = this.__p_GfurezGAb9aPw3oZfrn3OU;
-            __p_GfurezGAb9aPw3oZfrn3OU = ToObservable_Switch_Factory_C<System.Int64>.Create(__node_context__1.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "GfthyiKBt1pIi2iUrwq9GM"));
-            var __p_HeUoU7voZXFPJfO5AYlMQQ = this.__p_HeUoU7voZXFPJfO5AYlMQQ;
-            __p_HeUoU7voZXFPJfO5AYlMQQ = _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler>.Create<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(__node_context__1.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "HeUcY6llOJHYEsK2QTkVFJ"), true);
+            var __p_GfthyiKBt1pIi2iUrwq9GM = this.__p_GfthyiKBt1pIi2iUrwq9GM;
+            __p_GfthyiKBt1pIi2iUrwq9GM = ToObservable_Switch_Factory_C<System.Int64>.Create(__node_context__1.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "GfthyiKBt1pIi2iUrwq9GM"));
+            var __p_HeUcY6llOJHYEsK2QTkVFJ = this.__p_HeUcY6llOJHYEsK2QTkVFJ;
+            __p_HeUcY6llOJHYEsK2QTkVFJ = _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler>.Create<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>(__node_context__1.CreateSubContext("AeLw27X3UZTPbUKzkJqoag", "HeUcY6llOJHYEsK2QTkVFJ"), true);
             var __this__ = this;
-            this.__p_PFF4CcxlHmUPtR7V8VsyRT = __p_PFF4CcxlHmUPtR7V8VsyRT;
+            this.__p_PFW2SugfHkSYgX0Z1LikDO = __p_PFW2SugfHkSYgX0Z1LikDO;
             this.__p_VAVwIPOFDzNNfaurnKfKeF = __p_VAVwIPOFDzNNfaurnKfKeF;
-            this.__p_GfurezGAb9aPw3oZfrn3OU = __p_GfurezGAb9aPw3oZfrn3OU;
-            this.__p_HeUoU7voZXFPJfO5AYlMQQ = __p_HeUoU7voZXFPJfO5AYlMQQ;
+            this.__p_GfthyiKBt1pIi2iUrwq9GM = __p_GfthyiKBt1pIi2iUrwq9GM;
+            this.__p_HeUcY6llOJHYEsK2QTkVFJ = __p_HeUcY6llOJHYEsK2QTkVFJ;
             return __this__;
         }
         
@@ -165,10 +165,10 @@ namespace _VL_Reactive_.Reactive
             var __this__ = this;
             // On the default path the children come from their own CreateDefault, and no node
             // context is involved.
-            __p_PFF4CcxlHmUPtR7V8VsyRT = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.CreateDefault<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
+            __p_PFW2SugfHkSYgX0Z1LikDO = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.CreateDefault<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
             __p_VAVwIPOFDzNNfaurnKfKeF = _CoreLibBasics_.Control.Changed_P<System.TimeSpan>.CreateDefault<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
-            __p_HeUoU7voZXFPJfO5AYlMQQ = _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler>.CreateDefault<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
-            __p_GfurezGAb9aPw3oZfrn3OU = ToObservable_Switch_Factory_C<System.Int64>.CreateDefault();
+            __p_HeUcY6llOJHYEsK2QTkVFJ = _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler>.CreateDefault<__AdaptiveImplementations__AeLw27X3UZTPbUKzkJqoag>();
+            __p_GfthyiKBt1pIi2iUrwq9GM = ToObservable_Switch_Factory_C<System.Int64>.CreateDefault();
             return __this__;
         }
         
@@ -180,10 +180,10 @@ namespace _VL_Reactive_.Reactive
             finally
             {
                 // Children are released in the reverse of their creation order in __Create__.
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_HeUoU7voZXFPJfO5AYlMQQ);
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_GfurezGAb9aPw3oZfrn3OU);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_HeUcY6llOJHYEsK2QTkVFJ);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_GfthyiKBt1pIi2iUrwq9GM);
                 CompilationHelper.ShieldedDisposeForManagedFields(__p_VAVwIPOFDzNNfaurnKfKeF);
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_PFF4CcxlHmUPtR7V8VsyRT);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_PFW2SugfHkSYgX0Z1LikDO);
             }
         }
         
@@ -198,17 +198,17 @@ namespace _VL_Reactive_.Reactive
         }
         
         [Element(DocumentId = "AeLw27X3UZTPbUKzkJqoag", PersistentId = "PFW2SugfHkSYgX0Z1LikDO", IsManaged = true, IsAutoGenerated = true)]
-        public _CoreLibBasics_.Control.Changed_P<System.TimeSpan> __p_PFF4CcxlHmUPtR7V8VsyRT;
+        public _CoreLibBasics_.Control.Changed_P<System.TimeSpan> __p_PFW2SugfHkSYgX0Z1LikDO;
         
         [Element(DocumentId = "AeLw27X3UZTPbUKzkJqoag", PersistentId = "VAVwIPOFDzNNfaurnKfKeF", IsManaged = true, IsAutoGenerated = true)]
         public _CoreLibBasics_.Control.Changed_P<System.TimeSpan> __p_VAVwIPOFDzNNfaurnKfKeF;
         
         [Element(DocumentId = "AeLw27X3UZTPbUKzkJqoag", PersistentId = "HeUcY6llOJHYEsK2QTkVFJ", IsManaged = true, IsAutoGenerated = true)]
-        public _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler> __p_HeUoU7voZXFPJfO5AYlMQQ;
+        public _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler> __p_HeUcY6llOJHYEsK2QTkVFJ;
         
         [Element(DocumentId = "AeLw27X3UZTPbUKzkJqoag", PersistentId = "GfthyiKBt1pIi2iUrwq9GM", IsManaged = true, IsAutoGenerated = true)]
         [Name("ToObservable (Switch Factory)")]
-        public ToObservable_Switch_Factory_C<System.Int64> __p_GfurezGAb9aPw3oZfrn3OU;
+        public ToObservable_Switch_Factory_C<System.Int64> __p_GfthyiKBt1pIi2iUrwq9GM;
 
         public Timer_Scheduler_P()
         {
@@ -224,10 +224,10 @@ namespace _VL_Reactive_.Reactive
         /// </summary>
         public Timer_Scheduler_P(Timer_Scheduler_P other) : base(other)
         {
-            this.__p_PFF4CcxlHmUPtR7V8VsyRT = other.__p_PFF4CcxlHmUPtR7V8VsyRT;
+            this.__p_PFW2SugfHkSYgX0Z1LikDO = other.__p_PFW2SugfHkSYgX0Z1LikDO;
             this.__p_VAVwIPOFDzNNfaurnKfKeF = other.__p_VAVwIPOFDzNNfaurnKfKeF;
-            this.__p_HeUoU7voZXFPJfO5AYlMQQ = other.__p_HeUoU7voZXFPJfO5AYlMQQ;
-            this.__p_GfurezGAb9aPw3oZfrn3OU = other.__p_GfurezGAb9aPw3oZfrn3OU;
+            this.__p_HeUcY6llOJHYEsK2QTkVFJ = other.__p_HeUcY6llOJHYEsK2QTkVFJ;
+            this.__p_GfthyiKBt1pIi2iUrwq9GM = other.__p_GfthyiKBt1pIi2iUrwq9GM;
         }
         
         protected override global::VL.Core.IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values)
@@ -235,32 +235,32 @@ namespace _VL_Reactive_.Reactive
             // Each child is taken from values when its key is present; otherwise the current field
             // is kept. The result then follows the same immutable or mutable rule as Update.
             return __WITH__(
-                CompilationHelper.GetValueOrExisting(values, "__p_PFW2SugfHkSYgX0Z1LikDO", ref __p_PFF4CcxlHmUPtR7V8VsyRT),
+                CompilationHelper.GetValueOrExisting(values, "__p_PFW2SugfHkSYgX0Z1LikDO", ref __p_PFW2SugfHkSYgX0Z1LikDO),
                 CompilationHelper.GetValueOrExisting(values, "__p_VAVwIPOFDzNNfaurnKfKeF", ref __p_VAVwIPOFDzNNfaurnKfKeF),
-                CompilationHelper.GetValueOrExisting(values, "__p_HeUcY6llOJHYEsK2QTkVFJ", ref __p_HeUoU7voZXFPJfO5AYlMQQ),
-                CompilationHelper.GetValueOrExisting(values, "__p_GfthyiKBt1pIi2iUrwq9GM", ref __p_GfurezGAb9aPw3oZfrn3OU));
+                CompilationHelper.GetValueOrExisting(values, "__p_HeUcY6llOJHYEsK2QTkVFJ", ref __p_HeUcY6llOJHYEsK2QTkVFJ),
+                CompilationHelper.GetValueOrExisting(values, "__p_GfthyiKBt1pIi2iUrwq9GM", ref __p_GfthyiKBt1pIi2iUrwq9GM));
         }
         
-        internal Timer_Scheduler_P __WITH__(_CoreLibBasics_.Control.Changed_P<System.TimeSpan> __p_PFF4CcxlHmUPtR7V8VsyRT, _CoreLibBasics_.Control.Changed_P<System.TimeSpan> __p_VAVwIPOFDzNNfaurnKfKeF, _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler> __p_HeUoU7voZXFPJfO5AYlMQQ, ToObservable_Switch_Factory_C<System.Int64> __p_GfurezGAb9aPw3oZfrn3OU)
+        internal Timer_Scheduler_P __WITH__(_CoreLibBasics_.Control.Changed_P<System.TimeSpan> __p_PFW2SugfHkSYgX0Z1LikDO, _CoreLibBasics_.Control.Changed_P<System.TimeSpan> __p_VAVwIPOFDzNNfaurnKfKeF, _CoreLibBasics_.Control.Changed_P<System.Reactive.Concurrency.IScheduler> __p_HeUcY6llOJHYEsK2QTkVFJ, ToObservable_Switch_Factory_C<System.Int64> __p_GfthyiKBt1pIi2iUrwq9GM)
         {
             var __this__ = this;
             if (__GetContext__().IsImmutable)
             {
-                if (!System.Object.Equals(__p_PFF4CcxlHmUPtR7V8VsyRT, this.__p_PFF4CcxlHmUPtR7V8VsyRT) || !System.Object.Equals(__p_VAVwIPOFDzNNfaurnKfKeF, this.__p_VAVwIPOFDzNNfaurnKfKeF) || !System.Object.Equals(__p_HeUoU7voZXFPJfO5AYlMQQ, this.__p_HeUoU7voZXFPJfO5AYlMQQ) || !System.Object.Equals(__p_GfurezGAb9aPw3oZfrn3OU, this.__p_GfurezGAb9aPw3oZfrn3OU))
+                if (!System.Object.Equals(__p_PFW2SugfHkSYgX0Z1LikDO, this.__p_PFW2SugfHkSYgX0Z1LikDO) || !System.Object.Equals(__p_VAVwIPOFDzNNfaurnKfKeF, this.__p_VAVwIPOFDzNNfaurnKfKeF) || !System.Object.Equals(__p_HeUcY6llOJHYEsK2QTkVFJ, this.__p_HeUcY6llOJHYEsK2QTkVFJ) || !System.Object.Equals(__p_GfthyiKBt1pIi2iUrwq9GM, this.__p_GfthyiKBt1pIi2iUrwq9GM))
                 {
                     __this__ = new Timer_Scheduler_P(this);
-                    __this__.__p_PFF4CcxlHmUPtR7V8VsyRT = __p_PFF4CcxlHmUPtR7V8VsyRT;
+                    __this__.__p_PFW2SugfHkSYgX0Z1LikDO = __p_PFW2SugfHkSYgX0Z1LikDO;
                     __this__.__p_VAVwIPOFDzNNfaurnKfKeF = __p_VAVwIPOFDzNNfaurnKfKeF;
-                    __this__.__p_HeUoU7voZXFPJfO5AYlMQQ = __p_HeUoU7voZXFPJfO5AYlMQQ;
-                    __this__.__p_GfurezGAb9aPw3oZfrn3OU = __p_GfurezGAb9aPw3oZfrn3OU;
+                    __this__.__p_HeUcY6llOJHYEsK2QTkVFJ = __p_HeUcY6llOJHYEsK2QTkVFJ;
+                    __this__.__p_GfthyiKBt1pIi2iUrwq9GM = __p_GfthyiKBt1pIi2iUrwq9GM;
                 }
             }
             else
             {
-                this.__p_PFF4CcxlHmUPtR7V8VsyRT = __p_PFF4CcxlHmUPtR7V8VsyRT;
+                this.__p_PFW2SugfHkSYgX0Z1LikDO = __p_PFW2SugfHkSYgX0Z1LikDO;
                 this.__p_VAVwIPOFDzNNfaurnKfKeF = __p_VAVwIPOFDzNNfaurnKfKeF;
-                this.__p_HeUoU7voZXFPJfO5AYlMQQ = __p_HeUoU7voZXFPJfO5AYlMQQ;
-                this.__p_GfurezGAb9aPw3oZfrn3OU = __p_GfurezGAb9aPw3oZfrn3OU;
+                this.__p_HeUcY6llOJHYEsK2QTkVFJ = __p_HeUcY6llOJHYEsK2QTkVFJ;
+                this.__p_GfthyiKBt1pIi2iUrwq9GM = __p_GfthyiKBt1pIi2iUrwq9GM;
             }
             return __this__;
         }
@@ -268,13 +268,13 @@ namespace _VL_Reactive_.Reactive
         protected override object __ReadProperty__(string key)
         {
             if (key == "__p_PFW2SugfHkSYgX0Z1LikDO")
-                return __p_PFF4CcxlHmUPtR7V8VsyRT;
+                return __p_PFW2SugfHkSYgX0Z1LikDO;
             if (key == "__p_VAVwIPOFDzNNfaurnKfKeF")
                 return __p_VAVwIPOFDzNNfaurnKfKeF;
             if (key == "__p_HeUcY6llOJHYEsK2QTkVFJ")
-                return __p_HeUoU7voZXFPJfO5AYlMQQ;
+                return __p_HeUcY6llOJHYEsK2QTkVFJ;
             if (key == "__p_GfthyiKBt1pIi2iUrwq9GM")
-                return __p_GfurezGAb9aPw3oZfrn3OU;
+                return __p_GfthyiKBt1pIi2iUrwq9GM;
             
             // Unknown keys yield null.
             return null;
