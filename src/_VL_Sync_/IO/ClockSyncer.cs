@@ -84,7 +84,7 @@ namespace _VL_Sync_.IO
             #region Body
             string in_addr = Server_Address_In;
             // Access a pin
-            var __local_0 = __p_TOWg8w4pJtKLOWfDSuj4fQ;
+            var __local_0 = __p_TODu0b2tJvAIUHoPKyo1dG;
 
             // Invoke the operation
 
@@ -171,7 +171,7 @@ namespace _VL_Sync_.IO
 
 
             // Access a pin
-            var __local_11 = __p_MOUSNjaQy3wQPARKbsUkRb;
+            var __local_11 = __p_MOQPDebDb3xKJTKUicYmUr;
 
             // Invoke the operation
 
@@ -190,7 +190,7 @@ namespace _VL_Sync_.IO
             var __local_15 = Client_Offset_In;
 
             // Access a pin
-            var __local_17 = __p_TkE5iaJ7CofOsv8dUrQc0Z;
+            var __local_17 = __p_TkA5ysW9SphJiw5oKxWz8H;
 
             // Invoke the operation
 
@@ -213,7 +213,7 @@ namespace _VL_Sync_.IO
             var __local_23 = Port_In;
 
             // Access a pin
-            var __local_24 = __p_Ai5ysCGVeeSNBfvfy0ZUAj;
+            var __local_24 = __p_Ai2odRPJzlMZKuofq9QLPs;
 
             // Invoke the operation
 
@@ -293,17 +293,17 @@ namespace _VL_Sync_.IO
             // the new values.
             if (base.__GetContext__().IsImmutable)
             {
-                if (Equals(Net_IPs_P_Update_Out_1, __p_TOWg8w4pJtKLOWfDSuj4fQ) && Equals(Update_Bool_Config_P_12, __p_MOUSNjaQy3wQPARKbsUkRb) && Equals(Update_String_Int32_Single_Boolean_18, __p_TkE5iaJ7CofOsv8dUrQc0Z) && Equals(Update_String_Int32_String_Int32_Boolean_25, __p_Ai5ysCGVeeSNBfvfy0ZUAj) && Equals(Input_In_Spread_31, __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk) && Equals(Input_In_Spread_35, __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm))
+                if (Equals(Net_IPs_P_Update_Out_1, __p_TODu0b2tJvAIUHoPKyo1dG) && Equals(Update_Bool_Config_P_12, __p_MOQPDebDb3xKJTKUicYmUr) && Equals(Update_String_Int32_Single_Boolean_18, __p_TkA5ysW9SphJiw5oKxWz8H) && Equals(Update_String_Int32_String_Int32_Boolean_25, __p_Ai2odRPJzlMZKuofq9QLPs) && Equals(Input_In_Spread_31, __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk) && Equals(Input_In_Spread_35, __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm))
                 {
                     _Return_2237664_ = _Return_2237664_;
                 }
                 else
                 {
                     _Return_2237664_ = new ClockSyncer_P(this);
-                    _Return_2237664_.__p_TOWg8w4pJtKLOWfDSuj4fQ = Net_IPs_P_Update_Out_1;
-                    _Return_2237664_.__p_MOUSNjaQy3wQPARKbsUkRb = Update_Bool_Config_P_12;
-                    _Return_2237664_.__p_TkE5iaJ7CofOsv8dUrQc0Z = Update_String_Int32_Single_Boolean_18;
-                    _Return_2237664_.__p_Ai5ysCGVeeSNBfvfy0ZUAj = Update_String_Int32_String_Int32_Boolean_25;
+                    _Return_2237664_.__p_TODu0b2tJvAIUHoPKyo1dG = Net_IPs_P_Update_Out_1;
+                    _Return_2237664_.__p_MOQPDebDb3xKJTKUicYmUr = Update_Bool_Config_P_12;
+                    _Return_2237664_.__p_TkA5ysW9SphJiw5oKxWz8H = Update_String_Int32_Single_Boolean_18;
+                    _Return_2237664_.__p_Ai2odRPJzlMZKuofq9QLPs = Update_String_Int32_String_Int32_Boolean_25;
                     _Return_2237664_.__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk = Input_In_Spread_31;
                     _Return_2237664_.__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm = Input_In_Spread_35;
                 }
@@ -312,10 +312,10 @@ namespace _VL_Sync_.IO
             {
                 // In a mutable context the new child states and spreads are stored on this
                 // instance directly.
-                __p_TOWg8w4pJtKLOWfDSuj4fQ = Net_IPs_P_Update_Out_1;
-                __p_MOUSNjaQy3wQPARKbsUkRb = Update_Bool_Config_P_12;
-                __p_TkE5iaJ7CofOsv8dUrQc0Z = Update_String_Int32_Single_Boolean_18;
-                __p_Ai5ysCGVeeSNBfvfy0ZUAj = Update_String_Int32_String_Int32_Boolean_25;
+                __p_TODu0b2tJvAIUHoPKyo1dG = Net_IPs_P_Update_Out_1;
+                __p_MOQPDebDb3xKJTKUicYmUr = Update_Bool_Config_P_12;
+                __p_TkA5ysW9SphJiw5oKxWz8H = Update_String_Int32_Single_Boolean_18;
+                __p_Ai2odRPJzlMZKuofq9QLPs = Update_String_Int32_String_Int32_Boolean_25;
                 __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk = Input_In_Spread_31;
                 __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm = Input_In_Spread_35;
             };
@@ -338,15 +338,15 @@ namespace _VL_Sync_.IO
             NodeContext current = Node_Context;
 
             // Create privates
-            ClockSyncServer_P __p_TkE5iaJ7CofOsv8dUrQc0Z = ClockSyncServer_P.Create(current.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "TkA5ysW9SphJiw5oKxWz8H"));
+            ClockSyncServer_P __p_TkA5ysW9SphJiw5oKxWz8H = ClockSyncServer_P.Create(current.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "TkA5ysW9SphJiw5oKxWz8H"));
 
-            _VL_CoreLib_IO_.IO.Net.IPs_P __p_TOWg8w4pJtKLOWfDSuj4fQ = _VL_CoreLib_IO_.IO.Net.IPs_P.Create(current.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "TODu0b2tJvAIUHoPKyo1dG"));
+            _VL_CoreLib_IO_.IO.Net.IPs_P __p_TODu0b2tJvAIUHoPKyo1dG = _VL_CoreLib_IO_.IO.Net.IPs_P.Create(current.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "TODu0b2tJvAIUHoPKyo1dG"));
 
-            ClockSyncClient_C __p_Ai5ysCGVeeSNBfvfy0ZUAj = ClockSyncClient_C.Create(current.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "Ai2odRPJzlMZKuofq9QLPs"));
+            ClockSyncClient_C __p_Ai2odRPJzlMZKuofq9QLPs = ClockSyncClient_C.Create(current.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "Ai2odRPJzlMZKuofq9QLPs"));
 
             // The loopback warning is created once with warning severity; the text is shown
             // whenever the Update input is true.
-            _PublicAPI_.VL.Session.Warn_P __p_MOUSNjaQy3wQPARKbsUkRb = _PublicAPI_.VL.Session.Warn_P.Create(current.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "MOQPDebDb3xKJTKUicYmUr"), "Does not work with loopback addresses like 127.0.0.1", "", "", __v_EoDFTeSqwE7LR8Nixs15sh, 9999);
+            _PublicAPI_.VL.Session.Warn_P __p_MOQPDebDb3xKJTKUicYmUr = _PublicAPI_.VL.Session.Warn_P.Create(current.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "MOQPDebDb3xKJTKUicYmUr"), "Does not work with loopback addresses like 127.0.0.1", "", "", __v_EoDFTeSqwE7LR8Nixs15sh, 9999);
 
             ClockSyncer_P _Return_328884_ = this;
 
@@ -355,10 +355,10 @@ namespace _VL_Sync_.IO
             __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk = default;
             __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm = default;
 
-            this.__p_TkE5iaJ7CofOsv8dUrQc0Z = __p_TkE5iaJ7CofOsv8dUrQc0Z;
-            this.__p_TOWg8w4pJtKLOWfDSuj4fQ = __p_TOWg8w4pJtKLOWfDSuj4fQ;
-            this.__p_Ai5ysCGVeeSNBfvfy0ZUAj = __p_Ai5ysCGVeeSNBfvfy0ZUAj;
-            this.__p_MOUSNjaQy3wQPARKbsUkRb = __p_MOUSNjaQy3wQPARKbsUkRb;
+            this.__p_TkA5ysW9SphJiw5oKxWz8H = __p_TkA5ysW9SphJiw5oKxWz8H;
+            this.__p_TODu0b2tJvAIUHoPKyo1dG = __p_TODu0b2tJvAIUHoPKyo1dG;
+            this.__p_Ai2odRPJzlMZKuofq9QLPs = __p_Ai2odRPJzlMZKuofq9QLPs;
+            this.__p_MOQPDebDb3xKJTKUicYmUr = __p_MOQPDebDb3xKJTKUicYmUr;
             #endregion Body
 
             #region Return
@@ -381,10 +381,10 @@ namespace _VL_Sync_.IO
             __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk = default;
             __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm = default;
 
-            this.__p_TOWg8w4pJtKLOWfDSuj4fQ = _VL_CoreLib_IO_.IO.Net.IPs_P.CreateDefault();
-            this.__p_MOUSNjaQy3wQPARKbsUkRb = _PublicAPI_.VL.Session.Warn_P.CreateDefault();
-            this.__p_TkE5iaJ7CofOsv8dUrQc0Z = ClockSyncServer_P.CreateDefault();
-            this.__p_Ai5ysCGVeeSNBfvfy0ZUAj = ClockSyncClient_C.CreateDefault();
+            this.__p_TODu0b2tJvAIUHoPKyo1dG = _VL_CoreLib_IO_.IO.Net.IPs_P.CreateDefault();
+            this.__p_MOQPDebDb3xKJTKUicYmUr = _PublicAPI_.VL.Session.Warn_P.CreateDefault();
+            this.__p_TkA5ysW9SphJiw5oKxWz8H = ClockSyncServer_P.CreateDefault();
+            this.__p_Ai2odRPJzlMZKuofq9QLPs = ClockSyncClient_C.CreateDefault();
             #endregion Body
 
             #region Return
@@ -399,10 +399,10 @@ namespace _VL_Sync_.IO
         /// </summary>
         public void Dispose()
         {
-            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_MOUSNjaQy3wQPARKbsUkRb);
-            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Ai5ysCGVeeSNBfvfy0ZUAj);
-            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_TOWg8w4pJtKLOWfDSuj4fQ);
-            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_TkE5iaJ7CofOsv8dUrQc0Z);
+            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_MOQPDebDb3xKJTKUicYmUr);
+            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Ai2odRPJzlMZKuofq9QLPs);
+            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_TODu0b2tJvAIUHoPKyo1dG);
+            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_TkA5ysW9SphJiw5oKxWz8H);
         }
 
         void System.IDisposable.Dispose()
@@ -426,10 +426,10 @@ namespace _VL_Sync_.IO
         /// </summary>
         public ClockSyncer_P(ClockSyncer_P other) : base(other)
         {
-            __p_TOWg8w4pJtKLOWfDSuj4fQ = other.__p_TOWg8w4pJtKLOWfDSuj4fQ;
-            __p_MOUSNjaQy3wQPARKbsUkRb = other.__p_MOUSNjaQy3wQPARKbsUkRb;
-            __p_TkE5iaJ7CofOsv8dUrQc0Z = other.__p_TkE5iaJ7CofOsv8dUrQc0Z;
-            __p_Ai5ysCGVeeSNBfvfy0ZUAj = other.__p_Ai5ysCGVeeSNBfvfy0ZUAj;
+            __p_TODu0b2tJvAIUHoPKyo1dG = other.__p_TODu0b2tJvAIUHoPKyo1dG;
+            __p_MOQPDebDb3xKJTKUicYmUr = other.__p_MOQPDebDb3xKJTKUicYmUr;
+            __p_TkA5ysW9SphJiw5oKxWz8H = other.__p_TkA5ysW9SphJiw5oKxWz8H;
+            __p_Ai2odRPJzlMZKuofq9QLPs = other.__p_Ai2odRPJzlMZKuofq9QLPs;
             __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk = other.__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk;
             __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm = other.__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm;
         }
@@ -437,39 +437,39 @@ namespace _VL_Sync_.IO
         protected override VL.Core.IVLObject __With__(IReadOnlyDictionary<string, object> values)
         {
             return __WITH__(
-                VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_CoreLib_IO_.IO.Net.IPs_P>(values, "__p_TODu0b2tJvAIUHoPKyo1dG", ref __p_TOWg8w4pJtKLOWfDSuj4fQ),
-                VL.AppServices.CompilationHelper.GetValueOrExisting<_PublicAPI_.VL.Session.Warn_P>(values, "__p_MOQPDebDb3xKJTKUicYmUr", ref __p_MOUSNjaQy3wQPARKbsUkRb),
-                VL.AppServices.CompilationHelper.GetValueOrExisting<ClockSyncServer_P>(values, "__p_TkA5ysW9SphJiw5oKxWz8H", ref __p_TkE5iaJ7CofOsv8dUrQc0Z),
-                VL.AppServices.CompilationHelper.GetValueOrExisting<ClockSyncClient_C>(values, "__p_Ai2odRPJzlMZKuofq9QLPs", ref __p_Ai5ysCGVeeSNBfvfy0ZUAj),
+                VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_CoreLib_IO_.IO.Net.IPs_P>(values, "__p_TODu0b2tJvAIUHoPKyo1dG", ref __p_TODu0b2tJvAIUHoPKyo1dG),
+                VL.AppServices.CompilationHelper.GetValueOrExisting<_PublicAPI_.VL.Session.Warn_P>(values, "__p_MOQPDebDb3xKJTKUicYmUr", ref __p_MOQPDebDb3xKJTKUicYmUr),
+                VL.AppServices.CompilationHelper.GetValueOrExisting<ClockSyncServer_P>(values, "__p_TkA5ysW9SphJiw5oKxWz8H", ref __p_TkA5ysW9SphJiw5oKxWz8H),
+                VL.AppServices.CompilationHelper.GetValueOrExisting<ClockSyncClient_C>(values, "__p_Ai2odRPJzlMZKuofq9QLPs", ref __p_Ai2odRPJzlMZKuofq9QLPs),
                 VL.AppServices.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<bool>>(values, "__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk", ref __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk),
                 VL.AppServices.CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<bool>>(values, "__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm", ref __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm));
         }
 
-        internal ClockSyncer_P __WITH__(_VL_CoreLib_IO_.IO.Net.IPs_P __p_TOWg8w4pJtKLOWfDSuj4fQ, _PublicAPI_.VL.Session.Warn_P __p_MOUSNjaQy3wQPARKbsUkRb, ClockSyncServer_P __p_TkE5iaJ7CofOsv8dUrQc0Z, ClockSyncClient_C __p_Ai5ysCGVeeSNBfvfy0ZUAj, VL.Lib.Collections.Spread<bool> __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk, VL.Lib.Collections.Spread<bool> __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm)
+        internal ClockSyncer_P __WITH__(_VL_CoreLib_IO_.IO.Net.IPs_P __p_TODu0b2tJvAIUHoPKyo1dG, _PublicAPI_.VL.Session.Warn_P __p_MOQPDebDb3xKJTKUicYmUr, ClockSyncServer_P __p_TkA5ysW9SphJiw5oKxWz8H, ClockSyncClient_C __p_Ai2odRPJzlMZKuofq9QLPs, VL.Lib.Collections.Spread<bool> __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk, VL.Lib.Collections.Spread<bool> __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm)
         {
             ClockSyncer_P _Return_ = this;
             // Same rule as in Update: unchanged values return this instance in an immutable
             // context, changed values yield a copy, and a mutable context is updated in place.
             if (base.__GetContext__().IsImmutable)
             {
-                if (Equals(__p_TOWg8w4pJtKLOWfDSuj4fQ, this.__p_TOWg8w4pJtKLOWfDSuj4fQ) && Equals(__p_MOUSNjaQy3wQPARKbsUkRb, this.__p_MOUSNjaQy3wQPARKbsUkRb) && Equals(__p_TkE5iaJ7CofOsv8dUrQc0Z, this.__p_TkE5iaJ7CofOsv8dUrQc0Z) && Equals(__p_Ai5ysCGVeeSNBfvfy0ZUAj, this.__p_Ai5ysCGVeeSNBfvfy0ZUAj) && Equals(__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk, this.__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk) && Equals(__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm, this.__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm))
+                if (Equals(__p_TODu0b2tJvAIUHoPKyo1dG, this.__p_TODu0b2tJvAIUHoPKyo1dG) && Equals(__p_MOQPDebDb3xKJTKUicYmUr, this.__p_MOQPDebDb3xKJTKUicYmUr) && Equals(__p_TkA5ysW9SphJiw5oKxWz8H, this.__p_TkA5ysW9SphJiw5oKxWz8H) && Equals(__p_Ai2odRPJzlMZKuofq9QLPs, this.__p_Ai2odRPJzlMZKuofq9QLPs) && Equals(__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk, this.__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk) && Equals(__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm, this.__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm))
                 {
                     return _Return_;
                 }
                 _Return_ = new ClockSyncer_P(this);
-                _Return_.__p_TOWg8w4pJtKLOWfDSuj4fQ = __p_TOWg8w4pJtKLOWfDSuj4fQ;
-                _Return_.__p_MOUSNjaQy3wQPARKbsUkRb = __p_MOUSNjaQy3wQPARKbsUkRb;
-                _Return_.__p_TkE5iaJ7CofOsv8dUrQc0Z = __p_TkE5iaJ7CofOsv8dUrQc0Z;
-                _Return_.__p_Ai5ysCGVeeSNBfvfy0ZUAj = __p_Ai5ysCGVeeSNBfvfy0ZUAj;
+                _Return_.__p_TODu0b2tJvAIUHoPKyo1dG = __p_TODu0b2tJvAIUHoPKyo1dG;
+                _Return_.__p_MOQPDebDb3xKJTKUicYmUr = __p_MOQPDebDb3xKJTKUicYmUr;
+                _Return_.__p_TkA5ysW9SphJiw5oKxWz8H = __p_TkA5ysW9SphJiw5oKxWz8H;
+                _Return_.__p_Ai2odRPJzlMZKuofq9QLPs = __p_Ai2odRPJzlMZKuofq9QLPs;
                 _Return_.__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk = __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk;
                 _Return_.__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm = __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm;
             }
             else
             {
-                this.__p_TOWg8w4pJtKLOWfDSuj4fQ = __p_TOWg8w4pJtKLOWfDSuj4fQ;
-                this.__p_MOUSNjaQy3wQPARKbsUkRb = __p_MOUSNjaQy3wQPARKbsUkRb;
-                this.__p_TkE5iaJ7CofOsv8dUrQc0Z = __p_TkE5iaJ7CofOsv8dUrQc0Z;
-                this.__p_Ai5ysCGVeeSNBfvfy0ZUAj = __p_Ai5ysCGVeeSNBfvfy0ZUAj;
+                this.__p_TODu0b2tJvAIUHoPKyo1dG = __p_TODu0b2tJvAIUHoPKyo1dG;
+                this.__p_MOQPDebDb3xKJTKUicYmUr = __p_MOQPDebDb3xKJTKUicYmUr;
+                this.__p_TkA5ysW9SphJiw5oKxWz8H = __p_TkA5ysW9SphJiw5oKxWz8H;
+                this.__p_Ai2odRPJzlMZKuofq9QLPs = __p_Ai2odRPJzlMZKuofq9QLPs;
                 this.__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk = __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk;
                 this.__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm = __pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm;
             }
@@ -482,13 +482,13 @@ namespace _VL_Sync_.IO
         protected override object __ReadProperty__(string key)
         {
             if (key == "__p_TODu0b2tJvAIUHoPKyo1dG")
-                return __p_TOWg8w4pJtKLOWfDSuj4fQ;
+                return __p_TODu0b2tJvAIUHoPKyo1dG;
             if (key == "__p_MOQPDebDb3xKJTKUicYmUr")
-                return __p_MOUSNjaQy3wQPARKbsUkRb;
+                return __p_MOQPDebDb3xKJTKUicYmUr;
             if (key == "__p_TkA5ysW9SphJiw5oKxWz8H")
-                return __p_TkE5iaJ7CofOsv8dUrQc0Z;
+                return __p_TkA5ysW9SphJiw5oKxWz8H;
             if (key == "__p_Ai2odRPJzlMZKuofq9QLPs")
-                return __p_Ai5ysCGVeeSNBfvfy0ZUAj;
+                return __p_Ai2odRPJzlMZKuofq9QLPs;
             if (key == "__pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk")
                 return __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk;
             if (key == "__pin_group_Input_In_H5dq8AaYORPPG4HJChsdKm")
@@ -501,10 +501,10 @@ namespace _VL_Sync_.IO
         #pragma warning disable 414
         [ThreadStatic]
         private static ClockSyncer_P __instanceBeingConstructed__;
-        [Element(PersistentId = "TODu0b2tJvAIUHoPKyo1dG", DocumentId = "IIXMQwmVKipN4ReHHIGZLy", IsManaged = true, IsAutoGenerated = true)]public _VL_CoreLib_IO_.IO.Net.IPs_P __p_TOWg8w4pJtKLOWfDSuj4fQ;
-        [Element(PersistentId = "MOQPDebDb3xKJTKUicYmUr", DocumentId = "IIXMQwmVKipN4ReHHIGZLy", IsManaged = true, IsAutoGenerated = true)]public _PublicAPI_.VL.Session.Warn_P __p_MOUSNjaQy3wQPARKbsUkRb;
-        [Element(PersistentId = "TkA5ysW9SphJiw5oKxWz8H", DocumentId = "IIXMQwmVKipN4ReHHIGZLy", IsManaged = true, IsAutoGenerated = true)]public ClockSyncServer_P __p_TkE5iaJ7CofOsv8dUrQc0Z;
-        [Element(PersistentId = "Ai2odRPJzlMZKuofq9QLPs", DocumentId = "IIXMQwmVKipN4ReHHIGZLy", IsManaged = true, IsAutoGenerated = true)]public ClockSyncClient_C __p_Ai5ysCGVeeSNBfvfy0ZUAj;
+        [Element(PersistentId = "TODu0b2tJvAIUHoPKyo1dG", DocumentId = "IIXMQwmVKipN4ReHHIGZLy", IsManaged = true, IsAutoGenerated = true)]public _VL_CoreLib_IO_.IO.Net.IPs_P __p_TODu0b2tJvAIUHoPKyo1dG;
+        [Element(PersistentId = "MOQPDebDb3xKJTKUicYmUr", DocumentId = "IIXMQwmVKipN4ReHHIGZLy", IsManaged = true, IsAutoGenerated = true)]public _PublicAPI_.VL.Session.Warn_P __p_MOQPDebDb3xKJTKUicYmUr;
+        [Element(PersistentId = "TkA5ysW9SphJiw5oKxWz8H", DocumentId = "IIXMQwmVKipN4ReHHIGZLy", IsManaged = true, IsAutoGenerated = true)]public ClockSyncServer_P __p_TkA5ysW9SphJiw5oKxWz8H;
+        [Element(PersistentId = "Ai2odRPJzlMZKuofq9QLPs", DocumentId = "IIXMQwmVKipN4ReHHIGZLy", IsManaged = true, IsAutoGenerated = true)]public ClockSyncClient_C __p_Ai2odRPJzlMZKuofq9QLPs;
 
                 [Element(IsAutoGenerated = true)]
                 public VL.Lib.Collections.Spread<bool> __pin_group_Input_In_TBJRA7SXm6YQFdezEmV0bk;

@@ -53,7 +53,7 @@ namespace _VL_Sync_.IO
             __GetContext__();
             // False is passed as the first input to the address lookup on every frame.
             bool addressesInput = false;
-            NetworkAddresses addressesNode = __p_LjqNGDadeB3PUTgQ3Tb8Em.Update(addressesInput, out Spread<string> addresses, out Spread<string> secondaryStrings, out Spread<string> tertiaryStrings, out Spread<NetworkInterfaceType> interfaceTypes, out Spread<bool> states);
+            NetworkAddresses addressesNode = __p_LjpOGUemjJ2IOLyH3Ds2So.Update(addressesInput, out Spread<string> addresses, out Spread<string> secondaryStrings, out Spread<string> tertiaryStrings, out Spread<NetworkInterfaceType> interfaceTypes, out Spread<bool> states);
             // Matching is an exact string comparison against the listed addresses, so a hostname,
             // or an address written differently from the listed form, counts as not local and
             // starts the client.
@@ -63,7 +63,7 @@ namespace _VL_Sync_.IO
             // With Enabled_In false, neither runs.
             bool runClient = !isLocal & Enabled_In;
             bool runServer = isLocal & Enabled_In;
-            ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV server = __p_EuD4IzVz46JOpEEoedXNDP.Update(Server_Address_In, Port_In, runServer, out bool serverSocketOpen, out bool serverOnData);
+            ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV server = __p_EuL0QcUd69TBeFMeddFIOO.Update(Server_Address_In, Port_In, runServer, out bool serverSocketOpen, out bool serverOnData);
             string clientLocalAddress = "0.0.0.0";
             ClockSyncClient_C client = Client.Update(clientLocalAddress, Port_In, Server_Address_In, Port_In, runClient, out bool clientSocketOpen, out bool clientOnData);
             // isLocal picks the slot: false gives 0 (client), true gives 1 (server), so the Add
@@ -99,15 +99,15 @@ namespace _VL_Sync_.IO
                 ClockSyncer_POjVU9GJJVRPDqPMaDR0ER changed;
                 // Spreads built in this frame are compared with the stored ones. Any difference,
                 // such as a status flag flipping, makes a new instance.
-                if (EqualityComparer<NetworkAddresses>.Default.Equals(addressesNode, __p_LjqNGDadeB3PUTgQ3Tb8Em) && EqualityComparer<ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV>.Default.Equals(server, __p_EuD4IzVz46JOpEEoedXNDP) && EqualityComparer<ClockSyncClient_C>.Default.Equals(client, Client) && EqualityComparer<Spread<bool>>.Default.Equals(socketInputs, __pin_group_Input_In_AWWUedIe01vMDFlwauKktD) && EqualityComparer<Spread<bool>>.Default.Equals(dataInputs, __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA))
+                if (EqualityComparer<NetworkAddresses>.Default.Equals(addressesNode, __p_LjpOGUemjJ2IOLyH3Ds2So) && EqualityComparer<ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV>.Default.Equals(server, __p_EuL0QcUd69TBeFMeddFIOO) && EqualityComparer<ClockSyncClient_C>.Default.Equals(client, Client) && EqualityComparer<Spread<bool>>.Default.Equals(socketInputs, __pin_group_Input_In_AWWUedIe01vMDFlwauKktD) && EqualityComparer<Spread<bool>>.Default.Equals(dataInputs, __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA))
                 {
                     changed = result;
                 }
                 else
                 {
                     changed = new ClockSyncer_POjVU9GJJVRPDqPMaDR0ER(this);
-                    changed.__p_LjqNGDadeB3PUTgQ3Tb8Em = addressesNode;
-                    changed.__p_EuD4IzVz46JOpEEoedXNDP = server;
+                    changed.__p_LjpOGUemjJ2IOLyH3Ds2So = addressesNode;
+                    changed.__p_EuL0QcUd69TBeFMeddFIOO = server;
                     changed.Client = client;
                     changed.__pin_group_Input_In_AWWUedIe01vMDFlwauKktD = socketInputs;
                     changed.__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA = dataInputs;
@@ -116,8 +116,8 @@ namespace _VL_Sync_.IO
             }
             else
             {
-                __p_LjqNGDadeB3PUTgQ3Tb8Em = addressesNode;
-                __p_EuD4IzVz46JOpEEoedXNDP = server;
+                __p_LjpOGUemjJ2IOLyH3Ds2So = addressesNode;
+                __p_EuL0QcUd69TBeFMeddFIOO = server;
                 Client = client;
                 __pin_group_Input_In_AWWUedIe01vMDFlwauKktD = socketInputs;
                 __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA = dataInputs;
@@ -141,8 +141,8 @@ namespace _VL_Sync_.IO
             // The pin-group spreads start as null; Update fills them on its first call.
             __pin_group_Input_In_AWWUedIe01vMDFlwauKktD = null;
             __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA = null;
-            __p_EuD4IzVz46JOpEEoedXNDP = x;
-            __p_LjqNGDadeB3PUTgQ3Tb8Em = y;
+            __p_EuL0QcUd69TBeFMeddFIOO = x;
+            __p_LjpOGUemjJ2IOLyH3Ds2So = y;
             Client = z;
             
             return @this;
@@ -157,8 +157,8 @@ namespace _VL_Sync_.IO
             // Same start state as __Create__, but the children are built from default contexts.
             __pin_group_Input_In_AWWUedIe01vMDFlwauKktD = null;
             __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA = null;
-            __p_LjqNGDadeB3PUTgQ3Tb8Em = _VL_CoreLib_IO_.IO.Net.NetworkAddresses.CreateDefault();
-            __p_EuD4IzVz46JOpEEoedXNDP = ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV.CreateDefault();
+            __p_LjpOGUemjJ2IOLyH3Ds2So = _VL_CoreLib_IO_.IO.Net.NetworkAddresses.CreateDefault();
+            __p_EuL0QcUd69TBeFMeddFIOO = ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV.CreateDefault();
             Client = ClockSyncClient_C.CreateDefault();
             return @this;
         }
@@ -175,8 +175,8 @@ namespace _VL_Sync_.IO
             finally
             {
                 // The shielded dispose lets each child be disposed even if an earlier one fails.
-                CompilationHelper.ShieldedDisposeForManagedFields((object)__p_LjqNGDadeB3PUTgQ3Tb8Em);
-                CompilationHelper.ShieldedDisposeForManagedFields((object)__p_EuD4IzVz46JOpEEoedXNDP);
+                CompilationHelper.ShieldedDisposeForManagedFields((object)__p_LjpOGUemjJ2IOLyH3Ds2So);
+                CompilationHelper.ShieldedDisposeForManagedFields((object)__p_EuL0QcUd69TBeFMeddFIOO);
                 CompilationHelper.ShieldedDisposeForManagedFields((object)Client);
             }
         }
@@ -208,8 +208,8 @@ namespace _VL_Sync_.IO
         public ClockSyncer_POjVU9GJJVRPDqPMaDR0ER(ClockSyncer_POjVU9GJJVRPDqPMaDR0ER other)
             : base(other)
         {
-            __p_LjqNGDadeB3PUTgQ3Tb8Em = other.__p_LjqNGDadeB3PUTgQ3Tb8Em;
-            __p_EuD4IzVz46JOpEEoedXNDP = other.__p_EuD4IzVz46JOpEEoedXNDP;
+            __p_LjpOGUemjJ2IOLyH3Ds2So = other.__p_LjpOGUemjJ2IOLyH3Ds2So;
+            __p_EuL0QcUd69TBeFMeddFIOO = other.__p_EuL0QcUd69TBeFMeddFIOO;
             Client = other.Client;
             __pin_group_Input_In_AWWUedIe01vMDFlwauKktD = other.__pin_group_Input_In_AWWUedIe01vMDFlwauKktD;
             __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA = other.__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA;
@@ -221,28 +221,28 @@ namespace _VL_Sync_.IO
         /// </summary>
         protected override IVLObject __With__(IReadOnlyDictionary<string, Object> values)
         {
-            return __WITH__(CompilationHelper.GetValueOrExisting<_VL_CoreLib_IO_.IO.Net.NetworkAddresses>(values, "__p_LjpOGUemjJ2IOLyH3Ds2So", ref __p_LjqNGDadeB3PUTgQ3Tb8Em), CompilationHelper.GetValueOrExisting<ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV>(values, "__p_EuL0QcUd69TBeFMeddFIOO", ref __p_EuD4IzVz46JOpEEoedXNDP), CompilationHelper.GetValueOrExisting<ClockSyncClient_C>(values, "Client", ref Client), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<System.Boolean>>(values, "__pin_group_Input_In_AWWUedIe01vMDFlwauKktD", ref __pin_group_Input_In_AWWUedIe01vMDFlwauKktD), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<System.Boolean>>(values, "__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA", ref __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA));
+            return __WITH__(CompilationHelper.GetValueOrExisting<_VL_CoreLib_IO_.IO.Net.NetworkAddresses>(values, "__p_LjpOGUemjJ2IOLyH3Ds2So", ref __p_LjpOGUemjJ2IOLyH3Ds2So), CompilationHelper.GetValueOrExisting<ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV>(values, "__p_EuL0QcUd69TBeFMeddFIOO", ref __p_EuL0QcUd69TBeFMeddFIOO), CompilationHelper.GetValueOrExisting<ClockSyncClient_C>(values, "Client", ref Client), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<System.Boolean>>(values, "__pin_group_Input_In_AWWUedIe01vMDFlwauKktD", ref __pin_group_Input_In_AWWUedIe01vMDFlwauKktD), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<System.Boolean>>(values, "__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA", ref __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA));
         }
 
         /// <summary>
         /// Returns this unchanged when every field matches, or in a mutable context. Otherwise it
         /// returns a modified copy.
         /// </summary>
-        internal ClockSyncer_POjVU9GJJVRPDqPMaDR0ER __WITH__(_VL_CoreLib_IO_.IO.Net.NetworkAddresses __p_LjqNGDadeB3PUTgQ3Tb8Em, ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV __p_EuD4IzVz46JOpEEoedXNDP, ClockSyncClient_C Client, VL.Lib.Collections.Spread<System.Boolean> __pin_group_Input_In_AWWUedIe01vMDFlwauKktD, VL.Lib.Collections.Spread<System.Boolean> __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA)
+        internal ClockSyncer_POjVU9GJJVRPDqPMaDR0ER __WITH__(_VL_CoreLib_IO_.IO.Net.NetworkAddresses __p_LjpOGUemjJ2IOLyH3Ds2So, ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV __p_EuL0QcUd69TBeFMeddFIOO, ClockSyncClient_C Client, VL.Lib.Collections.Spread<System.Boolean> __pin_group_Input_In_AWWUedIe01vMDFlwauKktD, VL.Lib.Collections.Spread<System.Boolean> __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA)
         {
             var @this = this;
             if (__GetContext__().IsImmutable)
             {
                 ClockSyncer_POjVU9GJJVRPDqPMaDR0ER _20;
-                if (EqualityComparer<NetworkAddresses>.Default.Equals(__p_LjqNGDadeB3PUTgQ3Tb8Em, this.__p_LjqNGDadeB3PUTgQ3Tb8Em) && EqualityComparer<ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV>.Default.Equals(__p_EuD4IzVz46JOpEEoedXNDP, this.__p_EuD4IzVz46JOpEEoedXNDP) && EqualityComparer<ClockSyncClient_C>.Default.Equals(Client, this.Client) && EqualityComparer<Spread<bool>>.Default.Equals(__pin_group_Input_In_AWWUedIe01vMDFlwauKktD, this.__pin_group_Input_In_AWWUedIe01vMDFlwauKktD) && EqualityComparer<Spread<bool>>.Default.Equals(__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA, this.__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA))
+                if (EqualityComparer<NetworkAddresses>.Default.Equals(__p_LjpOGUemjJ2IOLyH3Ds2So, this.__p_LjpOGUemjJ2IOLyH3Ds2So) && EqualityComparer<ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV>.Default.Equals(__p_EuL0QcUd69TBeFMeddFIOO, this.__p_EuL0QcUd69TBeFMeddFIOO) && EqualityComparer<ClockSyncClient_C>.Default.Equals(Client, this.Client) && EqualityComparer<Spread<bool>>.Default.Equals(__pin_group_Input_In_AWWUedIe01vMDFlwauKktD, this.__pin_group_Input_In_AWWUedIe01vMDFlwauKktD) && EqualityComparer<Spread<bool>>.Default.Equals(__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA, this.__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA))
                 {
                     _20 = @this;
                 }
                 else
                 {
                     _20 = new ClockSyncer_POjVU9GJJVRPDqPMaDR0ER(this);
-                    _20.__p_LjqNGDadeB3PUTgQ3Tb8Em = __p_LjqNGDadeB3PUTgQ3Tb8Em;
-                    _20.__p_EuD4IzVz46JOpEEoedXNDP = __p_EuD4IzVz46JOpEEoedXNDP;
+                    _20.__p_LjpOGUemjJ2IOLyH3Ds2So = __p_LjpOGUemjJ2IOLyH3Ds2So;
+                    _20.__p_EuL0QcUd69TBeFMeddFIOO = __p_EuL0QcUd69TBeFMeddFIOO;
                     _20.Client = Client;
                     _20.__pin_group_Input_In_AWWUedIe01vMDFlwauKktD = __pin_group_Input_In_AWWUedIe01vMDFlwauKktD;
                     _20.__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA = __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA;
@@ -251,8 +251,8 @@ namespace _VL_Sync_.IO
             }
             else
             {
-                this.__p_LjqNGDadeB3PUTgQ3Tb8Em = __p_LjqNGDadeB3PUTgQ3Tb8Em;
-                this.__p_EuD4IzVz46JOpEEoedXNDP = __p_EuD4IzVz46JOpEEoedXNDP;
+                this.__p_LjpOGUemjJ2IOLyH3Ds2So = __p_LjpOGUemjJ2IOLyH3Ds2So;
+                this.__p_EuL0QcUd69TBeFMeddFIOO = __p_EuL0QcUd69TBeFMeddFIOO;
                 this.Client = Client;
                 this.__pin_group_Input_In_AWWUedIe01vMDFlwauKktD = __pin_group_Input_In_AWWUedIe01vMDFlwauKktD;
                 this.__pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA = __pin_group_Input_In_TdEeJTMNYPLM5gAiI1xoOA;
@@ -263,10 +263,10 @@ namespace _VL_Sync_.IO
         
         #region fields & properties
         [Element(TracingId = 81020u, DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "LjpOGUemjJ2IOLyH3Ds2So", Name = "IPs", IsManaged = true, IsAutoGenerated = true)]
-        public _VL_CoreLib_IO_.IO.Net.NetworkAddresses __p_LjqNGDadeB3PUTgQ3Tb8Em;
+        public _VL_CoreLib_IO_.IO.Net.NetworkAddresses __p_LjpOGUemjJ2IOLyH3Ds2So;
 
         [Element(TracingId = 81004u, DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "EuL0QcUd69TBeFMeddFIOO", Name = "ClockSyncServer", IsManaged = true, IsAutoGenerated = true)]
-        public ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV __p_EuD4IzVz46JOpEEoedXNDP;
+        public ClockSyncServer_CUiB12ZYuLcLxCmY1NIxUV __p_EuL0QcUd69TBeFMeddFIOO;
 
         [Element(TracingId = 81048u, DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "SCNpKt4GbUVGeNBtyaivn2", Name = "ClockSyncClient", IsManaged = true, IsAutoGenerated = true)]
         public ClockSyncClient_C Client;

@@ -93,11 +93,11 @@ namespace _VL_Sync_.IO.FramePlayer
                 if (if_0_context == null)
                 {
                     if_0_context = new __PIpdZhIWQ8XP1dTBsjkEux();
-                    var newWrapCounter = if_0_context.__p_RK8Yq5191LAPu0dQAPhrYm;
+                    var newWrapCounter = if_0_context.__p_RK2Vt3652YKOa8xYHSdoMw;
                     // The sub-context ids tie this counter to its place in the document. Keep them
                     // distinct from the clamp counter's ids.
                     newWrapCounter = CounterWrap_P.Create(__context__.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "RK2Vt3652YKOa8xYHSdoMw"));
-                    if_0_context.__p_RK8Yq5191LAPu0dQAPhrYm = newWrapCounter;
+                    if_0_context.__p_RK2Vt3652YKOa8xYHSdoMw = newWrapCounter;
                 }
                 ;
                 // The wrap counter's default is raised to at least Minimum, so a reset never lands
@@ -105,7 +105,7 @@ namespace _VL_Sync_.IO.FramePlayer
                 // Default 8 with Minimum 5 stays 8. The non-looping branch passes Default through
                 // unchanged.
                 _CoreLibBasics_.Math.Ranges.Generic._Operations_.Max<int, __AdaptiveImplementations__IIXMQwmVKipN4ReHHIGZLy>(call_Default_In, call_Minimum_In_0, out var wrapDefault);
-                var obj_all_obj = if_0_context.__p_RK8Yq5191LAPu0dQAPhrYm;
+                var obj_all_obj = if_0_context.__p_RK2Vt3652YKOa8xYHSdoMw;
                 // Update runs before the step and reset calls, so this frame's Increment and range
                 // apply to them.
                 obj_all_obj = obj_all_obj.Update(call_Increment_In, wrapDefault, call_Minimum_In, call_Maximum_In);
@@ -129,12 +129,12 @@ namespace _VL_Sync_.IO.FramePlayer
                     __PIpdZhIWQ8XP1dTBsjkEux __new_if__;
                     // All three parts must match for the existing state to be reused. Comparing
                     // only the counter would drop a changed flag.
-                    if (Object.Equals(obj_all_obj, if_0_context.__p_RK8Yq5191LAPu0dQAPhrYm) && wrapFlagA == if_0_context.__slot_ILbJUhcDxORLxgRemcHTKE && wrapFlagB == if_0_context.__slot_AUYe2KmOxR4OpHvIe7FtMK)
+                    if (Object.Equals(obj_all_obj, if_0_context.__p_RK2Vt3652YKOa8xYHSdoMw) && wrapFlagA == if_0_context.__slot_ILbJUhcDxORLxgRemcHTKE && wrapFlagB == if_0_context.__slot_AUYe2KmOxR4OpHvIe7FtMK)
                         __new_if__ = if_0_context;
                     else
                     {
                         __new_if__ = new __PIpdZhIWQ8XP1dTBsjkEux(if_0_context);
-                        __new_if__.__p_RK8Yq5191LAPu0dQAPhrYm = obj_all_obj;
+                        __new_if__.__p_RK2Vt3652YKOa8xYHSdoMw = obj_all_obj;
                         __new_if__.__slot_ILbJUhcDxORLxgRemcHTKE = wrapFlagA;
                         __new_if__.__slot_AUYe2KmOxR4OpHvIe7FtMK = wrapFlagB;
                     }
@@ -142,7 +142,7 @@ namespace _VL_Sync_.IO.FramePlayer
                 }
                 else
                 {
-                    if_0_context.__p_RK8Yq5191LAPu0dQAPhrYm = obj_all_obj;
+                    if_0_context.__p_RK2Vt3652YKOa8xYHSdoMw = obj_all_obj;
                     if_0_context.__slot_ILbJUhcDxORLxgRemcHTKE = wrapFlagA;
                     if_0_context.__slot_AUYe2KmOxR4OpHvIe7FtMK = wrapFlagB;
                 }
@@ -168,9 +168,9 @@ namespace _VL_Sync_.IO.FramePlayer
                 if (if_1_context == null)
                 {
                     if_1_context = new __LUoPRaljUFPNFYJFQIPMSY();
-                    var newClampCounter = if_1_context.__p_V2JmRmYGGFvOiyS0ybqoXO;
+                    var newClampCounter = if_1_context.__p_V2PwXeKRDLdYmnT5hgjkSG;
                     newClampCounter = CounterClamp_P.Create(__context__.CreateSubContext("IIXMQwmVKipN4ReHHIGZLy", "V2PwXeKRDLdYmnT5hgjkSG"));
-                    if_1_context.__p_V2JmRmYGGFvOiyS0ybqoXO = newClampCounter;
+                    if_1_context.__p_V2PwXeKRDLdYmnT5hgjkSG = newClampCounter;
                 }
                 ;
                 // The lower bound here is a static slot shared by every instance, not the Minimum
@@ -179,7 +179,7 @@ namespace _VL_Sync_.IO.FramePlayer
                 // With int.MaxValue as the upper bound, the non-looping count has no practical
                 // upper limit.
                 _CoreLibBasics_.Primitive.Integer32._Operations_.MaxValue(out var clampMaximum);
-                var obj_all_obj = if_1_context.__p_V2JmRmYGGFvOiyS0ybqoXO;
+                var obj_all_obj = if_1_context.__p_V2PwXeKRDLdYmnT5hgjkSG;
                 obj_all_obj = obj_all_obj.Update(call_Increment_In_0, call_Default_In_0, clampMinimum, clampMaximum);
                 if (call_Up_In_0)
                     obj_all_obj = obj_all_obj.Up();
@@ -194,12 +194,12 @@ namespace _VL_Sync_.IO.FramePlayer
                 if (__context__.IsImmutable)
                 {
                     __LUoPRaljUFPNFYJFQIPMSY __new_if__;
-                    if (Object.Equals(obj_all_obj, if_1_context.__p_V2JmRmYGGFvOiyS0ybqoXO) && clampFlagA == if_1_context.__slot_L3ExS3JnsyBP5ZCjuvfugf && clampFlagB == if_1_context.__slot_TgAJAnTDXqGMvlhvkZgbAJ)
+                    if (Object.Equals(obj_all_obj, if_1_context.__p_V2PwXeKRDLdYmnT5hgjkSG) && clampFlagA == if_1_context.__slot_L3ExS3JnsyBP5ZCjuvfugf && clampFlagB == if_1_context.__slot_TgAJAnTDXqGMvlhvkZgbAJ)
                         __new_if__ = if_1_context;
                     else
                     {
                         __new_if__ = new __LUoPRaljUFPNFYJFQIPMSY(if_1_context);
-                        __new_if__.__p_V2JmRmYGGFvOiyS0ybqoXO = obj_all_obj;
+                        __new_if__.__p_V2PwXeKRDLdYmnT5hgjkSG = obj_all_obj;
                         __new_if__.__slot_L3ExS3JnsyBP5ZCjuvfugf = clampFlagA;
                         __new_if__.__slot_TgAJAnTDXqGMvlhvkZgbAJ = clampFlagB;
                     }
@@ -207,7 +207,7 @@ namespace _VL_Sync_.IO.FramePlayer
                 }
                 else
                 {
-                    if_1_context.__p_V2JmRmYGGFvOiyS0ybqoXO = obj_all_obj;
+                    if_1_context.__p_V2PwXeKRDLdYmnT5hgjkSG = obj_all_obj;
                     if_1_context.__slot_L3ExS3JnsyBP5ZCjuvfugf = clampFlagA;
                     if_1_context.__slot_TgAJAnTDXqGMvlhvkZgbAJ = clampFlagB;
                 }
@@ -294,7 +294,7 @@ namespace _VL_Sync_.IO.FramePlayer
         sealed class __PIpdZhIWQ8XP1dTBsjkEux : IDisposable
         {
             [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "RK2Vt3652YKOa8xYHSdoMw", IsManaged = true, IsAutoGenerated = true)]
-            public CounterWrap_P __p_RK8Yq5191LAPu0dQAPhrYm;
+            public CounterWrap_P __p_RK2Vt3652YKOa8xYHSdoMw;
             [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "ILbJUhcDxORLxgRemcHTKE", IsAutoGenerated = true)]
             public bool __slot_ILbJUhcDxORLxgRemcHTKE;
             [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "AUYe2KmOxR4OpHvIe7FtMK", IsAutoGenerated = true)]
@@ -310,14 +310,14 @@ namespace _VL_Sync_.IO.FramePlayer
             /// </summary>
             public __PIpdZhIWQ8XP1dTBsjkEux(__PIpdZhIWQ8XP1dTBsjkEux other)
             {
-                __p_RK8Yq5191LAPu0dQAPhrYm = other.__p_RK8Yq5191LAPu0dQAPhrYm;
+                __p_RK2Vt3652YKOa8xYHSdoMw = other.__p_RK2Vt3652YKOa8xYHSdoMw;
                 __slot_ILbJUhcDxORLxgRemcHTKE = other.__slot_ILbJUhcDxORLxgRemcHTKE;
                 __slot_AUYe2KmOxR4OpHvIe7FtMK = other.__slot_AUYe2KmOxR4OpHvIe7FtMK;
             }
             
             void IDisposable.Dispose()
             {
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_RK8Yq5191LAPu0dQAPhrYm);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_RK2Vt3652YKOa8xYHSdoMw);
             }
         }
         
@@ -325,7 +325,7 @@ namespace _VL_Sync_.IO.FramePlayer
         sealed class __LUoPRaljUFPNFYJFQIPMSY : IDisposable
         {
             [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "V2PwXeKRDLdYmnT5hgjkSG", IsManaged = true, IsAutoGenerated = true)]
-            public CounterClamp_P __p_V2JmRmYGGFvOiyS0ybqoXO;
+            public CounterClamp_P __p_V2PwXeKRDLdYmnT5hgjkSG;
             [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "L3ExS3JnsyBP5ZCjuvfugf", IsAutoGenerated = true)]
             public bool __slot_L3ExS3JnsyBP5ZCjuvfugf;
             [Element(DocumentId = "IIXMQwmVKipN4ReHHIGZLy", PersistentId = "TgAJAnTDXqGMvlhvkZgbAJ", IsAutoGenerated = true)]
@@ -337,14 +337,14 @@ namespace _VL_Sync_.IO.FramePlayer
             
             public __LUoPRaljUFPNFYJFQIPMSY(__LUoPRaljUFPNFYJFQIPMSY other)
             {
-                __p_V2JmRmYGGFvOiyS0ybqoXO = other.__p_V2JmRmYGGFvOiyS0ybqoXO;
+                __p_V2PwXeKRDLdYmnT5hgjkSG = other.__p_V2PwXeKRDLdYmnT5hgjkSG;
                 __slot_L3ExS3JnsyBP5ZCjuvfugf = other.__slot_L3ExS3JnsyBP5ZCjuvfugf;
                 __slot_TgAJAnTDXqGMvlhvkZgbAJ = other.__slot_TgAJAnTDXqGMvlhvkZgbAJ;
             }
             
             void IDisposable.Dispose()
             {
-                CompilationHelper.ShieldedDisposeForManagedFields(__p_V2JmRmYGGFvOiyS0ybqoXO);
+                CompilationHelper.ShieldedDisposeForManagedFields(__p_V2PwXeKRDLdYmnT5hgjkSG);
             }
         }
         
