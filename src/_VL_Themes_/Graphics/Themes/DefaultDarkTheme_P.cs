@@ -88,7 +88,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
         var Notification = __slot_UgSjSuTyoodOUAlpzaxH6V;
         var Success = __slot_SA2R9qctwLMMKmr7hu1fkA;
         var Info = __slot_K7c5LuL2aBiQDVi0xBTQkC;
-        var _Output_ = __p_EWmN32mAaEKLXraTtHuoFf;
+        var _Output_ = __p_EWbU49fNsGQXOdcXqAqwKl;
             // Replaces whatever the field held before with a new theme bound to a sub context of
             // this node, and later steps build on that new object.
             _Output_ = global::_VL_Themes_.Graphics.Themes.ColorTheme_R.Create(_context.CreateSubContext("SqLtahJHItENGvGvtrMCN8", "EWbU49fNsGQXOdcXqAqwKl"));
@@ -138,9 +138,9 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
 
         var _result_ = this;
         // Both fields end up holding the same theme object. Dispose releases only
-        // __p_EWmN32mAaEKLXraTtHuoFf, the field marked IsManaged, while Split reads
+        // __p_EWbU49fNsGQXOdcXqAqwKl, the field marked IsManaged, while Split reads
         // __slot_QLfAtL1DQQOObFifd31wun.
-        __p_EWmN32mAaEKLXraTtHuoFf = _Output_;
+        __p_EWbU49fNsGQXOdcXqAqwKl = _Output_;
         __slot_QLfAtL1DQQOObFifd31wun = _Output_;
         return _result_;
     }
@@ -156,7 +156,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
         // Each call to ColorTheme_R.CreateDefault fills one field, so the two fields get separate
         // objects here, unlike after __Create__, where both hold the same object.
         __slot_QLfAtL1DQQOObFifd31wun = global::_VL_Themes_.Graphics.Themes.ColorTheme_R.CreateDefault();
-        __p_EWmN32mAaEKLXraTtHuoFf = global::_VL_Themes_.Graphics.Themes.ColorTheme_R.CreateDefault();
+        __p_EWbU49fNsGQXOdcXqAqwKl = global::_VL_Themes_.Graphics.Themes.ColorTheme_R.CreateDefault();
         return _result_;
     }
     
@@ -219,13 +219,13 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
     {
         return __WITH__(
         global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__slot_QLfAtL1DQQOObFifd31wun", ref this.__slot_QLfAtL1DQQOObFifd31wun),
-        global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_EWbU49fNsGQXOdcXqAqwKl", ref this.__p_EWmN32mAaEKLXraTtHuoFf));
+        global::VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_EWbU49fNsGQXOdcXqAqwKl", ref this.__p_EWbU49fNsGQXOdcXqAqwKl));
     }
     
     /// <summary>
     /// Returns a patched version of this instance with new field values.
     /// </summary>
-    internal global::_VL_Themes_.Graphics.Themes.DefaultDarkTheme_P __WITH__(global::_VL_Themes_.Graphics.Themes.ColorTheme_R __slot_QLfAtL1DQQOObFifd31wun, global::_VL_Themes_.Graphics.Themes.ColorTheme_R __p_EWmN32mAaEKLXraTtHuoFf)
+    internal global::_VL_Themes_.Graphics.Themes.DefaultDarkTheme_P __WITH__(global::_VL_Themes_.Graphics.Themes.ColorTheme_R __slot_QLfAtL1DQQOObFifd31wun, global::_VL_Themes_.Graphics.Themes.ColorTheme_R __p_EWbU49fNsGQXOdcXqAqwKl)
     {
         var _this = this;
         // In an immutable context the instance is never changed in place. A changed value produces
@@ -236,7 +236,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
             // object.Equals compares the theme objects, so passing the current values back costs
             // no allocation.
             if (object.Equals(__slot_QLfAtL1DQQOObFifd31wun, this.__slot_QLfAtL1DQQOObFifd31wun)
-                && object.Equals(__p_EWmN32mAaEKLXraTtHuoFf, this.__p_EWmN32mAaEKLXraTtHuoFf))
+                && object.Equals(__p_EWbU49fNsGQXOdcXqAqwKl, this.__p_EWbU49fNsGQXOdcXqAqwKl))
             {
                 _patched = _this;
             }
@@ -246,7 +246,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
                 // after it then overwrite them with the new values.
                 _patched = new DefaultDarkTheme_P(this);
                 _patched.__slot_QLfAtL1DQQOObFifd31wun = __slot_QLfAtL1DQQOObFifd31wun;
-                _patched.__p_EWmN32mAaEKLXraTtHuoFf = __p_EWmN32mAaEKLXraTtHuoFf;
+                _patched.__p_EWbU49fNsGQXOdcXqAqwKl = __p_EWbU49fNsGQXOdcXqAqwKl;
             }
             
             return _patched;
@@ -256,7 +256,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
             // In a mutable context both fields are written in place and this same instance is
             // returned.
             this.__slot_QLfAtL1DQQOObFifd31wun = __slot_QLfAtL1DQQOObFifd31wun;
-            this.__p_EWmN32mAaEKLXraTtHuoFf = __p_EWmN32mAaEKLXraTtHuoFf;
+            this.__p_EWbU49fNsGQXOdcXqAqwKl = __p_EWbU49fNsGQXOdcXqAqwKl;
         }
         
         return _this;
@@ -268,7 +268,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
         if (key == nameof(__slot_QLfAtL1DQQOObFifd31wun))
             return __slot_QLfAtL1DQQOObFifd31wun;
         if (key == "__p_EWbU49fNsGQXOdcXqAqwKl")
-            return __p_EWmN32mAaEKLXraTtHuoFf;
+            return __p_EWbU49fNsGQXOdcXqAqwKl;
         
         // Keys other than the two field names give null.
         return default(object);
@@ -296,7 +296,7 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
     public void Dispose()
     {
         // Only the managed field is disposed, because the slot field may hold the same object.
-        global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(this.__p_EWmN32mAaEKLXraTtHuoFf);
+        global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(this.__p_EWbU49fNsGQXOdcXqAqwKl);
     }
     
     void System.IDisposable.Dispose()
@@ -320,13 +320,13 @@ public sealed class DefaultDarkTheme_P : VL.Core.PatchedObject<global::_VL_Theme
     {
         // A shallow copy: the new instance shares both theme objects with other.
         __slot_QLfAtL1DQQOObFifd31wun = other.__slot_QLfAtL1DQQOObFifd31wun;
-        __p_EWmN32mAaEKLXraTtHuoFf = other.__p_EWmN32mAaEKLXraTtHuoFf;
+        __p_EWbU49fNsGQXOdcXqAqwKl = other.__p_EWbU49fNsGQXOdcXqAqwKl;
     }
     
     #region fields & properties
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "SqLtahJHItENGvGvtrMCN8", PersistentId = "QLfAtL1DQQOObFifd31wun", IsAutoGenerated = true)]
     public global::_VL_Themes_.Graphics.Themes.ColorTheme_R __slot_QLfAtL1DQQOObFifd31wun;
     
-    [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "SqLtahJHItENGvGvtrMCN8", PersistentId = "EWbU49fNsGQXOdcXqAqwKl", IsManaged = true, IsAutoGenerated = true)]   public global::_VL_Themes_.Graphics.Themes.ColorTheme_R __p_EWmN32mAaEKLXraTtHuoFf;
+    [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "SqLtahJHItENGvGvtrMCN8", PersistentId = "EWbU49fNsGQXOdcXqAqwKl", IsManaged = true, IsAutoGenerated = true)]   public global::_VL_Themes_.Graphics.Themes.ColorTheme_R __p_EWbU49fNsGQXOdcXqAqwKl;
     #endregion fields & properties
 }
