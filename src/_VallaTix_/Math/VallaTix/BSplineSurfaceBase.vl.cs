@@ -92,19 +92,19 @@ namespace _VallaTix_.Math.VallaTix
                 if (restorable is null)
                 {
                     restorable = new __FlUAp8jP4o5Pxf07CNnQTE() { __slot_TkZePYCzfKWPArXQgPUAGB = _VallaTix_.Math.Curves.BSpline_C<System.Single>.CreateDefault() };
-                    var __p_Ewcte6UUGsjPmj0XIDcKuc = restorable.__p_Ewcte6UUGsjPmj0XIDcKuc;
-                    __p_Ewcte6UUGsjPmj0XIDcKuc = _VallaTix_.Math.Curves.BSpline_C<System.Single>.Create(context.CreateSubContext("MaDxqKNuJY7PUY24zBBmLL", "Ewrlm2XPPnxZuj2NMHzGsu"));
-                    restorable.__p_Ewcte6UUGsjPmj0XIDcKuc = __p_Ewcte6UUGsjPmj0XIDcKuc;
-                    var __p_QB9CmwramqlLgsUyD0GBle = restorable.__p_QB9CmwramqlLgsUyD0GBle;
-                    __p_QB9CmwramqlLgsUyD0GBle = _VL_Collections_.Collections.Spread.LinearSpread_P.Create(context.CreateSubContext("MaDxqKNuJY7PUY24zBBmLL", "QB7ZtrdqyuzVoqOdD8UJoz"));
-                    restorable.__p_QB9CmwramqlLgsUyD0GBle = __p_QB9CmwramqlLgsUyD0GBle;
+                    var __p_Ewrlm2XPPnxZuj2NMHzGsu = restorable.__p_Ewrlm2XPPnxZuj2NMHzGsu;
+                    __p_Ewrlm2XPPnxZuj2NMHzGsu = _VallaTix_.Math.Curves.BSpline_C<System.Single>.Create(context.CreateSubContext("MaDxqKNuJY7PUY24zBBmLL", "Ewrlm2XPPnxZuj2NMHzGsu"));
+                    restorable.__p_Ewrlm2XPPnxZuj2NMHzGsu = __p_Ewrlm2XPPnxZuj2NMHzGsu;
+                    var __p_QB7ZtrdqyuzVoqOdD8UJoz = restorable.__p_QB7ZtrdqyuzVoqOdD8UJoz;
+                    __p_QB7ZtrdqyuzVoqOdD8UJoz = _VL_Collections_.Collections.Spread.LinearSpread_P.Create(context.CreateSubContext("MaDxqKNuJY7PUY24zBBmLL", "QB7ZtrdqyuzVoqOdD8UJoz"));
+                    restorable.__p_QB7ZtrdqyuzVoqOdD8UJoz = __p_QB7ZtrdqyuzVoqOdD8UJoz;
                 }
-                var __p_QB9CmwramqlLgsUyD0GBle_1 = restorable.__p_QB9CmwramqlLgsUyD0GBle;
+                var __p_QB9CmwramqlLgsUyD0GBle_1 = restorable.__p_QB7ZtrdqyuzVoqOdD8UJoz;
                 // Produces ControlPointsX evenly spaced values that serve as the curve's control
                 // points. From them the basis table takes the number of control points it is built
                 // on.
                 __p_QB9CmwramqlLgsUyD0GBle_1 = __p_QB9CmwramqlLgsUyD0GBle_1.Update(0F, 1F, VL.Lib.Collections.Spread.SpreadGenerators.LinearSpreadAlignment.Centered, 0F, ControlPointsX, out var Spread);
-                var __p_Ewcte6UUGsjPmj0XIDcKuc_1 = restorable.__p_Ewcte6UUGsjPmj0XIDcKuc;
+                var __p_Ewcte6UUGsjPmj0XIDcKuc_1 = restorable.__p_Ewrlm2XPPnxZuj2NMHzGsu;
                 // Control points are set before the degree. Each setter returns the curve instance
                 // that the next call works on, so the chain must be carried forward, not read back
                 // from the restorable state.
@@ -121,23 +121,23 @@ namespace _VallaTix_.Math.VallaTix
                 if (__GetContext__().IsImmutable)
                 {
                     var withChanges = restorable;
-                    if (object.Equals(__p_QB9CmwramqlLgsUyD0GBle_1, restorable.__p_QB9CmwramqlLgsUyD0GBle) && object.Equals(__p_Ewcte6UUGsjPmj0XIDcKuc_1, restorable.__p_Ewcte6UUGsjPmj0XIDcKuc) && object.Equals(BSpline_C, restorable.__slot_TkZePYCzfKWPArXQgPUAGB))
+                    if (object.Equals(__p_QB9CmwramqlLgsUyD0GBle_1, restorable.__p_QB7ZtrdqyuzVoqOdD8UJoz) && object.Equals(__p_Ewcte6UUGsjPmj0XIDcKuc_1, restorable.__p_Ewrlm2XPPnxZuj2NMHzGsu) && object.Equals(BSpline_C, restorable.__slot_TkZePYCzfKWPArXQgPUAGB))
                     {
                         withChanges = restorable;
                     }
                     else
                     {
                         withChanges = new __FlUAp8jP4o5Pxf07CNnQTE(restorable);
-                        withChanges.__p_QB9CmwramqlLgsUyD0GBle = __p_QB9CmwramqlLgsUyD0GBle_1;
-                        withChanges.__p_Ewcte6UUGsjPmj0XIDcKuc = __p_Ewcte6UUGsjPmj0XIDcKuc_1;
+                        withChanges.__p_QB7ZtrdqyuzVoqOdD8UJoz = __p_QB9CmwramqlLgsUyD0GBle_1;
+                        withChanges.__p_Ewrlm2XPPnxZuj2NMHzGsu = __p_Ewcte6UUGsjPmj0XIDcKuc_1;
                         withChanges.__slot_TkZePYCzfKWPArXQgPUAGB = BSpline_C;
                     }
                     restorable = withChanges;
                 }
                 else
                 {
-                    restorable.__p_QB9CmwramqlLgsUyD0GBle = __p_QB9CmwramqlLgsUyD0GBle_1;
-                    restorable.__p_Ewcte6UUGsjPmj0XIDcKuc = __p_Ewcte6UUGsjPmj0XIDcKuc_1;
+                    restorable.__p_QB7ZtrdqyuzVoqOdD8UJoz = __p_QB9CmwramqlLgsUyD0GBle_1;
+                    restorable.__p_Ewrlm2XPPnxZuj2NMHzGsu = __p_Ewcte6UUGsjPmj0XIDcKuc_1;
                     restorable.__slot_TkZePYCzfKWPArXQgPUAGB = BSpline_C;
                 }
                 outputs = System.ValueTuple.Create(Base);
@@ -169,16 +169,16 @@ namespace _VallaTix_.Math.VallaTix
                 if (restorable_1 is null)
                 {
                     restorable_1 = new __Bq6mgpt0CI4M2t5MJyhNMY() { __slot_T7jgBwr32A8MfAERkF9R5G = _VallaTix_.Math.Curves.BSpline_C<System.Single>.CreateDefault() };
-                    var __p_VLMWm0wH8XCMg1t34TAVVm = restorable_1.__p_VLMWm0wH8XCMg1t34TAVVm;
-                    __p_VLMWm0wH8XCMg1t34TAVVm = _VallaTix_.Math.Curves.BSpline_C<System.Single>.Create(context.CreateSubContext("MaDxqKNuJY7PUY24zBBmLL", "VLHSl3dW4QSBn1k25EETQr"));
-                    restorable_1.__p_VLMWm0wH8XCMg1t34TAVVm = __p_VLMWm0wH8XCMg1t34TAVVm;
-                    var __p_RC1aykWbAb4OZvVBEOboCa = restorable_1.__p_RC1aykWbAb4OZvVBEOboCa;
-                    __p_RC1aykWbAb4OZvVBEOboCa = _VL_Collections_.Collections.Spread.LinearSpread_P.Create(context.CreateSubContext("MaDxqKNuJY7PUY24zBBmLL", "RC6pbeGnVq6PToGKCQmiXv"));
-                    restorable_1.__p_RC1aykWbAb4OZvVBEOboCa = __p_RC1aykWbAb4OZvVBEOboCa;
+                    var __p_VLHSl3dW4QSBn1k25EETQr = restorable_1.__p_VLHSl3dW4QSBn1k25EETQr;
+                    __p_VLHSl3dW4QSBn1k25EETQr = _VallaTix_.Math.Curves.BSpline_C<System.Single>.Create(context.CreateSubContext("MaDxqKNuJY7PUY24zBBmLL", "VLHSl3dW4QSBn1k25EETQr"));
+                    restorable_1.__p_VLHSl3dW4QSBn1k25EETQr = __p_VLHSl3dW4QSBn1k25EETQr;
+                    var __p_RC6pbeGnVq6PToGKCQmiXv = restorable_1.__p_RC6pbeGnVq6PToGKCQmiXv;
+                    __p_RC6pbeGnVq6PToGKCQmiXv = _VL_Collections_.Collections.Spread.LinearSpread_P.Create(context.CreateSubContext("MaDxqKNuJY7PUY24zBBmLL", "RC6pbeGnVq6PToGKCQmiXv"));
+                    restorable_1.__p_RC6pbeGnVq6PToGKCQmiXv = __p_RC6pbeGnVq6PToGKCQmiXv;
                 }
-                var __p_RC1aykWbAb4OZvVBEOboCa_1 = restorable_1.__p_RC1aykWbAb4OZvVBEOboCa;
+                var __p_RC1aykWbAb4OZvVBEOboCa_1 = restorable_1.__p_RC6pbeGnVq6PToGKCQmiXv;
                 __p_RC1aykWbAb4OZvVBEOboCa_1 = __p_RC1aykWbAb4OZvVBEOboCa_1.Update(0F, 1F, VL.Lib.Collections.Spread.SpreadGenerators.LinearSpreadAlignment.Centered, 0F, ControlPointsY, out var Spread_1);
-                var __p_VLMWm0wH8XCMg1t34TAVVm_1 = restorable_1.__p_VLMWm0wH8XCMg1t34TAVVm;
+                var __p_VLMWm0wH8XCMg1t34TAVVm_1 = restorable_1.__p_VLHSl3dW4QSBn1k25EETQr;
                 __p_VLMWm0wH8XCMg1t34TAVVm_1 = __p_VLMWm0wH8XCMg1t34TAVVm_1.SetControlPoints(Spread_1);
                 __p_VLMWm0wH8XCMg1t34TAVVm_1 = __p_VLMWm0wH8XCMg1t34TAVVm_1.SetDegree(DegreeY);
                 var BSpline_C_1 = __p_VLMWm0wH8XCMg1t34TAVVm_1;
@@ -186,23 +186,23 @@ namespace _VallaTix_.Math.VallaTix
                 if (__GetContext__().IsImmutable)
                 {
                     var withChanges_1 = restorable_1;
-                    if (object.Equals(__p_RC1aykWbAb4OZvVBEOboCa_1, restorable_1.__p_RC1aykWbAb4OZvVBEOboCa) && object.Equals(__p_VLMWm0wH8XCMg1t34TAVVm_1, restorable_1.__p_VLMWm0wH8XCMg1t34TAVVm) && object.Equals(BSpline_C_1, restorable_1.__slot_T7jgBwr32A8MfAERkF9R5G))
+                    if (object.Equals(__p_RC1aykWbAb4OZvVBEOboCa_1, restorable_1.__p_RC6pbeGnVq6PToGKCQmiXv) && object.Equals(__p_VLMWm0wH8XCMg1t34TAVVm_1, restorable_1.__p_VLHSl3dW4QSBn1k25EETQr) && object.Equals(BSpline_C_1, restorable_1.__slot_T7jgBwr32A8MfAERkF9R5G))
                     {
                         withChanges_1 = restorable_1;
                     }
                     else
                     {
                         withChanges_1 = new __Bq6mgpt0CI4M2t5MJyhNMY(restorable_1);
-                        withChanges_1.__p_RC1aykWbAb4OZvVBEOboCa = __p_RC1aykWbAb4OZvVBEOboCa_1;
-                        withChanges_1.__p_VLMWm0wH8XCMg1t34TAVVm = __p_VLMWm0wH8XCMg1t34TAVVm_1;
+                        withChanges_1.__p_RC6pbeGnVq6PToGKCQmiXv = __p_RC1aykWbAb4OZvVBEOboCa_1;
+                        withChanges_1.__p_VLHSl3dW4QSBn1k25EETQr = __p_VLMWm0wH8XCMg1t34TAVVm_1;
                         withChanges_1.__slot_T7jgBwr32A8MfAERkF9R5G = BSpline_C_1;
                     }
                     restorable_1 = withChanges_1;
                 }
                 else
                 {
-                    restorable_1.__p_RC1aykWbAb4OZvVBEOboCa = __p_RC1aykWbAb4OZvVBEOboCa_1;
-                    restorable_1.__p_VLMWm0wH8XCMg1t34TAVVm = __p_VLMWm0wH8XCMg1t34TAVVm_1;
+                    restorable_1.__p_RC6pbeGnVq6PToGKCQmiXv = __p_RC1aykWbAb4OZvVBEOboCa_1;
+                    restorable_1.__p_VLHSl3dW4QSBn1k25EETQr = __p_VLMWm0wH8XCMg1t34TAVVm_1;
                     restorable_1.__slot_T7jgBwr32A8MfAERkF9R5G = BSpline_C_1;
                 }
                 outputs_1 = System.ValueTuple.Create(Base_1);
@@ -666,10 +666,10 @@ namespace _VallaTix_.Math.VallaTix
         private sealed class __FlUAp8jP4o5Pxf07CNnQTE : System.IDisposable
         {
             [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "MaDxqKNuJY7PUY24zBBmLL", PersistentId = "Ewrlm2XPPnxZuj2NMHzGsu", IsManaged = true, IsAutoGenerated = true)]
-            public _VallaTix_.Math.Curves.BSpline_C<System.Single> __p_Ewcte6UUGsjPmj0XIDcKuc;
+            public _VallaTix_.Math.Curves.BSpline_C<System.Single> __p_Ewrlm2XPPnxZuj2NMHzGsu;
             
             [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "MaDxqKNuJY7PUY24zBBmLL", PersistentId = "QB7ZtrdqyuzVoqOdD8UJoz", IsManaged = true, IsAutoGenerated = true)]
-            public _VL_Collections_.Collections.Spread.LinearSpread_P __p_QB9CmwramqlLgsUyD0GBle;
+            public _VL_Collections_.Collections.Spread.LinearSpread_P __p_QB7ZtrdqyuzVoqOdD8UJoz;
             
             [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "MaDxqKNuJY7PUY24zBBmLL", PersistentId = "TkZePYCzfKWPArXQgPUAGB", IsAutoGenerated = true)]
             public _VallaTix_.Math.Curves.BSpline_C<System.Single> __slot_TkZePYCzfKWPArXQgPUAGB;
@@ -680,8 +680,8 @@ namespace _VallaTix_.Math.VallaTix
             
             public __FlUAp8jP4o5Pxf07CNnQTE(__FlUAp8jP4o5Pxf07CNnQTE other)
             {
-                this.__p_Ewcte6UUGsjPmj0XIDcKuc = other.__p_Ewcte6UUGsjPmj0XIDcKuc;
-                this.__p_QB9CmwramqlLgsUyD0GBle = other.__p_QB9CmwramqlLgsUyD0GBle;
+                this.__p_Ewrlm2XPPnxZuj2NMHzGsu = other.__p_Ewrlm2XPPnxZuj2NMHzGsu;
+                this.__p_QB7ZtrdqyuzVoqOdD8UJoz = other.__p_QB7ZtrdqyuzVoqOdD8UJoz;
                 this.__slot_TkZePYCzfKWPArXQgPUAGB = other.__slot_TkZePYCzfKWPArXQgPUAGB;
             }
             
@@ -691,8 +691,8 @@ namespace _VallaTix_.Math.VallaTix
             /// </summary>
             void System.IDisposable.Dispose()
             {
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Ewcte6UUGsjPmj0XIDcKuc);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_QB9CmwramqlLgsUyD0GBle);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_Ewrlm2XPPnxZuj2NMHzGsu);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_QB7ZtrdqyuzVoqOdD8UJoz);
             }
         }
         
@@ -703,10 +703,10 @@ namespace _VallaTix_.Math.VallaTix
         private sealed class __Bq6mgpt0CI4M2t5MJyhNMY : System.IDisposable
         {
             [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "MaDxqKNuJY7PUY24zBBmLL", PersistentId = "VLHSl3dW4QSBn1k25EETQr", IsManaged = true, IsAutoGenerated = true)]
-            public _VallaTix_.Math.Curves.BSpline_C<System.Single> __p_VLMWm0wH8XCMg1t34TAVVm;
+            public _VallaTix_.Math.Curves.BSpline_C<System.Single> __p_VLHSl3dW4QSBn1k25EETQr;
             
             [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "MaDxqKNuJY7PUY24zBBmLL", PersistentId = "RC6pbeGnVq6PToGKCQmiXv", IsManaged = true, IsAutoGenerated = true)]
-            public _VL_Collections_.Collections.Spread.LinearSpread_P __p_RC1aykWbAb4OZvVBEOboCa;
+            public _VL_Collections_.Collections.Spread.LinearSpread_P __p_RC6pbeGnVq6PToGKCQmiXv;
             
             [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "MaDxqKNuJY7PUY24zBBmLL", PersistentId = "T7jgBwr32A8MfAERkF9R5G", IsAutoGenerated = true)]
             public _VallaTix_.Math.Curves.BSpline_C<System.Single> __slot_T7jgBwr32A8MfAERkF9R5G;
@@ -717,15 +717,15 @@ namespace _VallaTix_.Math.VallaTix
             
             public __Bq6mgpt0CI4M2t5MJyhNMY(__Bq6mgpt0CI4M2t5MJyhNMY other)
             {
-                this.__p_VLMWm0wH8XCMg1t34TAVVm = other.__p_VLMWm0wH8XCMg1t34TAVVm;
-                this.__p_RC1aykWbAb4OZvVBEOboCa = other.__p_RC1aykWbAb4OZvVBEOboCa;
+                this.__p_VLHSl3dW4QSBn1k25EETQr = other.__p_VLHSl3dW4QSBn1k25EETQr;
+                this.__p_RC6pbeGnVq6PToGKCQmiXv = other.__p_RC6pbeGnVq6PToGKCQmiXv;
                 this.__slot_T7jgBwr32A8MfAERkF9R5G = other.__slot_T7jgBwr32A8MfAERkF9R5G;
             }
             
             void System.IDisposable.Dispose()
             {
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_VLMWm0wH8XCMg1t34TAVVm);
-                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_RC1aykWbAb4OZvVBEOboCa);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_VLHSl3dW4QSBn1k25EETQr);
+                VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(__p_RC6pbeGnVq6PToGKCQmiXv);
             }
         }
         
