@@ -143,7 +143,7 @@ namespace _CoreLibBasics_.Animation
             var minimum = Minimum_In;
             // The input range starts at 0, so a phase equal to Period maps to Maximum. When
             // Minimum equals Maximum, every phase maps to that one value.
-            var inputMinimum = ((float)(0));
+            var inputMinimum = 0f;
             float mappedPhase;
             // The mapping is linear. A phase outside 0..Period gives a result outside
             // Minimum..Maximum if the Map operation extrapolates.

@@ -64,7 +64,7 @@ namespace _VL_Animation_.Animation
             [global::VL.Core.Import.Pin(Name = "Duration")] out float Duration_Out)
                 where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>
         {
-            var __IClock_Seconds_Result__ = (double)0;
+            var __IClock_Seconds_Result__ = 0d;
             _CoreLibBasics_.Animation.IClock._Operations_.Seconds(Clock, out __IClock_Seconds_Result__);
             var __Float64_ToFloat32_Result__ = 0f;
             // Clock seconds arrive as double and are narrowed to float, so keys lose precision
@@ -84,7 +84,7 @@ namespace _VL_Animation_.Animation
             // output and otherwise keeps the time it held before, so it holds the moment recording
             // began.
             @__SPH_P_In__p_D1KjpEafVEVNsxsTWgdPUp__ = @__SPH_P_In__p_D1KjpEafVEVNsxsTWgdPUp__.SetValue(__SPH_P_In__Value_In__, __SPH_P_In__Maintain_In__);
-            var @__SPH_P_Out__Current_Out__ = (float)0;
+            var @__SPH_P_Out__Current_Out__ = 0f;
             @__SPH_P_In__p_D1KjpEafVEVNsxsTWgdPUp__ = @__SPH_P_In__p_D1KjpEafVEVNsxsTWgdPUp__.GetValue(out @__SPH_P_Out__Current_Out__);
             var __FloatMinusFloat_OperatorMinus_Result__ = 0f;
             // Keyframe time is now minus the held start time. Example: recording began at clock

@@ -111,8 +111,8 @@ namespace _VL_CoreLib_IO_.IO
             _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Update_H(__p___p_A6lZlZZYaKDOqvbap4SHfk__1, path, fileMode, fileAccess, fileShare, out __p___p_A6lZlZZYaKDOqvbap4SHfk__1, out resourceProviderStream);
             bool b = Read_In;
             VL.Lib.IO.ReaderAll __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1 = __p_CFG1IZ0I6ITPGAL6Q00ELf;
-            long discardCount = (long)(0);
-            bool discardIfBusy = (bool)(false);
+            long discardCount = 0L;
+            bool discardIfBusy = false;
             VL.Lib.Collections.Spread<byte> data;
             float progress;
             bool inProgress;
@@ -423,8 +423,8 @@ namespace _VL_CoreLib_IO_.IO
             VL.Lib.Text.Encodings encoding = Encoding_In;
             bool b = Read_In;
             VL.Lib.IO.ReaderString __p___p_AGD3Y8fsppfMO65qQI30Mk__1 = __p_AGD3Y8fsppfMO65qQI30Mk;
-            long discardCount = (long)(0);
-            bool discardIfBusy = (bool)(false);
+            long discardCount = 0L;
+            bool discardIfBusy = false;
             float progress;
             bool inProgress;
             string stringOutput;

@@ -337,8 +337,8 @@ namespace _AppControl_.Application.Transitions
             Track_C Track = this.Track;
             double Time_In_1 = Time_In;
             QueuedTransitions_P __p_PVFmXoDdfdwPBiz7izSzNK = this.__p_PVFmXoDdfdwPBiz7izSzNK;
-            int __0of3__p_PVGgDhBnkuiLOnl8ulDpVA_NumTransitionsToKeep = (int)(400);
-            double __1of3__p_PVGgDhBnkuiLOnl8ulDpVA_MaximumRecordingTime = (double)(86400.0);
+            int __0of3__p_PVGgDhBnkuiLOnl8ulDpVA_NumTransitionsToKeep = 400;
+            double __1of3__p_PVGgDhBnkuiLOnl8ulDpVA_MaximumRecordingTime = 86400.0;
             IEnumerable<ITransition_I> __2of3__p_PVGgDhBnkuiLOnl8ulDpVA_Out;
             ITransition_I __3of3__p_PVGgDhBnkuiLOnl8ulDpVA_Active_Transition_Out;
             // The queued transitions keep at most 400 entries and a maximum recording time of
@@ -625,7 +625,7 @@ namespace _AppControl_.Application.Transitions
             _CoreLibBasics_.Primitive.Object._Operations_.NULL<ITransition_I>(out nullOut);
             ITransition_I transition = nullOut;
             double NewQueryStop = Now_Query_Stop;
-            int Index = (int)(0);
+            int Index = 0;
             // Transitions are walked newest first. NewQueryStop shrinks to the smallest stopping
             // time seen so far, so an older transition only matches inside the gap before any
             // newer one stopped. For example, with a newer transition running from 5 to 8 and an

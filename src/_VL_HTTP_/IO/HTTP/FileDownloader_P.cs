@@ -240,7 +240,7 @@ namespace _VL_HTTP_.IO.HTTP
             var rhs_2611 = System.Convert.ToInt32(is_completed);
             
             var output_1564 = default(float);
-            float temp_5557 = (float)0;
+            float temp_5557 = 0f;
             // Two-entry choice for Progress. Entry 0 is the live reported value and entry 1 is 0.
             // For example, while running at 0.6, Progress shows 0.6. Once the task has finished,
             // Progress shows 0 regardless of the last report.

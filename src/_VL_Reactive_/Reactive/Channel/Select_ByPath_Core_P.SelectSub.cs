@@ -4,7 +4,7 @@ namespace _VL_Reactive_.Reactive.Channel
     public sealed partial class Select_ByPath_Core_P<A, B>
     {
         /// <summary>Creates a new instance of the type setting all the fields to their default value.</summary>
-        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Select_ByPath_Core_P<A, B> __CreateDefault__<AdM>() where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<B>
         {

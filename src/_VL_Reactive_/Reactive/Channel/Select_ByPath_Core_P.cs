@@ -9,7 +9,7 @@ namespace _VL_Reactive_.Reactive.Channel
     #pragma warning disable 1574
     [global::VL.Core.CompilerServices.NameAttribute(@"Select (ByPath Core)")]
     [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = @"AeLw27X3UZTPbUKzkJqoag", PersistentId = @"K83jAfCoxmtXnc56Shds62")]
-    [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
+    [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
     [global::System.Serializable]
     public sealed partial class Select_ByPath_Core_P<A, B> : global::VL.Core.PatchedObject<Select_ByPath_Core_P<A, B>>, global::System.IDisposable
     {
@@ -32,7 +32,7 @@ namespace _VL_Reactive_.Reactive.Channel
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.Core.CompilerServices.CreateNewAttribute]
-        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         public static Select_ByPath_Core_P<A, B> Create<AdM>([global::VL.Core.Import.PinAttribute(Name = @"Node Context", Visibility = global::VL.Model.PinVisibility.Optional)] global::VL.Core.NodeContext Node_Context)where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<B>
         {
             // Tags the context with this node's definition ids so that its messages and sub
@@ -47,7 +47,7 @@ namespace _VL_Reactive_.Reactive.Channel
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.Core.CompilerServices.CreateDefaultAttribute]
-        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         public static Select_ByPath_Core_P<A, B> CreateDefault<AdM>() where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<B>
         {
             // A thread-static marker detects a default instance being requested while another one
@@ -84,7 +84,7 @@ namespace _VL_Reactive_.Reactive.Channel
         [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = @"AeLw27X3UZTPbUKzkJqoag", PersistentId = @"Q959OewLKNMPdVCh1qp5ZP")]
-        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         public Select_ByPath_Core_P<A, B> Update<AdM>(
             [global::VL.Core.Import.PinAttribute(Name = @"Main Channel")] global::VL.Lib.Reactive.IChannel<A> Main_Channel_In, 
             [global::VL.Core.Import.PinAttribute(Name = @"Sub Channel")] global::VL.Lib.Reactive.IChannel<B> Sub_Channel_In, 
@@ -184,7 +184,7 @@ namespace _VL_Reactive_.Reactive.Channel
         /// <summary>Creates a new instance of the type.</summary>
         /// <param name="Node_Context">Internal information for evaluating a node.</param>
         #nullable enable annotations
-        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)((int)8))]
+        [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public Select_ByPath_Core_P<A, B> __Create__<AdM>([global::VL.Core.Import.PinAttribute(Name = @"Node Context", Visibility = global::VL.Model.PinVisibility.Optional)] global::VL.Core.NodeContext Node_Context)where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<B>
         {

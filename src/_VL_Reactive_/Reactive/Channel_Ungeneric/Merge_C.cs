@@ -39,7 +39,7 @@ namespace _VL_Reactive_.Reactive.Channel_Ungeneric
       public Merge_C Update(global::VL.Lib.Reactive.Channel Channel_A_In, global::VL.Lib.Reactive.Channel Channel_B_In, global::VL.Lib.Reactive.ChannelMergeInitialization Initialization_In, global::VL.Lib.Reactive.ChannelSelection Push_Eagerly_To_In)
       {
          var context = base.__GetContext__();
-         var forceUpdate = (int) 0;
+         var forceUpdate = 0;
          var disposeOutputs = true;
          // On the first update the cache starts with a null output, so there is nothing to dispose
          // and the input comparison always reports a change, which builds the first join.

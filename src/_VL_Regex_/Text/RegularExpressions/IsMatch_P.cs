@@ -20,7 +20,7 @@ namespace _VL_Regex_.Text.RegularExpressions
         /// </summary>
         [global::VL.Core.CompilerServices.CreateNewAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "BrdqoPCUQm5MjX4cJz5Rvf", PersistentId = "BCwoOVeDuo2PTTjyObqqlD")]
-        [global::VL.Core.CompilerServices.ShowCategoryAttribute((bool)true)]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static IsMatch_P Create([global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Optional)]global::VL.Core.NodeContext Node_Context)
@@ -35,7 +35,7 @@ namespace _VL_Regex_.Text.RegularExpressions
         /// </summary>
         [global::VL.Core.CompilerServices.CreateDefaultAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute]
-        [global::VL.Core.CompilerServices.ShowCategoryAttribute((bool)true)]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static IsMatch_P CreateDefault()
@@ -52,7 +52,7 @@ namespace _VL_Regex_.Text.RegularExpressions
         /// <param name="Pattern">The regular expression pattern to match.</param>
         /// <param name="Options">A bitwise combination of the enumeration values that provide options for matching.</param>
         /// <param name="Result">true if the regular expression finds a match; otherwise, false.</param>
-        [global::VL.Core.CompilerServices.ShowCategoryAttribute((bool)true)]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "BrdqoPCUQm5MjX4cJz5Rvf", PersistentId = "LHbXUw08bUrLYDA1hJKcRA")]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]

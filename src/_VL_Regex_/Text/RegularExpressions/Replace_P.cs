@@ -20,7 +20,7 @@ namespace _VL_Regex_.Text.RegularExpressions
         /// </summary>
         [global::VL.Core.CompilerServices.CreateNewAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "BrdqoPCUQm5MjX4cJz5Rvf", PersistentId = "UeuvfLYqBh6Pg3FCylurk8")]
-        [global::VL.Core.CompilerServices.ShowCategoryAttribute((bool)true)]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static Replace_P Create([global::VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Optional)]global::VL.Core.NodeContext Node_Context)
@@ -35,7 +35,7 @@ namespace _VL_Regex_.Text.RegularExpressions
         /// </summary>
         [global::VL.Core.CompilerServices.CreateDefaultAttribute]
         [global::VL.AppServices.CompilerServices.ElementAttribute]
-        [global::VL.Core.CompilerServices.ShowCategoryAttribute((bool)true)]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public static Replace_P CreateDefault()
@@ -53,7 +53,7 @@ namespace _VL_Regex_.Text.RegularExpressions
         /// <param name="Replacement">The replacement string.</param>
         /// <param name="Options">A bitwise combination of the enumeration values that provide options for matching.</param>
         /// <param name="Output">A new string that is modified from the input string, where all matches of the regular expression pattern are replaced by the replacement string.</param>
-        [global::VL.Core.CompilerServices.ShowCategoryAttribute((bool)true)]
+        [global::VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "BrdqoPCUQm5MjX4cJz5Rvf", PersistentId = "Q25pxUIOU8iLp9nw43gCrg")]
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)8)]
         [return: global::VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
