@@ -39,7 +39,7 @@ public class ReactiveJobTests
         }
     }
 
-    // Job 1: Where, Select, Select (Many), OfType, DistinctUntilChanged, Skip, Take, Scan; Result stays the same
+    // Where, Select, Select (Many), OfType, DistinctUntilChanged, Skip, Take, Scan; Result stays the same
     // observable on a frame with unchanged inputs.
     [Fact]
     public void FilterAndMap()
@@ -94,7 +94,7 @@ public class ReactiveJobTests
         subs.ForEach(x => x.Dispose());
     }
 
-    // Job 2: Delay, Delay (Selector), DelaySubscription, Throttle, with short real due times.
+    // Delay, Delay (Selector), DelaySubscription, Throttle, with short real due times.
     [Fact]
     public void TimeBased()
     {
@@ -129,7 +129,7 @@ public class ReactiveJobTests
         subs.ForEach(x => x.Dispose());
     }
 
-    // Job 3: Interval, Interval (Scheduler), Timer, Timer (Scheduler), Start, Start (Scheduler).
+    // Interval, Interval (Scheduler), Timer, Timer (Scheduler), Start, Start (Scheduler).
     [Fact]
     public void Sources()
     {
@@ -170,7 +170,7 @@ public class ReactiveJobTests
         subs.ForEach(x => x.Dispose());
     }
 
-    // Job 4: Merge, Merge (Many), Merge (Spectral), CombineLatest, Switch, Switch (Condition).
+    // Merge, Merge (Many), Merge (Spectral), CombineLatest, Switch, Switch (Condition).
     [Fact]
     public void Combine()
     {
@@ -214,7 +214,7 @@ public class ReactiveJobTests
         subs.ForEach(x => x.Dispose());
     }
 
-    // Job 5: Retry, BackoffAndRetry, OnErrorResumeNext, OnException, Repeat, HoldLatestError.
+    // Retry, BackoffAndRetry, OnErrorResumeNext, OnException, Repeat, HoldLatestError.
     [Fact]
     public void Errors()
     {
@@ -256,7 +256,7 @@ public class ReactiveJobTests
         subs.ForEach(x => x.Dispose());
     }
 
-    // Job 6: ObserveOn, SubscribeOn, ToBackground, ToMainThread and ReactOnMainThread (pumped by the frame loop),
+    // ObserveOn, SubscribeOn, ToBackground, ToMainThread and ReactOnMainThread (pumped by the frame loop),
     // Subscribe.
     [Fact]
     public void ThreadsAndSubscription()
@@ -315,7 +315,7 @@ public class ReactiveJobTests
         subs.ForEach(x => x.Dispose());
     }
 
-    // Job 7: Channel (initial value, SetValue pushes only on change), StartEagerly, Consume, Merge (Channel) and
+    // Channel (initial value, SetValue pushes only on change), StartEagerly, Consume, Merge (Channel) and
     // Merge (Selector Optional) two-way, UndoRedoAction. Log (Channel) is out of the build (README).
     [Fact]
     public void Channels()

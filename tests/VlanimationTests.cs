@@ -28,7 +28,7 @@ public class VlanimationTests
         return position;
     }
 
-    // A1: the oscillator and its damper (Cycles 0).
+    // The oscillator and its damper (Cycles 0).
     [Fact]
     public void OscillatorAndDamperMoveTowardGotoPosition()
     {
@@ -84,7 +84,7 @@ public class VlanimationTests
             e => Assert.InRange(e, 0, 1e-3f));
     }
 
-    // A2: the frame-based spring.
+    // The frame-based spring.
     [Fact]
     public void FastDamperSpringsTowardGotoJumpsAndStaysStableAfterAStall()
     {
@@ -138,7 +138,7 @@ public class VlanimationTests
         Assert.Equal("d", output);
     }
 
-    // A5: recording keyframes (Track) and playing them (Sequencer).
+    // Recording keyframes (Track) and playing them (Sequencer).
     [Fact]
     public void TrackRecordsKeyframesAndSequencerPlaysThem()
     {
@@ -258,7 +258,7 @@ public class VlanimationTests
         Assert.Equal(3f, position);
     }
 
-    // A6: velocities of a steady motion (1 → 2 → 4 in frames of 1/60 s); none when the direction changes or a frame
+    // Velocities of a steady motion (1 → 2 → 4 in frames of 1/60 s); none when the direction changes or a frame
     // takes 0.1 s or longer.
     [Fact]
     public void SimpleTrackGivesVelocitiesOfSteadyMotion()
@@ -287,7 +287,7 @@ public class VlanimationTests
         Assert.Equal(new[] { 120f, -120f }, velocities2.Select(v => MathF.Round(v)));
     }
 
-    // A7: an S-curve over the filter time, halfway at half the time; Jump (at frame 6) restarts the filter at the goto
+    // An S-curve over the filter time, halfway at half the time; Jump (at frame 6) restarts the filter at the goto
     // position.
     [Fact]
     public void BezierFilterMovesToGotoWithinFilterTime()

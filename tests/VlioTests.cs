@@ -44,7 +44,7 @@ public class VlioTests : IDisposable
         throw new TimeoutException();
     }
 
-    // Job 1: FileReader and FileReader (1).
+    // FileReader and FileReader (1).
     [Fact]
     public void FileReadersReadBytes()
     {
@@ -80,7 +80,7 @@ public class VlioTests : IDisposable
         Assert.Equal(1f, progress);
     }
 
-    // Job 2: FileReader (String) and FileReader (String Reactive).
+    // FileReader (String) and FileReader (String Reactive).
     [Fact]
     public void FileReadersReadText()
     {
@@ -117,7 +117,7 @@ public class VlioTests : IDisposable
         Assert.Equal(new[] { "héllo" }, received);
     }
 
-    // Job 3: FileWriter and FileWriter (Reactive).
+    // FileWriter and FileWriter (Reactive).
     [Fact]
     public void FileWritersWriteBytes()
     {
@@ -149,7 +149,7 @@ public class VlioTests : IDisposable
         Assert.Equal(1f, progress);
     }
 
-    // Job 4: FileWriter (String), FileWriter (String 1) and FileWriter (String Reactive).
+    // FileWriter (String), FileWriter (String 1) and FileWriter (String Reactive).
     [Fact]
     public void FileWritersWriteText()
     {
@@ -208,7 +208,7 @@ public class VlioTests : IDisposable
         return ((IPEndPoint)s.LocalEndPoint).Port;
     }
 
-    // Job 7: IPAddress (a failed parse falls back to Any) and IPEndPointResolver.
+    // IPAddress (a failed parse falls back to Any) and IPEndPointResolver.
     [Fact]
     public void IPAddressParsesAndResolverLooksUpTheHost()
     {
@@ -271,7 +271,7 @@ public class VlioTests : IDisposable
         Assert.DoesNotContain("lo", names);
     }
 
-    // Job 9: ToDatagram addresses the payload; an unparsable address gives 0.0.0.0.
+    // ToDatagram addresses the payload; an unparsable address gives 0.0.0.0.
     [Fact]
     public void ToDatagramAddressesThePayload()
     {
@@ -286,7 +286,7 @@ public class VlioTests : IDisposable
         }
     }
 
-    // Job 9: ToDatagrams turns each byte sequence of the input into a datagram to the given endpoint.
+    // ToDatagrams turns each byte sequence of the input into a datagram to the given endpoint.
     [Fact]
     public void ToDatagramsAddressesEachPayload()
     {
@@ -406,7 +406,7 @@ public class VlioTests : IDisposable
         }
     }
 
-    // Job 13: Tokenizer (FixedLength).
+    // Tokenizer (FixedLength).
     [Fact]
     public void TokenizerFixedLengthCutsPackets()
     {
@@ -433,7 +433,7 @@ public class VlioTests : IDisposable
         public static void AsBytes(string input, Encodings encoding, out ReadOnlyMemory<byte> output) => output = Encodings.Get(encoding).GetBytes(input);
     }
 
-    // Job 14: StringReceiver gives the last message of the frame, StringReceiver (Queued) one message a frame.
+    // StringReceiver gives the last message of the frame, StringReceiver (Queued) one message a frame.
     [Fact]
     public void StringReceiversSplitTerminatedMessages()
     {
@@ -470,7 +470,7 @@ public class VlioTests : IDisposable
         return receive.Result;
     }
 
-    // Job 15: the clock sync servers answer with their time (and the client offset), the client takes its offset
+    // The clock sync servers answer with their time (and the client offset), the client takes its offset
     // from the answer, ClockSyncer takes no role on loopback.
     [Fact]
     public void ClockSyncOverLoopback()
@@ -589,7 +589,7 @@ public class VlioTests : IDisposable
         public void Dispose() => listener.Close();
     }
 
-    // Job 12: FileDownloader downloads on the rising edge of Download; a missing remote file never completes.
+    // FileDownloader downloads on the rising edge of Download; a missing remote file never completes.
     [Fact]
     public void FileDownloaderDownloadsOnTheRisingEdge()
     {

@@ -126,7 +126,7 @@ public class VltextTests : IDisposable
         return node.Update(keyboard, initial, multiline, maxLength, null, false, reset, out _, out text, out _, out _, out _, out _, out _, out _, out _);
     }
 
-    // Job 11 (with 12-15, which it runs): keys typed into text, Multiline and MaxLength, selection erased, copied and
+    // Keys typed into text, Multiline and MaxLength, selection erased, copied and
     // pasted, Reset reloads the initial text.
     [Fact]
     public void TypeWriter_TypesEditsAndResets()
@@ -236,7 +236,7 @@ public class VltextTests : IDisposable
         public IEnumerable<Attribute> Attributes { get; init; } = Array.Empty<Attribute>();
     }
 
-    // Job 23: FilterForEntries includes entries shallower than MaxDepth whose key may be published.
+    // FilterForEntries includes entries shallower than MaxDepth whose key may be published.
     [Fact]
     public void FilterForEntries_IncludesShallowPublishableEntries()
     {
@@ -401,7 +401,7 @@ public class VltextTests : IDisposable
         Assert.Empty(subChannels);
     }
 
-    // Job 21: Select (ByPath Global Dynamic) binds a member of the input's value to a hub channel both ways; a missing
+    // Select (ByPath Global Dynamic) binds a member of the input's value to a hub channel both ways; a missing
     // hub channel throws.
     [Fact]
     public void SelectByPathGlobal_BindsTheMemberToTheHubChannel()
