@@ -109,43 +109,43 @@ namespace _VL_HTTP_.IO.HTTP
             var node_1 = base.__GetContext__();
             var gate_17 = (object)(Http_Client_In);
             var output_144 = default(VL.Lib.Collections.Spread<float>);
-            var p6135b0d2de574c5c8d352d4b47d67e4a = __p_PVOdlbdvLcNNB2FhwXaoXW;
+            var downloadEdge = __p_PVOdlbdvLcNNB2FhwXaoXW;
             bool up_539, down_7269;
             // up_539 is true only in the frame where Download turns from false to true. Holding
             // Download true does not start further downloads.
-            p6135b0d2de574c5c8d352d4b47d67e4a = p6135b0d2de574c5c8d352d4b47d67e4a.Update(Download_In, out up_539, out down_7269);
+            downloadEdge = downloadEdge.Update(Download_In, out up_539, out down_7269);
             var get_6976 = (System.Net.Http.HttpClient)(Http_Client_In);
             var get_2403 = (string)(Remote_File_Url_In);
-            var p9274f515b5844ae6bb23b6484d22e4c6 = __p_LuWl1lkLIBNQBiMlclEo4x;
+            var progressReporter = __p_LuWl1lkLIBNQBiMlclEo4x;
             float set_8568;
             // set_8568 is the latest value reported through the reporter, which is handed to the
             // download as IProgress<float>.
-            p9274f515b5844ae6bb23b6484d22e4c6 = p9274f515b5844ae6bb23b6484d22e4c6.Update(out set_8568);
-            var get_3539 = (System.IProgress<float>)p9274f515b5844ae6bb23b6484d22e4c6;
+            progressReporter = progressReporter.Update(out set_8568);
+            var get_3539 = (System.IProgress<float>)progressReporter;
             int default_4880 = (int)(Retry_Count_In);
             bool push_1 = false;
             
-            var p117ff9f5824e49ca9c3265e98d82a592 = __cache_GdgooVt68xfLRLWOXMRxhg;
+            var downloadCache = __cache_GdgooVt68xfLRLWOXMRxhg;
             // The cache is created lazily. Its initial outputs hold a null task and a null token
             // source, and every reader below checks for that.
-            if(p117ff9f5824e49ca9c3265e98d82a592 == null) p117ff9f5824e49ca9c3265e98d82a592 = new CacheManager<System.ValueTuple, System.ValueTuple<System.Threading.Tasks.Task<int>, System.Threading.CancellationTokenSource>>(System.ValueTuple.Create((System.Threading.Tasks.Task<int>)(null), (System.Threading.CancellationTokenSource)(null)));
+            if(downloadCache == null) downloadCache = new CacheManager<System.ValueTuple, System.ValueTuple<System.Threading.Tasks.Task<int>, System.Threading.CancellationTokenSource>>(System.ValueTuple.Create((System.Threading.Tasks.Task<int>)(null), (System.Threading.CancellationTokenSource)(null)));
             var cache_get_5322_local = System.ValueTuple.Create();
-            var cache_get_5322_outputs = p117ff9f5824e49ca9c3265e98d82a592.Outputs;
+            var cache_get_5322_outputs = downloadCache.Outputs;
             // The cache inputs are the empty tuple, so the Download rising edge is what starts a
             // new download and replaces the stored task and token source.
             if(up_539)
             {
                 if(push_1)
-                    p117ff9f5824e49ca9c3265e98d82a592.DisposeOutputs();
+                    downloadCache.DisposeOutputs();
                 // Restores the per-download state (the logger) from the previous evaluation, or
                 // builds it the first time.
-                var cache_state = CompilationHelper.Restore<__Q8SsSsOEvshQcNX5IQNj74>(p117ff9f5824e49ca9c3265e98d82a592.State, node_1);
+                var cache_state = CompilationHelper.Restore<__Q8SsSsOEvshQcNX5IQNj74>(downloadCache.State, node_1);
                 
                 if (cache_state == null) {
                     cache_state = new __Q8SsSsOEvshQcNX5IQNj74();
-                    var p627c7d989e8b4399a0afaad125394148 = cache_state.__p_LEKuyRKlz4kGo5yHyeA77h;
-                    p627c7d989e8b4399a0afaad125394148 = _VL_Logging_.System.Logging.Logger_P.Create(node_1.CreateSubContext("GLM1d2Y2hD2MHwjLKXZpSR", "LEKuyRKlz4kGo5yHyeA77h"));
-                    cache_state.__p_LEKuyRKlz4kGo5yHyeA77h = p627c7d989e8b4399a0afaad125394148;
+                    var newLogger = cache_state.__p_LEKuyRKlz4kGo5yHyeA77h;
+                    newLogger = _VL_Logging_.System.Logging.Logger_P.Create(node_1.CreateSubContext("GLM1d2Y2hD2MHwjLKXZpSR", "LEKuyRKlz4kGo5yHyeA77h"));
+                    cache_state.__p_LEKuyRKlz4kGo5yHyeA77h = newLogger;
                 }
                 string get_155;
                 // The Path is turned into a string, and its folder is created before the download
@@ -170,8 +170,8 @@ namespace _VL_HTTP_.IO.HTTP
                     }, __v_Qxmvtj7MipaLvQT5KlUEH6, out coerce_httpClient_8122);
                 else
                     coerce_httpClient_8122 = get_6976;
-                var p0be3e74ce5ff4cb3ad6060d9d7638965 = cache_state.__p_LEKuyRKlz4kGo5yHyeA77h;
-                p0be3e74ce5ff4cb3ad6060d9d7638965 = p0be3e74ce5ff4cb3ad6060d9d7638965.Update("", out var nativeLogger__8489);
+                var logger = cache_state.__p_LEKuyRKlz4kGo5yHyeA77h;
+                logger = logger.Update("", out var nativeLogger__8489);
                 // A fresh token source is made for each download. It is stored in the cache
                 // outputs so that Cancel and Dispose act on the running download and not on a
                 // later one.
@@ -185,23 +185,23 @@ namespace _VL_HTTP_.IO.HTTP
                 // written, so earlier snapshots keep their values.
                 if (node_1.IsImmutable)
                 {
-                    if (!object.Equals(p0be3e74ce5ff4cb3ad6060d9d7638965, cache_state.__p_LEKuyRKlz4kGo5yHyeA77h))
+                    if (!object.Equals(logger, cache_state.__p_LEKuyRKlz4kGo5yHyeA77h))
                     {
                         cache_state = new __Q8SsSsOEvshQcNX5IQNj74(cache_state);
-                        cache_state.__p_LEKuyRKlz4kGo5yHyeA77h = p0be3e74ce5ff4cb3ad6060d9d7638965;
+                        cache_state.__p_LEKuyRKlz4kGo5yHyeA77h = logger;
                     }
                 }
                 else
                 {
-                    cache_state.__p_LEKuyRKlz4kGo5yHyeA77h = p0be3e74ce5ff4cb3ad6060d9d7638965;
+                    cache_state.__p_LEKuyRKlz4kGo5yHyeA77h = logger;
                 }
                 
                 // The new task and token source replace the outputs. The else branch keeps the
                 // previous ones, so the same task is polled frame after frame.
                 cache_get_5322_outputs = System.ValueTuple.Create(task__2010, outputPin_7091);
-                p117ff9f5824e49ca9c3265e98d82a592 = p117ff9f5824e49ca9c3265e98d82a592.Update(cache_get_5322_local, node_1.IsImmutable, push_1, cache_state, cache_get_5322_outputs);
+                downloadCache = downloadCache.Update(cache_get_5322_local, node_1.IsImmutable, push_1, cache_state, cache_get_5322_outputs);
             } else {
-                p117ff9f5824e49ca9c3265e98d82a592.Update(cache_get_5322_local, node_1.IsImmutable, push_1);
+                downloadCache.Update(cache_get_5322_local, node_1.IsImmutable, push_1);
             }var get_0237 = (System.ValueTuple<System.Threading.Tasks.Task<int>, System.Threading.CancellationTokenSource>)(cache_get_5322_outputs);
             
             var element = default(int);
@@ -250,16 +250,16 @@ namespace _VL_HTTP_.IO.HTTP
             output_144 = (VL.Lib.Collections.Spread<float>)(builder_5466.Commit());
             _CoreLibBasics_.Control._Operations_.Switch<float, __AdaptiveImplementations__GLM1d2Y2hD2MHwjLKXZpSR>(rhs_2611, output_144, out output_1564);
             var element_1221 = output_1564;
-            var p22fffb8e763a4c899ad9a37d46553c6a = __p_CY0jMRP2F5lSTdkClmVX3Q;
+            var completedEdge = __p_CY0jMRP2F5lSTdkClmVX3Q;
             bool bang_2197, down_6794;
             // Edge detection turns the lasting IsCompletedSuccessfully flag into a single-frame On
             // Completed bang.
-            p22fffb8e763a4c899ad9a37d46553c6a = p22fffb8e763a4c899ad9a37d46553c6a.Update(up, out bang_2197, out down_6794);
+            completedEdge = completedEdge.Update(up, out bang_2197, out down_6794);
             var bang_2199 = (bool)(bang_2197);
-            var p044c00f748944e80b500f1e4751f9d7e = __p_FGfUrLMq7MTBssBJdO0MJ5;
+            var canceledEdge = __p_FGfUrLMq7MTBssBJdO0MJ5;
             bool bang_0150, down_9517;
             // The same is done for cancellation, so On Canceled fires once per cancelled task.
-            p044c00f748944e80b500f1e4751f9d7e = p044c00f748944e80b500f1e4751f9d7e.Update(is_canceled, out bang_0150, out down_9517);
+            canceledEdge = canceledEdge.Update(is_canceled, out bang_0150, out down_9517);
             var element_9665 = bang_0150;
             var element_6929 = element;
             FileDownloader_P switch_output_0;
@@ -268,25 +268,25 @@ namespace _VL_HTTP_.IO.HTTP
             // left untouched. Otherwise the fields are updated in place.
             if (node_1.IsImmutable)
             {
-                if (!object.Equals(p6135b0d2de574c5c8d352d4b47d67e4a, __p_PVOdlbdvLcNNB2FhwXaoXW)||!object.Equals(p9274f515b5844ae6bb23b6484d22e4c6, __p_LuWl1lkLIBNQBiMlclEo4x)||!object.Equals(p117ff9f5824e49ca9c3265e98d82a592, __cache_GdgooVt68xfLRLWOXMRxhg)||!object.Equals(output_144, __pin_group_Input_In_LDuu4ZUCDhoO7iGgFzfyUT)||!object.Equals(p22fffb8e763a4c899ad9a37d46553c6a, __p_CY0jMRP2F5lSTdkClmVX3Q)||!object.Equals(p044c00f748944e80b500f1e4751f9d7e, __p_FGfUrLMq7MTBssBJdO0MJ5))
+                if (!object.Equals(downloadEdge, __p_PVOdlbdvLcNNB2FhwXaoXW)||!object.Equals(progressReporter, __p_LuWl1lkLIBNQBiMlclEo4x)||!object.Equals(downloadCache, __cache_GdgooVt68xfLRLWOXMRxhg)||!object.Equals(output_144, __pin_group_Input_In_LDuu4ZUCDhoO7iGgFzfyUT)||!object.Equals(completedEdge, __p_CY0jMRP2F5lSTdkClmVX3Q)||!object.Equals(canceledEdge, __p_FGfUrLMq7MTBssBJdO0MJ5))
                 {
                     switch_output_0 = new FileDownloader_P(this);
-                    switch_output_0.__p_PVOdlbdvLcNNB2FhwXaoXW = p6135b0d2de574c5c8d352d4b47d67e4a;
-                    switch_output_0.__p_LuWl1lkLIBNQBiMlclEo4x = p9274f515b5844ae6bb23b6484d22e4c6;
-                    switch_output_0.__cache_GdgooVt68xfLRLWOXMRxhg = p117ff9f5824e49ca9c3265e98d82a592;
+                    switch_output_0.__p_PVOdlbdvLcNNB2FhwXaoXW = downloadEdge;
+                    switch_output_0.__p_LuWl1lkLIBNQBiMlclEo4x = progressReporter;
+                    switch_output_0.__cache_GdgooVt68xfLRLWOXMRxhg = downloadCache;
                     switch_output_0.__pin_group_Input_In_LDuu4ZUCDhoO7iGgFzfyUT = output_144;
-                    switch_output_0.__p_CY0jMRP2F5lSTdkClmVX3Q = p22fffb8e763a4c899ad9a37d46553c6a;
-                    switch_output_0.__p_FGfUrLMq7MTBssBJdO0MJ5 = p044c00f748944e80b500f1e4751f9d7e;
+                    switch_output_0.__p_CY0jMRP2F5lSTdkClmVX3Q = completedEdge;
+                    switch_output_0.__p_FGfUrLMq7MTBssBJdO0MJ5 = canceledEdge;
                 }
             }
             else
             {
-                __p_PVOdlbdvLcNNB2FhwXaoXW = p6135b0d2de574c5c8d352d4b47d67e4a;
-                __p_LuWl1lkLIBNQBiMlclEo4x = p9274f515b5844ae6bb23b6484d22e4c6;
-                __cache_GdgooVt68xfLRLWOXMRxhg = p117ff9f5824e49ca9c3265e98d82a592;
+                __p_PVOdlbdvLcNNB2FhwXaoXW = downloadEdge;
+                __p_LuWl1lkLIBNQBiMlclEo4x = progressReporter;
+                __cache_GdgooVt68xfLRLWOXMRxhg = downloadCache;
                 __pin_group_Input_In_LDuu4ZUCDhoO7iGgFzfyUT = output_144;
-                __p_CY0jMRP2F5lSTdkClmVX3Q = p22fffb8e763a4c899ad9a37d46553c6a;
-                __p_FGfUrLMq7MTBssBJdO0MJ5 = p044c00f748944e80b500f1e4751f9d7e;
+                __p_CY0jMRP2F5lSTdkClmVX3Q = completedEdge;
+                __p_FGfUrLMq7MTBssBJdO0MJ5 = canceledEdge;
             }
             Progress_Out = element_1221;
             On_Canceled_Out = element_9665;
@@ -310,15 +310,15 @@ namespace _VL_HTTP_.IO.HTTP
         [return: Pin(IsState = true)]
         public FileDownloader_P Cancel()
         { 
-            var p97bd516802f24a4da4a8c2a6603b5bc6 = __p_LuWl1lkLIBNQBiMlclEo4x;
+            var progressReporter = __p_LuWl1lkLIBNQBiMlclEo4x;
             float slot_value = __slot_IkuZVWLoQXNMcclW6vFKu5;
 
-            p97bd516802f24a4da4a8c2a6603b5bc6 = p97bd516802f24a4da4a8c2a6603b5bc6.Report_(slot_value);
+            progressReporter = progressReporter.Report_(slot_value);
 
             
-            var p9d7d816bc0474ee4a9792dbc018b40d8 = __cache_GdgooVt68xfLRLWOXMRxhg;
-            if(p9d7d816bc0474ee4a9792dbc018b40d8 == null) p9d7d816bc0474ee4a9792dbc018b40d8 = new CacheManager<System.ValueTuple, System.ValueTuple<System.Threading.Tasks.Task<int>, System.Threading.CancellationTokenSource>>(System.ValueTuple.Create((System.Threading.Tasks.Task<int>)(null), (System.Threading.CancellationTokenSource)(null)));
-            var get_4781 = (System.Threading.CancellationTokenSource)(p9d7d816bc0474ee4a9792dbc018b40d8.Outputs.Item2);
+            var downloadCache = __cache_GdgooVt68xfLRLWOXMRxhg;
+            if(downloadCache == null) downloadCache = new CacheManager<System.ValueTuple, System.ValueTuple<System.Threading.Tasks.Task<int>, System.Threading.CancellationTokenSource>>(System.ValueTuple.Create((System.Threading.Tasks.Task<int>)(null), (System.Threading.CancellationTokenSource)(null)));
+            var get_4781 = (System.Threading.CancellationTokenSource)(downloadCache.Outputs.Item2);
             
             _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(get_4781, out var temp_4781_isAssigned, out var temp_4781_isNotAssigned);
             
@@ -332,15 +332,15 @@ namespace _VL_HTTP_.IO.HTTP
             // Only the progress reporter can change here, so only that field is copied or written.
             if (base.__GetContext__().IsImmutable)
             {
-                if (!object.Equals(p97bd516802f24a4da4a8c2a6603b5bc6, __p_LuWl1lkLIBNQBiMlclEo4x))
+                if (!object.Equals(progressReporter, __p_LuWl1lkLIBNQBiMlclEo4x))
                 {
                     switch_output_0 = new FileDownloader_P(this);
-                    switch_output_0.__p_LuWl1lkLIBNQBiMlclEo4x = p97bd516802f24a4da4a8c2a6603b5bc6;
+                    switch_output_0.__p_LuWl1lkLIBNQBiMlclEo4x = progressReporter;
                 }
             }
             else
             {
-                __p_LuWl1lkLIBNQBiMlclEo4x = p97bd516802f24a4da4a8c2a6603b5bc6;
+                __p_LuWl1lkLIBNQBiMlclEo4x = progressReporter;
             }
             return switch_output_0;
         }
@@ -354,12 +354,12 @@ namespace _VL_HTTP_.IO.HTTP
             // Guards against stack overflow when nested nodes create each other deeply.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var node_753 = Node_Context;
-            var p9274f515b5844ae6bb23b6484d22e4c6 = __p_LuWl1lkLIBNQBiMlclEo4x;
+            var progressReporter = __p_LuWl1lkLIBNQBiMlclEo4x;
             // Each sub-node gets a sub-context keyed by its persistent id, so its identity stays
             // stable across recompiles.
-            p9274f515b5844ae6bb23b6484d22e4c6 = _VL_HTTP_.IO.HTTP.FileDownloader.ProgressReporter_C.Create(node_753.CreateSubContext("GLM1d2Y2hD2MHwjLKXZpSR", "LuWl1lkLIBNQBiMlclEo4x"));
-            var p6135b0d2de574c5c8d352d4b47d67e4a = __p_PVOdlbdvLcNNB2FhwXaoXW;
-            p6135b0d2de574c5c8d352d4b47d67e4a = _CoreLibBasics_.Control.TogEdge_P.Create(node_753.CreateSubContext("GLM1d2Y2hD2MHwjLKXZpSR", "PVOdlbdvLcNNB2FhwXaoXW"));
+            progressReporter = _VL_HTTP_.IO.HTTP.FileDownloader.ProgressReporter_C.Create(node_753.CreateSubContext("GLM1d2Y2hD2MHwjLKXZpSR", "LuWl1lkLIBNQBiMlclEo4x"));
+            var downloadEdge = __p_PVOdlbdvLcNNB2FhwXaoXW;
+            downloadEdge = _CoreLibBasics_.Control.TogEdge_P.Create(node_753.CreateSubContext("GLM1d2Y2hD2MHwjLKXZpSR", "PVOdlbdvLcNNB2FhwXaoXW"));
             var completedEdge =  __p_CY0jMRP2F5lSTdkClmVX3Q;
             completedEdge = _CoreLibBasics_.Control.TogEdge_P.Create(node_753.CreateSubContext("GLM1d2Y2hD2MHwjLKXZpSR", "CY0jMRP2F5lSTdkClmVX3Q"));
             var canceledEdge = __p_FGfUrLMq7MTBssBJdO0MJ5;
@@ -367,8 +367,8 @@ namespace _VL_HTTP_.IO.HTTP
             FileDownloader_P switch_output_0;
             switch_output_0 = this;
             __pin_group_Input_In_LDuu4ZUCDhoO7iGgFzfyUT = default(Spread<float>);
-            __p_LuWl1lkLIBNQBiMlclEo4x = p9274f515b5844ae6bb23b6484d22e4c6;
-            __p_PVOdlbdvLcNNB2FhwXaoXW = p6135b0d2de574c5c8d352d4b47d67e4a;
+            __p_LuWl1lkLIBNQBiMlclEo4x = progressReporter;
+            __p_PVOdlbdvLcNNB2FhwXaoXW = downloadEdge;
             __p_CY0jMRP2F5lSTdkClmVX3Q = completedEdge;
             __p_FGfUrLMq7MTBssBJdO0MJ5 = canceledEdge;
             // The cache starts empty. Update builds it when first needed.
@@ -389,9 +389,9 @@ namespace _VL_HTTP_.IO.HTTP
             // the token source throws.
             try
             {
-                var p9d7d816bc0474ee4a9792dbc018b40d8 = __cache_GdgooVt68xfLRLWOXMRxhg;
-                if(p9d7d816bc0474ee4a9792dbc018b40d8 == null) p9d7d816bc0474ee4a9792dbc018b40d8 = new CacheManager<System.ValueTuple, System.ValueTuple<System.Threading.Tasks.Task<int>, System.Threading.CancellationTokenSource>>(System.ValueTuple.Create((System.Threading.Tasks.Task<int>)(null), (System.Threading.CancellationTokenSource)(null)));
-                var get_5974 = (System.Threading.CancellationTokenSource)(p9d7d816bc0474ee4a9792dbc018b40d8.Outputs.Item2);
+                var downloadCache = __cache_GdgooVt68xfLRLWOXMRxhg;
+                if(downloadCache == null) downloadCache = new CacheManager<System.ValueTuple, System.ValueTuple<System.Threading.Tasks.Task<int>, System.Threading.CancellationTokenSource>>(System.ValueTuple.Create((System.Threading.Tasks.Task<int>)(null), (System.Threading.CancellationTokenSource)(null)));
+                var get_5974 = (System.Threading.CancellationTokenSource)(downloadCache.Outputs.Item2);
                 
                 _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(get_5974, out var temp_5974_isAssigned, out var temp_5974_isNotAssigned);
                 if (temp_5974_isAssigned)
