@@ -102,13 +102,13 @@ namespace _VL_CoreLib_IO_.IO
             var fileMode = __slot_G09SlxdXBUwOcnmc3e0bsm;
             System.IO.FileAccess fileAccess = __slot_RybqkVh1UVVNUCw4mIoHD0;
             VL.Lib.IO.Path path = File_Path_In;
-            VL.Lib.IO.Obsolete.ObsoleteFileNoSharing __p___p_A6lZlZZYaKDOqvbap4SHfk__1 = __p_A6dZjPFZcANSbriun6PIno;
+            VL.Lib.IO.Obsolete.ObsoleteFileNoSharing __p___p_A6dZjPFZcANSbriun6PIno__1 = __p_A6dZjPFZcANSbriun6PIno;
             System.IO.FileShare fileShare = __v_HAD5lbJOWzaM3CtV82npi7;
             VL.Lib.Basics.Resources.IResourceProvider<System.IO.Stream> resourceProviderStream;
             // The file node runs every frame, before the reader, so the reader always gets the
             // provider built from this frame's path, mode, access and share settings; the node may
             // hand back a new instance, which the out argument picks up.
-            _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Update_H(__p___p_A6lZlZZYaKDOqvbap4SHfk__1, path, fileMode, fileAccess, fileShare, out __p___p_A6lZlZZYaKDOqvbap4SHfk__1, out resourceProviderStream);
+            _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Update_H(__p___p_A6dZjPFZcANSbriun6PIno__1, path, fileMode, fileAccess, fileShare, out __p___p_A6dZjPFZcANSbriun6PIno__1, out resourceProviderStream);
             bool b = Read_In;
             VL.Lib.IO.ReaderAll __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1 = __p_CFG1IZ0I6ITPGAL6Q00ELf;
             long discardCount = 0L;
@@ -122,13 +122,13 @@ namespace _VL_CoreLib_IO_.IO
             __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1.Update(resourceProviderStream, discardCount, b, discardIfBusy, out data, out progress, out inProgress);
             VL.Lib.Collections.Spread<byte> spread = data;
             float num2 = progress;
-            _CoreLibBasics_.Control.TogEdge_P __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p_RPfX5kQhdFBWYhjbz6dtKl;
+            _CoreLibBasics_.Control.TogEdge_P __p___p_RPfX5kQhdFBWYhjbz6dtKl__1 = __p_RPfX5kQhdFBWYhjbz6dtKl;
             bool upEdge;
             bool downEdge;
             // The edge detector sees the reader's in-progress flag once per Update, so its down
             // edge is true only on the first call after that flag turns from true to false,
             // which gives On Completed its one-frame pulse.
-            __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p___p_RPfC3bLzlJMNAzsrk1jcJk__1.Update(inProgress, out upEdge, out downEdge);
+            __p___p_RPfX5kQhdFBWYhjbz6dtKl__1 = __p___p_RPfX5kQhdFBWYhjbz6dtKl__1.Update(inProgress, out upEdge, out downEdge);
             bool flag = downEdge;
             bool inProgress1 = inProgress;
             Data_Out = spread;
@@ -143,16 +143,16 @@ namespace _VL_CoreLib_IO_.IO
             if (__GetContext__().IsImmutable)
             {
                 FileReader__1_P fileReader__1_P;
-                if (object.Equals(__p___p_A6lZlZZYaKDOqvbap4SHfk__1, __p_A6dZjPFZcANSbriun6PIno) && object.Equals(__p___p_CFG1IZ0I6ITPGAL6Q00ELf__1, __p_CFG1IZ0I6ITPGAL6Q00ELf) && object.Equals(__p___p_RPfC3bLzlJMNAzsrk1jcJk__1, __p_RPfX5kQhdFBWYhjbz6dtKl))
+                if (object.Equals(__p___p_A6dZjPFZcANSbriun6PIno__1, __p_A6dZjPFZcANSbriun6PIno) && object.Equals(__p___p_CFG1IZ0I6ITPGAL6Q00ELf__1, __p_CFG1IZ0I6ITPGAL6Q00ELf) && object.Equals(__p___p_RPfX5kQhdFBWYhjbz6dtKl__1, __p_RPfX5kQhdFBWYhjbz6dtKl))
                 {
                     fileReader__1_P = resultInstance;
                 }
                 else
                 {
                     fileReader__1_P = new FileReader__1_P(this);
-                    fileReader__1_P.__p_A6dZjPFZcANSbriun6PIno = __p___p_A6lZlZZYaKDOqvbap4SHfk__1;
+                    fileReader__1_P.__p_A6dZjPFZcANSbriun6PIno = __p___p_A6dZjPFZcANSbriun6PIno__1;
                     fileReader__1_P.__p_CFG1IZ0I6ITPGAL6Q00ELf = __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1;
-                    fileReader__1_P.__p_RPfX5kQhdFBWYhjbz6dtKl = __p___p_RPfC3bLzlJMNAzsrk1jcJk__1;
+                    fileReader__1_P.__p_RPfX5kQhdFBWYhjbz6dtKl = __p___p_RPfX5kQhdFBWYhjbz6dtKl__1;
                 }
                 resultInstance = fileReader__1_P;
             }
@@ -160,9 +160,9 @@ namespace _VL_CoreLib_IO_.IO
             {
                 // In a mutable context the new child states are written back in place and this
                 // instance is returned.
-                __p_A6dZjPFZcANSbriun6PIno = __p___p_A6lZlZZYaKDOqvbap4SHfk__1;
+                __p_A6dZjPFZcANSbriun6PIno = __p___p_A6dZjPFZcANSbriun6PIno__1;
                 __p_CFG1IZ0I6ITPGAL6Q00ELf = __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1;
-                __p_RPfX5kQhdFBWYhjbz6dtKl = __p___p_RPfC3bLzlJMNAzsrk1jcJk__1;
+                __p_RPfX5kQhdFBWYhjbz6dtKl = __p___p_RPfX5kQhdFBWYhjbz6dtKl__1;
             }
 
             return resultInstance;
@@ -175,22 +175,22 @@ namespace _VL_CoreLib_IO_.IO
             // fail with an exception rather than a process crash.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             VL.Core.NodeContext node_Context = Node_Context;
-            VL.Lib.IO.Obsolete.ObsoleteFileNoSharing __p___p_A6lZlZZYaKDOqvbap4SHfk__1 = __p_A6dZjPFZcANSbriun6PIno;
+            VL.Lib.IO.Obsolete.ObsoleteFileNoSharing __p___p_A6dZjPFZcANSbriun6PIno__1 = __p_A6dZjPFZcANSbriun6PIno;
             // Each child gets its own sub-context keyed by its persistent id, so its identity
             // stays stable across rebuilds of this patch.
             VL.Core.NodeContext child = node_Context.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "A6dZjPFZcANSbriun6PIno");
             VL.Lib.Animation.IFrameClock frameClock = _CoreLibBasics_.Animation.IFrameClock._Operations_.CreateDefault();
-            _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Create_H(child, frameClock, out __p___p_A6lZlZZYaKDOqvbap4SHfk__1);
+            _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Create_H(child, frameClock, out __p___p_A6dZjPFZcANSbriun6PIno__1);
             VL.Lib.IO.ReaderAll __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1 = __p_CFG1IZ0I6ITPGAL6Q00ELf;
             __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1 = new VL.Lib.IO.ReaderAll();
-            _CoreLibBasics_.Control.TogEdge_P __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = __p_RPfX5kQhdFBWYhjbz6dtKl;
-            __p___p_RPfC3bLzlJMNAzsrk1jcJk__1 = _CoreLibBasics_.Control.TogEdge_P.Create(node_Context.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "RPfX5kQhdFBWYhjbz6dtKl"));
+            _CoreLibBasics_.Control.TogEdge_P __p___p_RPfX5kQhdFBWYhjbz6dtKl__1 = __p_RPfX5kQhdFBWYhjbz6dtKl;
+            __p___p_RPfX5kQhdFBWYhjbz6dtKl__1 = _CoreLibBasics_.Control.TogEdge_P.Create(node_Context.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "RPfX5kQhdFBWYhjbz6dtKl"));
             var instance = this;
             // Fields are assigned only after all three children are built, so a failure part-way
             // leaves the fields untouched.
-            __p_A6dZjPFZcANSbriun6PIno = __p___p_A6lZlZZYaKDOqvbap4SHfk__1;
+            __p_A6dZjPFZcANSbriun6PIno = __p___p_A6dZjPFZcANSbriun6PIno__1;
             __p_CFG1IZ0I6ITPGAL6Q00ELf = __p___p_CFG1IZ0I6ITPGAL6Q00ELf__1;
-            __p_RPfX5kQhdFBWYhjbz6dtKl = __p___p_RPfC3bLzlJMNAzsrk1jcJk__1;
+            __p_RPfX5kQhdFBWYhjbz6dtKl = __p___p_RPfX5kQhdFBWYhjbz6dtKl__1;
             return instance;
         }
 
@@ -413,13 +413,13 @@ namespace _VL_CoreLib_IO_.IO
             var fileMode = __slot_Es5NkloquzrLu5ak0UqrXP;
             System.IO.FileAccess fileAccess = __slot_DsbMsXfmYEXPtgJbv9lrB5;
             VL.Lib.IO.Path path = File_Path_In;
-            VL.Lib.IO.Obsolete.ObsoleteFileNoSharing __p___p_BVL2I3txXCDMCj8GKmjLLJ__1 = __p_BVN7P3ufDASFVx1MBtyQJI;
+            VL.Lib.IO.Obsolete.ObsoleteFileNoSharing __p___p_BVN7P3ufDASFVx1MBtyQJI__1 = __p_BVN7P3ufDASFVx1MBtyQJI;
             System.IO.FileShare fileShare = __v_UWilFieTkMAMaNy59I7PwI;
             VL.Lib.Basics.Resources.IResourceProvider<System.IO.Stream> resourceProviderStream;
             // The file node runs every frame, before the reader, so the reader always gets the
             // provider built from this frame's path, mode, access and share settings; the node may
             // hand back a new instance, which the out argument picks up.
-            _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Update_H(__p___p_BVL2I3txXCDMCj8GKmjLLJ__1, path, fileMode, fileAccess, fileShare, out __p___p_BVL2I3txXCDMCj8GKmjLLJ__1, out resourceProviderStream);
+            _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Update_H(__p___p_BVN7P3ufDASFVx1MBtyQJI__1, path, fileMode, fileAccess, fileShare, out __p___p_BVN7P3ufDASFVx1MBtyQJI__1, out resourceProviderStream);
             VL.Lib.Text.Encodings encoding = Encoding_In;
             bool b = Read_In;
             VL.Lib.IO.ReaderString __p___p_AGD3Y8fsppfMO65qQI30Mk__1 = __p_AGD3Y8fsppfMO65qQI30Mk;
@@ -432,13 +432,13 @@ namespace _VL_CoreLib_IO_.IO
             // together with a fixed discard count of zero and discardIfBusy false.
             __p___p_AGD3Y8fsppfMO65qQI30Mk__1.ReadAllString(resourceProviderStream, encoding, discardCount, b, discardIfBusy, out progress, out inProgress, out stringOutput);
             float num2 = progress;
-            _CoreLibBasics_.Control.TogEdge_P __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p_FR4wg7cNYOkIzNjqFBrFUJ;
+            _CoreLibBasics_.Control.TogEdge_P __p___p_FR4wg7cNYOkIzNjqFBrFUJ__1 = __p_FR4wg7cNYOkIzNjqFBrFUJ;
             bool upEdge;
             bool downEdge;
             // The edge detector sees the reader's in-progress flag once per Update, so its down
             // edge is true only on the first call after that flag turns from true to false,
             // which gives On Completed its one-frame pulse; the up edge is not used.
-            __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p___p_FR8ra9zFYWpPmXgyDAeVDV__1.Update(inProgress, out upEdge, out downEdge);
+            __p___p_FR4wg7cNYOkIzNjqFBrFUJ__1 = __p___p_FR4wg7cNYOkIzNjqFBrFUJ__1.Update(inProgress, out upEdge, out downEdge);
             bool flag = downEdge;
             bool inProgress1 = inProgress;
             string str = stringOutput;
@@ -454,16 +454,16 @@ namespace _VL_CoreLib_IO_.IO
             if (__GetContext__().IsImmutable)
             {
                 FileReader_String_1_P fileReader_String_1_P;
-                if (object.Equals(__p___p_BVL2I3txXCDMCj8GKmjLLJ__1, __p_BVN7P3ufDASFVx1MBtyQJI) && object.Equals(__p___p_AGD3Y8fsppfMO65qQI30Mk__1, __p_AGD3Y8fsppfMO65qQI30Mk) && object.Equals(__p___p_FR8ra9zFYWpPmXgyDAeVDV__1, __p_FR4wg7cNYOkIzNjqFBrFUJ))
+                if (object.Equals(__p___p_BVN7P3ufDASFVx1MBtyQJI__1, __p_BVN7P3ufDASFVx1MBtyQJI) && object.Equals(__p___p_AGD3Y8fsppfMO65qQI30Mk__1, __p_AGD3Y8fsppfMO65qQI30Mk) && object.Equals(__p___p_FR4wg7cNYOkIzNjqFBrFUJ__1, __p_FR4wg7cNYOkIzNjqFBrFUJ))
                 {
                     fileReader_String_1_P = resultInstance;
                 }
                 else
                 {
                     fileReader_String_1_P = new FileReader_String_1_P(this);
-                    fileReader_String_1_P.__p_BVN7P3ufDASFVx1MBtyQJI = __p___p_BVL2I3txXCDMCj8GKmjLLJ__1;
+                    fileReader_String_1_P.__p_BVN7P3ufDASFVx1MBtyQJI = __p___p_BVN7P3ufDASFVx1MBtyQJI__1;
                     fileReader_String_1_P.__p_AGD3Y8fsppfMO65qQI30Mk = __p___p_AGD3Y8fsppfMO65qQI30Mk__1;
-                    fileReader_String_1_P.__p_FR4wg7cNYOkIzNjqFBrFUJ = __p___p_FR8ra9zFYWpPmXgyDAeVDV__1;
+                    fileReader_String_1_P.__p_FR4wg7cNYOkIzNjqFBrFUJ = __p___p_FR4wg7cNYOkIzNjqFBrFUJ__1;
                 }
                 resultInstance = fileReader_String_1_P;
             }
@@ -471,9 +471,9 @@ namespace _VL_CoreLib_IO_.IO
             {
                 // In a mutable context the new child states are written back in place and this
                 // instance is returned.
-                __p_BVN7P3ufDASFVx1MBtyQJI = __p___p_BVL2I3txXCDMCj8GKmjLLJ__1;
+                __p_BVN7P3ufDASFVx1MBtyQJI = __p___p_BVN7P3ufDASFVx1MBtyQJI__1;
                 __p_AGD3Y8fsppfMO65qQI30Mk = __p___p_AGD3Y8fsppfMO65qQI30Mk__1;
-                __p_FR4wg7cNYOkIzNjqFBrFUJ = __p___p_FR8ra9zFYWpPmXgyDAeVDV__1;
+                __p_FR4wg7cNYOkIzNjqFBrFUJ = __p___p_FR4wg7cNYOkIzNjqFBrFUJ__1;
             }
 
             return resultInstance;
@@ -486,22 +486,22 @@ namespace _VL_CoreLib_IO_.IO
             // fail with an exception rather than a process crash.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             VL.Core.NodeContext node_Context = Node_Context;
-            VL.Lib.IO.Obsolete.ObsoleteFileNoSharing __p___p_BVL2I3txXCDMCj8GKmjLLJ__1 = __p_BVN7P3ufDASFVx1MBtyQJI;
+            VL.Lib.IO.Obsolete.ObsoleteFileNoSharing __p___p_BVN7P3ufDASFVx1MBtyQJI__1 = __p_BVN7P3ufDASFVx1MBtyQJI;
             // Each child gets its own sub-context keyed by its persistent id, so its identity
             // stays stable across rebuilds of this patch.
             VL.Core.NodeContext child = node_Context.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "BVN7P3ufDASFVx1MBtyQJI");
             VL.Lib.Animation.IFrameClock frameClock = _CoreLibBasics_.Animation.IFrameClock._Operations_.CreateDefault();
-            _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Create_H(child, frameClock, out __p___p_BVL2I3txXCDMCj8GKmjLLJ__1);
+            _VL_CoreLib_IO_.IO.File_NoSharing_1._Operations_.Create_H(child, frameClock, out __p___p_BVN7P3ufDASFVx1MBtyQJI__1);
             VL.Lib.IO.ReaderString __p___p_AGD3Y8fsppfMO65qQI30Mk__1 = __p_AGD3Y8fsppfMO65qQI30Mk;
             __p___p_AGD3Y8fsppfMO65qQI30Mk__1 = new VL.Lib.IO.ReaderString();
-            _CoreLibBasics_.Control.TogEdge_P __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = __p_FR4wg7cNYOkIzNjqFBrFUJ;
-            __p___p_FR8ra9zFYWpPmXgyDAeVDV__1 = _CoreLibBasics_.Control.TogEdge_P.Create(node_Context.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "FR4wg7cNYOkIzNjqFBrFUJ"));
+            _CoreLibBasics_.Control.TogEdge_P __p___p_FR4wg7cNYOkIzNjqFBrFUJ__1 = __p_FR4wg7cNYOkIzNjqFBrFUJ;
+            __p___p_FR4wg7cNYOkIzNjqFBrFUJ__1 = _CoreLibBasics_.Control.TogEdge_P.Create(node_Context.CreateSubContext("PcdEIeqrXeZQCL5lc35ctR", "FR4wg7cNYOkIzNjqFBrFUJ"));
             var instance = this;
             // Fields are assigned only after all three children are built, so a failure part-way
             // leaves the fields untouched.
-            __p_BVN7P3ufDASFVx1MBtyQJI = __p___p_BVL2I3txXCDMCj8GKmjLLJ__1;
+            __p_BVN7P3ufDASFVx1MBtyQJI = __p___p_BVN7P3ufDASFVx1MBtyQJI__1;
             __p_AGD3Y8fsppfMO65qQI30Mk = __p___p_AGD3Y8fsppfMO65qQI30Mk__1;
-            __p_FR4wg7cNYOkIzNjqFBrFUJ = __p___p_FR8ra9zFYWpPmXgyDAeVDV__1;
+            __p_FR4wg7cNYOkIzNjqFBrFUJ = __p___p_FR4wg7cNYOkIzNjqFBrFUJ__1;
             return instance;
         }
 
