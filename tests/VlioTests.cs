@@ -416,11 +416,11 @@ public class VlioTests : IDisposable
         tokenizer = tokenizer.Update(Enumerable.Range(1, 10).Select(i => (byte)i).ToArray(), 4, false, out var result, out var bufferSize, out _);
         Assert.Equal(new[] { new byte[] { 1, 2, 3, 4 }, new byte[] { 5, 6, 7, 8 } }, result.Select(t => t.ToArray()));
         Assert.Equal(2, bufferSize);
-        // Strictly more than Length bytes are needed for a cut: 2 buffered + 2 new stay in the buffer.
+        // Exactly Length bytes make a cut: 2 buffered + 2 new give one token and an empty buffer.
         appHost.FrameClock.Advance(Dt);
         tokenizer = tokenizer.Update(new byte[] { 11, 12 }, 4, false, out result, out bufferSize, out _);
-        Assert.Empty(result);
-        Assert.Equal(4, bufferSize);
+        Assert.Equal(new byte[] { 9, 10, 11, 12 }, result.Single());
+        Assert.Equal(0, bufferSize);
         // A change of Length drops the buffer.
         appHost.FrameClock.Advance(Dt);
         tokenizer = tokenizer.Update(new byte[] { 4, 5, 6 }, 2, false, out result, out bufferSize, out _);

@@ -160,10 +160,9 @@ namespace _VL_Tokenizer_.IO
 
                     #region Output
                     bool isLongEnough;
-                    // Strictly greater, not greater-or-equal, so a buffer holding exactly Length
-                    // bytes yields no token in this pass. With Length 4, a count of 4 is kept and
-                    // a count of 5 cuts one token.
-                    _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(count, minimumCount, out isLongEnough);
+                    // Greater-or-equal, so a buffer holding exactly Length bytes yields one token.
+                    // With Length 4, a count of 3 is kept and a count of 4 cuts one token.
+                    isLongEnough = count >= minimumCount;
                     #endregion Output
 
                     #region Result
