@@ -236,13 +236,13 @@ public class VltextTests : IDisposable
         public IEnumerable<Attribute> Attributes { get; init; } = Array.Empty<Attribute>();
     }
 
-    // FilterForEntries includes entries shallower than MaxDepth whose key may be published.
+    // FilterForEntries includes entries at most MaxDepth deep whose key may be published.
     [Fact]
     public void FilterForEntries_IncludesShallowPublishableEntries()
     {
         using var appHost = Host.Setup();
         var filter = _SubChannelModule_.Application.ChannelHub.Modules.SubChannels.FilterForEntries_C.Create(appHost.RootContext, 2);
-        foreach (var (depth, publishable, expected) in new[] { (1, true, true), (2, true, false), (1, false, false) })
+        foreach (var (depth, publishable, expected) in new[] { (1, true, true), (2, true, true), (3, true, false), (1, false, false) })
         {
             var key = new Key { Attributes = new Attribute[] { new VL.Core.EditorAttributes.CanBePublishedAttribute(publishable) } };
             Assert.Equal(expected, ((VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter)filter).Include(".X", "X", 1, depth, key));
@@ -362,6 +362,8 @@ public class VltextTests : IDisposable
         main.Value.Y = "b";
         appHost.FrameClock.Advance(Dt);
         Assert.Equal("b", hub.Channels["Model.Y"].Value);
+        // The binding builds its filter with MaxDepth 0, which takes the direct members (depth 0).
+        Assert.True(((VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter)_SubChannelModule_.Application.ChannelHub.Modules.SubChannels.FilterForEntries_C.Create(appHost.RootContext, 0)).Include(".X", "X", 1, 0, null));
     }
 
     // A plain object that reports its changes.

@@ -82,13 +82,13 @@ namespace _SubChannelModule_.Application.ChannelHub.Modules.SubChannels
         public FilterForEntries_C Include_([Pin(Name = "Path")] string Path_In, [Pin(Name = "Local ID")] string Local_ID_In, [Pin(Name = "Value")] object Value_In, [Pin(Name = "Depth")] int Depth_In, [Pin(Name = "Accessed Via Key")] object Accessed_Via_Key_In, [Pin(Name = "Result")] out bool Result_Out)
         {
             // Maximum depth set at creation. CreateDefault leaves it at 0, and with 0 this filter
-            // rejects every entry whose depth is zero or more.
+            // takes the direct members (depth 0) only.
             var maxDepth = this.__slot_H4i9j0ThFFUQAR4ttutFQ8;
             var crawlIndividualProperty = FilterForEntries_C.__slot_EwGBY8MhWRXPyiNoaJ9WCJ;
-            // The comparison is strict. For example, with MaxDepth 2, entries at depth 0 and 1
-            // pass and an entry at depth 2 is rejected. A negative MaxDepth rejects every
-            // non-negative depth.
-            var withinMaxDepth = Depth_In < maxDepth;
+            // An entry passes when its depth is at most MaxDepth. For example, with MaxDepth 2,
+            // entries at depth 0, 1 and 2 pass and an entry at depth 3 is rejected. A negative
+            // MaxDepth rejects every non-negative depth.
+            var withinMaxDepth = Depth_In <= maxDepth;
             var accessedViaKey = Accessed_Via_Key_In;
             var castDefault = default(VL.Core.IHasAttributes);
             var keyWithAttributes = default(VL.Core.IHasAttributes);
@@ -254,8 +254,7 @@ namespace _SubChannelModule_.Application.ChannelHub.Modules.SubChannels
         [return: Pin(IsState = true)]
         public FilterForEntries_C __CreateDefault__()
         {
-            // The default depth of 0 makes a default-created filter include nothing. Use Create
-            // with a positive MaxDepth to get any entries.
+            // The default depth of 0 makes a default-created filter take the direct members only.
             this.__slot_H4i9j0ThFFUQAR4ttutFQ8 = 0;
             return this;
         }

@@ -257,7 +257,7 @@ namespace _SubChannelModule_.Application.ChannelHub.Modules.SubChannels {
             this.__p_Heuw73FEgWbNUHVEl25dj7 = vu;
             var vv = vu;
             var nodeContextChild2 = nodeContext.CreateSubContext("M9dWAzkiLFaOBsdAafTlsS", "PqNt4L3vJhHHFkame6Lpu7");
-            int vw = 1;
+            int vw = 0;
             // The filter takes the direct members only (depth 0); deeper levels are handled by the
             // nested managers.
             VL.Core.VLObjectExtensions.ICrawlObjectGraphFilter vx = FilterForEntries_C.Create(nodeContextChild2, vw);
