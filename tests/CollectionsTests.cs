@@ -140,6 +140,8 @@ public class CollectionsTests
         appHost.FrameClock.Advance(Host.FrameSeconds);
         store.Update(new[] { 1, 2, 3 }.Where(i => i > 0), out var stored);
         Assert.Equal(new[] { 1, 2, 3 }, stored);
+        StoreSequence_P<int>.CreateDefault().Update(new[] { 1, 2, 3 }, out var storedByDefault);
+        Assert.Equal(new[] { 1, 2, 3 }, storedByDefault);
 
         fromValue = fromValue.Update(5, false, out var five);
         fromValue = fromValue.Update(5, false, out var sameFive);

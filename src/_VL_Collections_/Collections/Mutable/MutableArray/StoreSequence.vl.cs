@@ -25,8 +25,7 @@ namespace _VL_Collections_.Collections.Mutable.MutableArray
         private static StoreSequence_P<T> __instanceBeingConstructed__;
         
         /// <summary>
-        /// Builder reused across updates; set to an empty builder by __Create__ and to null by
-        /// __CreateDefault__.
+        /// Builder reused across updates; __Create__ and __CreateDefault__ set it to an empty builder.
         /// </summary>
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId="CsYvmiCXzFgMbCg5YvFjkW", PersistentId="PRt9t3BCRAhN2ChHt0WOi2")]
         public VL.Lib.Collections.ArrayBuilder<T> Builder;
@@ -72,8 +71,6 @@ namespace _VL_Collections_.Collections.Mutable.MutableArray
         public StoreSequence_P<T> Update<T2>([VL.Core.Import.PinAttribute(Name = "Input")] T2 Input_In, [VL.Core.Import.PinAttribute(Name = "Output")] out T[] Output_Out)
             where T2 : System.Collections.Generic.IEnumerable<T>
         {
-            // Builder is null on instances made through CreateDefault, so Update on such an
-            // instance throws NullReferenceException.
             var value = Builder.AsArray(Input_In);
             
             var @this = this;
@@ -110,9 +107,7 @@ namespace _VL_Collections_.Collections.Mutable.MutableArray
             var @this = this;
             
             {
-                // The default instance deliberately has no builder, so it is not usable for
-                // Update.
-                this.Builder = null;
+                this.Builder = new VL.Lib.Collections.ArrayBuilder<T>(0);
                 return @this;
             }
         }
