@@ -144,7 +144,7 @@ public class ControlTests
         Assert.Equal(0.5f, runningAtHalf, 2);
         Assert.True(timerValue);
         Assert.Equal(new[] { 11 }, counterFlopBangs);
-        Assert.Equal(new[] { 1, 5, 9 }, triggerBangs);
+        Assert.Equal(new[] { 1, 4, 7, 10 }, triggerBangs);
     }
 
     [Theory]

@@ -7,7 +7,7 @@ using VL.AppServices;
 #pragma warning disable 1591
 namespace _CoreLibBasics_.Control{
     /// <summary>
-    /// Fires Bang when the frame counter passes a randomly drawn interval, and optionally on the
+    /// Fires Bang when the frame counter reaches a randomly drawn interval, and optionally on the
     /// frame Enabled turns on. All state lives in Counter, Current_Interval and the edge detector,
     /// so a clone carries the full timing state.
     /// </summary>
@@ -28,8 +28,8 @@ namespace _CoreLibBasics_.Control{
         [global::VL.AppServices.CompilerServices.ElementAttribute (DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "Tz9wQX1urnnN02BXOvDgnE")]
         public int Counter;
         /// <summary>
-        /// Interval the counter must exceed before the next bang. It starts at 0.0, so the first
-        /// enabled frame already exceeds it (1 &gt; 0) and draws a real interval.
+        /// Interval the counter must reach before the next bang. It starts at 0.0, so the first
+        /// enabled frame already reaches it (1 &gt;= 0) and draws a real interval.
         /// </summary>
         [global::VL.AppServices.CompilerServices.ElementAttribute (DocumentId = "Of1O6bGyfkeP2GcHemIYTM", PersistentId = "QcHGRZvXyp0QC4XvzvU2hC")]
         [global::VL.Core.CompilerServices.NameAttribute (@"Current Interval")]
@@ -110,9 +110,9 @@ namespace _CoreLibBasics_.Control{
             _Operations_.Switch_Boolean<int>(risingEdge, counter, 0, out var switchedCounter);
             _CoreLibBasics_.Primitive.Integer32._Operations_.Inc(switchedCounter, out var incrementedCounter);
             double elapsedFrames = incrementedCounter;
-            // The comparison is strictly greater. With interval 3.0 the bang comes when elapsed
-            // reaches 4, and a fractional interval 2.5 fires at 3.
-            _CoreLibBasics_.Primitive.Float64._Operations_.OperatorGreaterThan(elapsedFrames, currentInterval, out var intervalElapsed);
+            // The bang comes when elapsed reaches the interval: with interval 3.0 at elapsed 3, and
+            // a fractional interval 2.5 fires at 3.
+            var intervalElapsed = elapsedFrames >= currentInterval;
             _CoreLibBasics_.Primitive.Boolean._Operations_.OR(triggeredByEnable, intervalElapsed, out bang);
             if (intervalElapsed)
             {
@@ -128,7 +128,7 @@ namespace _CoreLibBasics_.Control{
                 newInterval = currentInterval;
             }
             // The countdown is computed from the interval before redrawing. On a bang frame it is
-            // therefore zero or negative, e.g. interval 3.0 and elapsed 4 give -1.
+            // therefore zero or negative, e.g. interval 3.0 and elapsed 3 give 0.
             _CoreLibBasics_.Primitive.Float64._Operations_.OperatorMinus(currentInterval, elapsedFrames, out nextBangCountdown);
         }
         else
