@@ -140,7 +140,7 @@ public class ControlTests
         // On until the first frame past Time, plus the frame the delayed time-up needs.
         Assert.Equal(32, monoFrames);
         Assert.Equal(3, frameFrames);
-        Assert.Equal(5, v1Frames);
+        Assert.Equal(4, v1Frames);
         Assert.Equal(0.5f, runningAtHalf, 2);
         Assert.True(timerValue);
         Assert.Equal(new[] { 11 }, counterFlopBangs);

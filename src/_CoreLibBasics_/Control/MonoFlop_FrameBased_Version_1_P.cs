@@ -144,22 +144,22 @@ namespace _CoreLibBasics_.Control
 
                     var IW4W_Get_Integrator_Out_Out = this.__p_CrEfXFMYSsVHFjTXdfbc9a;
 
+                    global::System.Int32 psXf_Compute_IterationStep_Out = 0;
+
+                    {
+                        // The reset comes before the step, so counting restarts from 0 and the step
+                        // of the same frame counts; the first running frame after a trigger
+                        // therefore compares 1 against Frames.
+                        if (YijB_Get_OR_Out_Out)
+                        {
+                            IW4W_Get_Integrator_Out_Out = IW4W_Get_Integrator_Out_Out.Reset(psXf_Compute_IterationStep_Out);
+                        }
+                    }
                     // The counter only advances while the output is on; when off it holds its last
                     // value until the next reset.
                     if (sXnw_Compute_RS_FlipFlop_Out)
                     {
                         IW4W_Get_Integrator_Out_Out = IW4W_Get_Integrator_Out_Out.Step<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>(update_context_frameTime);
-                    }
-                    global::System.Int32 psXf_Compute_IterationStep_Out = 0;
-
-                    {
-                        // The reset comes after the step, so the step taken in the same frame is
-                        // discarded and counting restarts from 0; the first running frame after a
-                        // trigger therefore compares 0 against Frames.
-                        if (YijB_Get_OR_Out_Out)
-                        {
-                            IW4W_Get_Integrator_Out_Out = IW4W_Get_Integrator_Out_Out.Reset(psXf_Compute_IterationStep_Out);
-                        }
                     }
 
                     IW4W_Get_Integrator_Out_Out = IW4W_Get_Integrator_Out_Out.GetValue(out var IW4W_Integrator_Out);
@@ -167,10 +167,10 @@ namespace _CoreLibBasics_.Control
 
 
                     global::System.Boolean rvDn_Compute_Greater_Out;
-                    // Strictly greater: with Frames = 3 the count reaches 4 on the fifth running
-                    // frame (the first one compares 0), which turns the output off one frame later
-                    // through the delay, so Value is high for 5 frames, Frames + 2. Frames = -1 or
-                    // below ends the pulse after its first frame.
+                    // Strictly greater: with Frames = 3 the count reaches 4 on the fourth running
+                    // frame, which turns the output off one frame later through the delay, so
+                    // Value is high for 4 frames. Frames = 0 or below ends the pulse after its
+                    // first frame.
                     _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(IW4W_Integrator_Out, Frames_In, out rvDn_Compute_Greater_Out);
 
 
