@@ -233,6 +233,9 @@ public class AnimationTests
         appHost.FrameClock.Advance(0.016);
         playhead.SetTime(5f, true).Step(false, false, 0, 10, 1, out var position);
         Assert.Equal(5f, position);
+        // A zero-length loop pins it to Loop Start like a reversed one, and a valid loop then goes on from there.
+        playhead.Step(false, true, 2, 2, 1, out _).Step(false, true, 2, 4, 1, out position);
+        Assert.Equal(2f, position);
     }
 
     [Fact]

@@ -154,23 +154,23 @@ namespace _CoreLibBasics_.Animation
                 {
                     double wrappedPosition;
                     // Wrap folds the advanced time back into the Loop Start to Loop End range.
-                    // With start 0, end 10 and time 12.5, the result is 2.5. Wrap runs even when
-                    // the range is reversed, but its result is then discarded by the switch below.
+                    // With start 0, end 10 and time 12.5, the result is 2.5. Wrap runs even on a
+                    // reversed or empty range, but its result is then discarded by the switch below.
                     _CoreLibBasics_.Math.Ranges.Generic._Operations_.Wrap<double, __AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>(temp, minimum, maximum, out wrappedPosition);
                     
                     float length;
                     // Length is taken in float32 from the raw pin values, before any widening to
-                    // double. A zero-length range (start equals end) is not negative, so it still
-                    // goes through Wrap.
+                    // double. A zero-length range (start equals end), where Wrap gives NaN, is taken
+                    // like a reversed one.
                     _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(Loop_End_In, Loop_Start_In, out length);
                     
                     bool condition;
-                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorLess(length, 0f, out condition);
+                    condition = length <= 0f;
                     
                     double switchedPosition;
                     // Switch_Boolean picks the wrapped position when the condition is false and
-                    // falls back to loopStart when it is true. So a reversed range (end below
-                    // start) pins the playhead to Loop Start, e.g. start 4, end 2 gives length -2
+                    // falls back to loopStart when it is true. So a reversed or empty range (end at or
+                    // below start) pins the playhead to Loop Start, e.g. start 4, end 2 gives length -2
                     // and position 4.
                     _CoreLibBasics_.Control._Operations_.Switch_Boolean<double>(condition, wrappedPosition, loopStart, out switchedPosition);
                     
