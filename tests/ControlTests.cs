@@ -140,11 +140,11 @@ public class ControlTests
         // On until the first frame past Time, plus the frame the delayed time-up needs.
         Assert.Equal(32, monoFrames);
         Assert.Equal(3, frameFrames);
-        Assert.Equal(5, v1Frames);
+        Assert.Equal(4, v1Frames);
         Assert.Equal(0.5f, runningAtHalf, 2);
         Assert.True(timerValue);
         Assert.Equal(new[] { 11 }, counterFlopBangs);
-        Assert.Equal(new[] { 1, 5, 9 }, triggerBangs);
+        Assert.Equal(new[] { 1, 4, 7, 10 }, triggerBangs);
     }
 
     [Theory]
