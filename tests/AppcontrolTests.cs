@@ -210,6 +210,18 @@ namespace AppcontrolTests
             recording.DoReplay(times[1]);
             FrameSynchronizationContext.Pump(appHost);
             Assert.Equal(20f, (float)r.Value, 3);
+            // A channel without components keeps whole values; past the last one, the newest holds.
+            var s = HubChannel("rs", typeof(string));
+            var strings = RecordingTrack_C.Create(appHost.RootContext, TrackOf(appHost, s, out runtime), runtime, appHost);
+            foreach (var value in new[] { "first", "second", "third" })
+            {
+                s.Value = value;
+                appHost.FrameClock.Advance(Host.FrameSeconds);
+                FrameSynchronizationContext.Pump(appHost);
+                strings = strings.Update(true, appHost.FrameClock.Time);
+            }
+            strings.Sample(appHost.FrameClock.Time, out var newest);
+            Assert.Equal("third", newest);
         }
 
         [Fact]

@@ -418,21 +418,21 @@ namespace _AppControl_.Application.Transitions
             
             Input_1.CollectValues(out var Output_0);
             
-            // OP_FirstOrDefault is the oldest item overall, or default (null) when all queues are
+            // OP_LastOrDefault is the newest item overall, or default (null) when all queues are
             // empty. It is the fallback result.
-            _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault<System.Collections.Generic.IEnumerable<VL.Lib.Application.TimedValue<T>>, VL.Lib.Application.TimedValue<T>>(Output_0, default(VL.Lib.Application.TimedValue<T>), out _, out var OP_FirstOrDefault);
+            _VL_Collections_.Collections.Sequence._Operations_.LastOrDefault<System.Collections.Generic.IEnumerable<VL.Lib.Application.TimedValue<T>>, VL.Lib.Application.TimedValue<T>>(Output_0, default(VL.Lib.Application.TimedValue<T>), out _, out var OP_LastOrDefault);
             
             Func<VL.Lib.Application.TimedValue<T>, bool> Input_4 = Input_In_9 =>
             {
                 using (__GetAppHost__().MakeCurrentIfNone())
                 {
                     // The first item whose end lies after the sample time wins. If none does, the
-                    // oldest item is returned, not the newest.
+                    // newest item is returned.
                     return Input_In_9.To > Input_9;
                 }
             };
             
-            _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault_Predicate<System.Collections.Generic.IEnumerable<VL.Lib.Application.TimedValue<T>>, VL.Lib.Application.TimedValue<T>>(Output_0, OP_FirstOrDefault, Input_4, out _, out var Output_2);
+            _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault_Predicate<System.Collections.Generic.IEnumerable<VL.Lib.Application.TimedValue<T>>, VL.Lib.Application.TimedValue<T>>(Output_0, OP_LastOrDefault, Input_4, out _, out var Output_2);
             
             Result_Out = Output_2;
             return this;
