@@ -172,6 +172,8 @@ namespace AppcontrolTests
             using var appHost = Host.Setup();
             var track = TrackOf(appHost, HubChannel("q", typeof(float)), out var runtime);
             var queued = QueuedTransitions_P.Create(appHost.RootContext);
+            var small = QueuedTransitions_P.Create(appHost.RootContext);
+            var smallCounts = new System.Collections.Generic.List<int>();
             var model = _AppControl_.Application.Transitions.ITransitionModel._Operations_.CreateDefault();
             ITransition_I active = null;
             System.Collections.Generic.IEnumerable<ITransition_I> remembered = null;
@@ -183,12 +185,16 @@ namespace AppcontrolTests
                     appHost.FrameClock.Advance(Host.FrameSeconds);
                     FrameSynchronizationContext.Pump(appHost);
                     queued = queued.Update(400, runtime, appHost.FrameClock.Time, track, 86400, out remembered, out active);
+                    small = small.Update(1, runtime, appHost.FrameClock.Time, track, 86400, out var kept, out _);
+                    smallCounts.Add(kept.Count());
                 }
             }
             runtime.ActiveTransitions(out var transitions);
             Assert.Same(transitions["q"], active);
             Assert.Equal(2, remembered.Count());
             Assert.Same(active, remembered.Last());
+            // With Max Entries 1, never more than one transition is kept, even on the frame a new one comes.
+            Assert.Equal(new[] { 1, 1, 1, 1 }, smallCounts);
         }
 
         [Fact]

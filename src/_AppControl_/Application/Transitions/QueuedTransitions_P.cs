@@ -90,9 +90,9 @@ namespace _AppControl_.Application.Transitions
         	// constructor or __WITH__ share the same queue object.
         	global::System.Collections.Generic.Queue<ITransition_I> queue = this.Transitions_That_We_Remember;
         	
-        	// Strictly greater, so the queue may hold Max Entries + 1 items before trimming
-        	// starts; with the default 400, the 401st entry survives until the next call.
-        	var count = queue.Count > Max_Entries_In;
+        	// Once the queue holds Max Entries, the oldest is dropped to make room for the one that
+        	// may be enqueued below, so the queue never holds more than Max Entries items.
+        	var count = queue.Count >= Max_Entries_In;
         	
         	ITransition_I peek;
         	var hasPeek = queue.TryPeek (out peek);
