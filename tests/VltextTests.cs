@@ -170,6 +170,12 @@ public class VltextTests : IDisposable
         keys.Type("z");
         node = Frame(appHost, node, keys, "hello", out text, reset: true);
         Assert.Equal("hello", text);
+        // Keys in one frame build on each other: Home, then Shift+Right selects "h", as in two frames.
+        keys.Press(VL.Lib.IO.Keys.Home);
+        keys.Press(VL.Lib.IO.Keys.Right, shift: true);
+        appHost.FrameClock.Advance(Dt);
+        node = node.Update(keys, "hello", true, -1, null, false, false, out _, out _, out _, out _, out _, out _, out selected, out _, out _);
+        Assert.Equal("h", selected);
     }
 
     // Jobs 5 and 6: FileWriter/FileReader (XML 1) and (JSON 1), the readers and writers wrapped in a Try region.

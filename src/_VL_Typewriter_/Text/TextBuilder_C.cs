@@ -203,7 +203,7 @@ namespace _VL_Typewriter_.Text
 
         /// <summary>
         /// Select All selects the whole text. Extend drags the selection to the cursor; a selection not yet started
-        /// is anchored at Cursor/Line, where the cursor stood before this frame's keystrokes.
+        /// is anchored at Cursor/Line, where the cursor stood before this keystroke.
         /// </summary>
         [Element(DocumentId = "AjFNjMAblDQMnPebi4p4Dw", PersistentId = "Jcvm75zQ3FfvFZRLaGOy3C")]
         public TextBuilder_C MoveSelection(int Cursor_In, int Line_In, bool Extend_In, bool Select_All_In)

@@ -91,10 +91,7 @@ namespace _VL_Typewriter_.Text
                 controlsData = Controls_Data_In;
             }
 
-            // Cursor and line are read once, before any event is handled; MoveSelection below
-            // always anchors on this start-of-call position, not on where earlier events in the
-            // same batch moved the cursor.
-            var current = builder.GetCursorAndLine(out int cursor, out int line);
+            var current = builder;
             // Max Length of zero or less (the default is -1) means no limit.
             bool limited = Max_Length_In > 0;
 
@@ -119,7 +116,9 @@ namespace _VL_Typewriter_.Text
                     bool defaultCanInsert = __slot_Dv3oUOcJXZsP2GZGSE1pai;
 
                     data.MoveCursor(out bool move1, out bool move2, out bool move3, out bool doMove, out bool move4, out bool move5, out bool move6, out bool move7, out bool move8);
-                    var edited = current;
+                    // Cursor and line are read per event, before this event's moves, so a new
+                    // selection anchors where earlier events in the same batch left the cursor.
+                    var edited = current.GetCursorAndLine(out int cursor, out int line);
                     if (doMove)
                         edited = edited.MoveCursor(move1, move2, move3, move4, move5, move6, move7, move8);
 
