@@ -176,6 +176,13 @@ public class VltextTests : IDisposable
         appHost.FrameClock.Advance(Dt);
         node = node.Update(keys, "hello", true, -1, null, false, false, out _, out _, out _, out _, out _, out _, out selected, out _, out _);
         Assert.Equal("h", selected);
+        // At Max Length, a character typed over a selection replaces it.
+        node = Frame(appHost, node, keys, "abc", out _, reset: true);
+        keys.Press(VL.Lib.IO.Keys.Left, shift: true);
+        node = Frame(appHost, node, keys, "abc", out _, maxLength: 3);
+        keys.Type("Z");
+        node = Frame(appHost, node, keys, "abc", out text, maxLength: 3);
+        Assert.Equal("abZ", text);
     }
 
     // Jobs 5 and 6: FileWriter/FileReader (XML 1) and (JSON 1), the readers and writers wrapped in a Try region.

@@ -151,10 +151,7 @@ namespace _VL_Typewriter_.Text
                     bool canInsert;
                     if (limited)
                     {
-                        // Length is taken from the text before this event's erases and pastes, so
-                        // a backspace in the same event does not free room for this event's
-                        // insert.
-                        current.Length_(out length);
+                        edited.Length_(out length);
                         // Once the text holds Max Length characters, tab, line break and character
                         // inserts are all skipped for this event.
                         canInsert = length < Max_Length_In;
