@@ -126,10 +126,10 @@ public class VlanimationTests
         }
         appHost.FrameClock.Advance(0.6);
         delay = delay.Update("x", false, 1f, null, false, out output, out count);
-        Assert.Equal(("b", 3), (output, count));
+        Assert.Equal(("b", 1), (output, count));
         appHost.FrameClock.Advance(0.5);
         delay = delay.Update("x", false, 1f, null, false, out output, out count);
-        Assert.Equal(("c", 1), (output, count));
+        Assert.Equal(("c", 0), (output, count));
         // An entry exactly Duration old is output, not lost.
         appHost.FrameClock.Advance(Dt);
         delay = delay.Update("d", true, 1f, null, false, out output, out count);

@@ -175,9 +175,7 @@ namespace _VL_Animation_.Animation
             }
             
             Output_Out = enum_while_in.Value;
-            // Count is read before old entries are dequeued. In the example above it reports 3,
-            // not 1.
-            Count_Out = visible_Count;
+            Count_Out = normalFlow112.Count;
             // The queue was already changed in place above. The copy below is made only when the
             // queue reference or Prev differs, and it shares the same queue instance.
             if (base.__GetContext__().IsImmutable)
