@@ -228,9 +228,10 @@ public class ReactiveJobTests
         var hold = HoldLatestError_P<int>.Create<Ad>(ctx, null);
         var failing = Observable.Throw<int>(new InvalidOperationException("boom"));
         static IObservable<int> FailsOnce() { var n = 0; return Observable.Defer(() => n++ == 0 ? Observable.Throw<int>(new Exception()) : Observable.Return(5)); }
+        var backoffSource = FailsOnce();
         Frame(appHost);
         retry = retry.Update<Ad>(FailsOnce(), out var retried, out _);
-        backoff = backoff.Update(FailsOnce(), 0.01, out var backedOff, out _);
+        backoff = backoff.Update(backoffSource, 0.01, out var backedOff, out _);
         resume = resume.Update<IObservable<int>, Ad>(failing, Observable.Return(7), out var resumed, out _);
         onException = onException.Update<Ad>(failing, e => Observable.Return(e.Message.Length), out var handled, out _);
         var virtualTime = new HistoricalScheduler();
@@ -252,7 +253,9 @@ public class ReactiveJobTests
 
         Frame(appHost);
         hold.Update(failing, true, out exception, out _, out onError);
+        backoff.Update(backoffSource, 0.02, out _, out var delayChanged);
         Assert.Equal((null, false), (exception, onError));
+        Assert.True(delayChanged);
         subs.ForEach(x => x.Dispose());
     }
 

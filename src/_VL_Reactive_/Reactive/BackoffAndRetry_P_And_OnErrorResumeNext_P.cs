@@ -90,9 +90,8 @@ namespace _VL_Reactive_.Reactive
                 result = result0;
 
             Result_Out = result;
-            // Changed reports only the source input; a change to the delay alone rebuilds Result
-            // but still reports false.
-            Changed_Out = (changed0);
+            // Changed reports a change of the source or the delay, the frames on which Result is rebuilt.
+            Changed_Out = changed0 || changed1;
             return __WITH__(result, valueNode, delayInSecondsNode);
         }
 
