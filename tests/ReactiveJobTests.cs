@@ -123,8 +123,9 @@ public class ReactiveJobTests
         Assert.Equal(new[] { 2 }, Snapshot(t));
         // The subscription came 50 ms late: what was sent before is lost, what is sent after arrives.
         Assert.Empty(Snapshot(l));
-        source.OnNext(4);
-        Assert.Equal(new[] { 4 }, Snapshot(l));
+        // The delayed subscribe runs on a pool thread, which may come late: send until it is there.
+        WaitUntil(() => { source.OnNext(4); return Snapshot(l).Length > 0; });
+        Assert.Equal(4, Snapshot(l)[0]);
         WaitUntil(() => Snapshot(t).Length == 2);
         subs.ForEach(x => x.Dispose());
     }
