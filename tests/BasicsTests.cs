@@ -113,6 +113,8 @@ public class BasicsTests
         ((IDisposable)node).Dispose();
         SenderOps.Receive<object, object>(appHost.RootContext, "speed", false, out _, out success);
         Assert.False(success);
+        _CoreLibBasics_.Primitive.ChannelNode.CreateDefault().Update(1, "d", out var defaultActive);
+        Assert.True(defaultActive);
     }
 
     // A new channel closes the old one; the value moves to the new channel on the same frame.
@@ -134,5 +136,7 @@ public class BasicsTests
         Assert.False(oldSuccess);
         Assert.Equal(("b", true), (value, success));
         ((IDisposable)node).Dispose();
+        _CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY.CreateDefault().Update("d", key1, out var defaultActive);
+        Assert.True(defaultActive);
     }
 }

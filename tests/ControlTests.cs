@@ -247,6 +247,10 @@ public class ControlTests
         Assert.Equal((false, 43), (oldStillThere, moved));
         byName.Dispose();
         byKey.Dispose();
+        // Default nodes send too.
+        Send_Global_P.CreateDefault().Update(1, "d", out var defaultActive);
+        Send_Global_Key_P.CreateDefault().Update(2, key, out var defaultKeyActive);
+        Assert.True(defaultActive && defaultKeyActive);
     }
 
     [Fact]

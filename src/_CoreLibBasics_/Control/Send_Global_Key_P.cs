@@ -195,9 +195,8 @@ namespace _CoreLibBasics_.Control
 
             __p_E8UdrnkdfhaMGZgm7Px8im = Changed_P<object>.CreateDefault<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>();
 
-            // The default instance has no ManageProcess, so Update must not be called on a
-            // default-created node before __Create__.
-            __p_N1xjfhz14X1N9CIFeAcDX6 = default;
+            // The default instance gets its own ManageProcess, so Update works on it as well.
+            __p_N1xjfhz14X1N9CIFeAcDX6 = new global::VL.Lib.ManageProcess<object, bool>();
             return result;
         }
 

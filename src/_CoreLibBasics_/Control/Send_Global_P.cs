@@ -191,9 +191,8 @@ __p_VUNWqBmVF3xJJhpKKqu6Ol = temp_17;
 __p_VUNWqBmVF3xJJhpKKqu6Ol = Changed_P<string>.CreateDefault<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>();
 }
             {
-// The default instance has no ManageProcess. Update relies on __Create__ having set it, not this
-// path.
-__p_OIZxkGf1UYkLat0v040vkX = null;
+// The default instance gets its own ManageProcess, so Update works on it as well.
+__p_OIZxkGf1UYkLat0v040vkX = new global::VL.Lib.ManageProcess<object, bool>();
 }
             return node;
 

@@ -41,7 +41,7 @@ namespace _CoreLibBasics_.Primitive
         public static global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY CreateDefault()
         {
             // Uses NodeContext.Default because no caller context exists here. The fields are
-            // filled by __CreateDefault__, and ProcessState stays null there.
+            // filled by __CreateDefault__.
             var __object__ = new global::_CoreLibBasics_.Primitive.S_ObjectChannel_CSK6ER2QaAeMsaOxOtI2cY(global::VL.Core.NodeContext.Default, global::VL.Core.PatchedObject.NewIdentity());
             return __object__.__CreateDefault__();
         }
@@ -221,7 +221,7 @@ namespace _CoreLibBasics_.Primitive
             // @Changed (Supplier) CreateDefault
             ChangeSignal = _CoreLibBasics_.Control.Changed_P<object>.CreateDefault<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>();
             // @ManageProcess (1 Output) CreateDefault
-            ProcessState = null;
+            ProcessState = new global::VL.Lib.ManageProcess<object, bool>();
 
 
             return __object__;

@@ -188,9 +188,8 @@ namespace _CoreLibBasics_.Primitive
 	        // ----------------- fields
 	        newInstance.__slot_Px0Y5acS0FXPETvaeakLnH=_System_Reflection_.System.Reflection.NodeContext._Operations_.CreateDefault_H();
 	        newInstance.ChangeTracker=_CoreLibBasics_.Control.Changed_P<string>.CreateDefault<__AdaptiveImplementations__Of1O6bGyfkeP2GcHemIYTM>();
-	        // A default instance has no process, so Update must not be called on it before a
-	        // proper Create.
-	        newInstance.ProcessOutput=null;
+	        // A default instance gets its own process, so Update works on it as well.
+	        newInstance.ProcessOutput=new global::VL.Lib.ManageProcess<object, bool>();
 	        
 	        return newInstance;
 		}
