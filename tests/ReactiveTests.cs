@@ -287,6 +287,12 @@ public class ReactiveTests
         Assert.Equal(3, sum.Object);
         a.Value = 5;
         Assert.Equal(7, sum.Object);
+        // Force Push switched on alone takes effect: an unchanged sum is pushed again.
+        var pushes = Collect(sum, out _);
+        node = node.Update(region, true, true);
+        pushes.Clear();
+        a.Value = 5;
+        Assert.Equal(new object[] { 7 }, pushes);
         node.Dispose();
     }
 

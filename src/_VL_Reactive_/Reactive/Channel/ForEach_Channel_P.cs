@@ -9,7 +9,7 @@ using VL.Core.Utils;
 using VL.Lib.Collections;
 using VL.Lib.Reactive;
 using ChannelsCache = VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<VL.Lib.Collections.Spread<VL.Core.PublicAPI.BorderControlPointDescription>>, System.ValueTuple<VL.Lib.Collections.Spread<VL.Lib.Reactive.IChannel<object>>>>;
-using ForEachCache = VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<VL.Lib.Collections.Spread<VL.Lib.Reactive.IChannel<object>>, VL.Lib.Collections.Spread<object>>, System.ValueTuple>;
+using ForEachCache = VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<VL.Lib.Collections.Spread<VL.Lib.Reactive.IChannel<object>>, VL.Lib.Collections.Spread<object>, bool, bool>, System.ValueTuple>;
 using ChannelSynchronizer = VL.Lib.Control.SynchronizerInputIsKey<object, VL.Core.PublicAPI.BorderControlPointDescription, VL.Lib.Reactive.IChannel<object>>;
 using ReactiveForEach = VL.Lib.Reactive.ForEach<object, object, VL.Lib.Collections.Spread<object>>;
 
@@ -166,11 +166,10 @@ namespace _VL_Reactive_.Reactive.Channel
             // Output channels are part of the key because the body writes into them. Once the
             // synchronizer replaces them, a body holding the old spread would write to channels no
             // one reads.
-            ValueTuple<Spread<IChannel<object>>, Spread<object>> forEachInputs = new ValueTuple<Spread<IChannel<object>>, Spread<object>>(channels, inputValues);
-            // The trigger is rebuilt only when the output channel spread or the input spread
-            // changes by equality. A change of At Least Run Once or Force Push alone does not
-            // rebuild it. Force Push is captured by the body delegate and is only picked up at
-            // such a rebuild.
+            ValueTuple<Spread<IChannel<object>>, Spread<object>, bool, bool> forEachInputs = new ValueTuple<Spread<IChannel<object>>, Spread<object>, bool, bool>(channels, inputValues, At_Least_Run_Once_In, Force_Push_In);
+            // The trigger is rebuilt when the output channel spread or the input spread changes
+            // by equality, or when At Least Run Once or Force Push changes. Force Push is
+            // captured by the body delegate, so a rebuild is what picks up its new value.
             if (forEachCache.InputsChanged(forEachInputs))
             {
                 ForEachState forEachState = VL.AppServices.CompilationHelper.Restore<ForEachState>((object)forEachCache.State, nodeContext);
