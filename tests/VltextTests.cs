@@ -344,6 +344,9 @@ public class VltextTests : IDisposable
         Assert.Equal("Foo", xml.Root.Name.LocalName);
         Assert.Equal("3", xml.Root.Element("X").Value);
         Assert.Equal("{\"X\":3}", System.IO.File.ReadAllText(jsonPath));
+        // A type the serializer cannot take leaves the file as it was.
+        Assert.ThrowsAny<Exception>(() => new _VL_Xml_.System.XML.XMLWriter_Generic_P().Update(Tuple.Create(1), new VL.Lib.IO.Path(xmlPath), true));
+        Assert.Equal("3", System.Xml.Linq.XDocument.Load(xmlPath).Root.Element("X").Value);
     }
 
     // A record as the generated code makes them: its members read and written by name.

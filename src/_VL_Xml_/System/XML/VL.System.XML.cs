@@ -43,12 +43,13 @@ namespace _VL_Xml_.System.XML
             if (Write)
             {
                 _CoreLibBasics_.IO.Path._Operations_.ToString(File_Path, out string filePath);
+                // The serializer is built for the runtime type of Input, so derived members are
+                // written; Input must not be null. It is built before the file is opened, so a
+                // type it cannot take leaves the file untouched.
+                var serializer = new XmlSerializer(Input.GetType());
                 // Create makes a new file or truncates an existing one, so each write replaces the
                 // whole content.
                 var stream = new FileStream(filePath, WriteFileMode);
-                // The serializer is built for the runtime type of Input, so derived members are
-                // written; Input must not be null.
-                var serializer = new XmlSerializer(Input.GetType());
                 using (stream)
                 {
                     serializer.Serialize(stream, Input);
